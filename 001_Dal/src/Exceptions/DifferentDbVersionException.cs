@@ -1,0 +1,13 @@
+using System;
+
+namespace Dal.Exceptions
+{
+  [Serializable]
+public sealed class DifferentDbVersionException : DalException
+  {
+    public DifferentDbVersionException(string message)
+      : base(message)
+    {
+    }
+  }
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace JetBrains.Annotations
+{
+	/// <summary>
+	/// Specify what is considered to be used implicitly and should be not reported as unused.
+	/// </summary>
+	[Flags]
+	public enum ImplicitUseKindFlags
+	{
+		/// <summary>
+		/// Default combines bits 1, 2 and 4 to give 7; it leaves out
+		/// InstantiatedNoFixedConstructorSignature.
+		/// </summary>
+		Default = Access | Assign | InstantiatedWithFixedConstructorSignature,
+
+		/// <summary>
+		/// Only entity marked with attribute considered used.
+		/// </summary>
+		Access = 1,
+
+		/// <summary>
+		/// Indicates implicit assignment to a member.
+		/// </summary>
+		Assign = 2,
+
+		/// <summary>
+		/// Indicates implicit instantiation of a type with fixed constructor signature.
+		/// 
+		/// That means any unused constructor parameters won't be reported as such.
+		/// </summary>
+		InstantiatedWithFixedConstructorSignature = 4,
+
+		/// <summary>
+		/// Indicates implicit instantiation of a type.
+		/// </summary>
+		InstantiatedNoFixedConstructorSignature = 8
+	}
+}

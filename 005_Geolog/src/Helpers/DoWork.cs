@@ -1,0 +1,7 @@
+namespace Geolog.Helpers
+{
+    /// <summary>
+    /// Parameterless work callback.
+    /// </summary>
+    public delegate void DoWork();
+}

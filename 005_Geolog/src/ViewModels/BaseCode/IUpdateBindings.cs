@@ -1,0 +1,10 @@
+namespace Geolog.ViewModels.BaseCode
+{
+    /// <summary>
+    /// Asks a view model to refresh its bound values.
+    /// </summary>
+    public interface IUpdateBindings
+    {
+        void UpdateBindings();
+    }
+}

@@ -1,0 +1,17 @@
+using Sybedor.Experiments;
+using Geolog.ViewModels.Experiments.Reactivity.Chemicals;
+
+namespace Geolog.ViewModels.Experiments.BaseParallel
+{
+    /// <summary>
+    /// Parallel view model that wraps one parallel model.
+    /// </summary>
+    public interface IBaseParallelViewModel<out TParallel> where TParallel : IParallel, new()
+    {
+        TParallel ItemParallel { get; }
+
+        void UpdateGeneralResult();
+
+        void Update();
+    }
+}

@@ -1,0 +1,31 @@
+namespace Geolog.Views.Experiments
+{
+    using System.Windows.Controls;
+    using Geolog.ViewModels.Experiments;
+
+    /// <summary>
+    /// Interaction logic for ExperimentCommandsControl.xaml
+    /// </summary>
+    public sealed partial class ExperimentCommandsControl : UserControl
+    {
+        public ExperimentCommandsControl()
+        {
+            this.InitializeComponent();
+        }
+        
+        private void ExpInfo_OnClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            // Does nothing when the DataContext is not an IBaseExpVmProps, so the button is silent
+            // for other view models.
+            if (this.DataContext is IBaseExpVmProps ctxt) ctxt.ShowExperimentInfo(this);
+        }
+
+        /// <summary>
+        /// Removal is left to the view model; this handler asks for no confirmation itself.
+        /// </summary>
+        private void DeleteExp_OnClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (this.DataContext is IBaseExpVmProps ctxt) ctxt.RemoveExperiment();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using GeoDal.DAL;
+
+namespace Geolog.Views.Stamp
+{
+    /// <summary>
+    /// Interaction logic for StampStatistics.xaml
+    /// </summary>
+    internal partial class StampStatistics
+    {
+    }
+}

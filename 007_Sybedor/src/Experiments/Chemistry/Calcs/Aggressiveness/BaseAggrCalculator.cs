@@ -1,0 +1,3 @@
+namespace Sybedor.Experiments.Chemistry.Calcs.Aggressiveness
+{
+}

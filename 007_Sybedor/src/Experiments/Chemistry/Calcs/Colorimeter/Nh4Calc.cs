@@ -1,0 +1,23 @@
+namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
+{
+    using System;
+
+    /// <summary>
+    /// Расчёт концентрации Nh4, Цветометрия
+    /// </summary>
+    public sealed class Nh4Calc : ColorimeterParamsCalc, IUpdateChemParams
+    {
+        /// <inheritdoc/>
+        public void UpdateParams(bool isWaterExp, ChemistryResult.Units unit, Func<ChemistryResult.Units, double?> ionSum)
+        {
+            // Units must be set before UpdateResult so the recalculated value is stored in the
+            // right unit.
+            this.InitCalcUnits(isWaterExp);
+            this.UpdateResult();
+            // 18.0385 is the molar mass of NH4, used for unit conversion; the calculated and the
+            // manual value are converted alike.
+            InUnitsCalc.UpdateChemresult(this.Result.CalcedValue, isWaterExp, unit, ionSum, 18.0385);
+            InUnitsCalc.UpdateChemresult(this.Result.ManualValue, isWaterExp, unit, ionSum, 18.0385);
+        }
+    }
+}

@@ -1,0 +1,5 @@
+using Sybedor.Experiments.Chemistry.Calcs.Aggressiveness;
+
+namespace Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness.ByGost
+{
+}

@@ -1,0 +1,9 @@
+namespace Sybedor.Experiments.Mechanical.Freezing;
+
+/// <summary>
+/// Adhesion variant with its display name.
+/// </summary>
+public sealed class FreezingExperimentSc : FreezingExperiment
+{
+    public override string TypeName => "Грунт-бетон";
+}

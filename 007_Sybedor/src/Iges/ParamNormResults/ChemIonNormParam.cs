@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Common.Data;
+
+namespace Sybedor.Iges.ParamNormResults
+{
+    internal sealed class ChemIonNormParam : ParamNormResult
+    {
+        public ChemIonNormParam(IEnumerable<double?> values)
+        {
+            foreach (double? val in values)
+                StatisticValues.Add(val.GetValueOrDefault());
+        }
+
+        public override double? this[NormParam param]
+        {
+            get
+            {
+                switch (param)
+                {
+                    case NormParam.Min:
+                        return StatisticValues.Min;
+                    case NormParam.Max:
+                        return StatisticValues.Max;
+                    case NormParam.Count:
+                        return StatisticValues.Count;
+                    case NormParam.Avg:
+                        return StatisticValues.Mean;
+                    default:
+                        return null;
+                }
+            }
+        }
+    }
+}

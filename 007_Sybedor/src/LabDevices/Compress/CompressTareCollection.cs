@@ -1,0 +1,13 @@
+using Sybedor.Common;
+
+namespace Sybedor.LabDevices.Compress
+{
+    /// <summary>
+    /// Holds the compression device tares for synchronized storage.
+    /// </summary>
+    public sealed class CompressTareCollection : GeoSyncCollection<CompressTare>
+    {
+        public CompressTareCollection()
+        { }
+    }
+}

@@ -1,0 +1,6 @@
+using Sybedor.StatZnd.Calculations.Modules;
+using Sybedor.StatZnd.Points;
+
+namespace Sybedor.StatZnd.Calculations.CarryingCapacity
+{
+}

@@ -1,0 +1,3 @@
+namespace Sybedor.StatZnd.Importers
+{
+}

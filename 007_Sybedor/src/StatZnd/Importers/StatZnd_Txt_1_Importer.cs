@@ -1,0 +1,7 @@
+using Common.Helpers;
+using Sybedor.StatZnd.Points;
+
+
+namespace Sybedor.StatZnd.Importers
+{
+}

@@ -1,0 +1,5 @@
+using Sybedor.StatZnd.Points;
+
+namespace Sybedor.StatZnd.Importers
+{
+}

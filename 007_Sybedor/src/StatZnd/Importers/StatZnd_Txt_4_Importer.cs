@@ -1,0 +1,7 @@
+using Common.Helpers;
+using Sybedor.StatZnd.Points;
+using Sybedor.StatZnd.Points.Base;
+
+namespace Sybedor.StatZnd.Importers
+{
+}

@@ -1,0 +1,28 @@
+using System;
+using Common.Data;
+using Sybedor.Iges;
+using Sybedor.Models;
+using Sybedor.Probes;
+
+namespace Reports.Models.CalcedReports
+{
+    public sealed partial class CalcedIgeInfoCollector : BaseIgeCollector
+    {
+        private string ShiftName { get; set; }
+
+        /// <summary>
+        /// Hands project data, report templates, project name and description, the layer and the
+        /// per-parameter rounding precision function to the base collector; the constructor body
+        /// sets nothing.
+        /// </summary>
+        public CalcedIgeInfoCollector
+            (ProjectData projectData, TemplatesReports templateReports, string projectName, string projectDescription,
+            ProbeSortingTypes sortingType, Ige ige, Func<SoilProbe, Ige, bool> probeFilter,
+            Func<SoilProbeParams, Int32> getSoilProbeParamPrecision)
+            : base
+            (projectData, templateReports, projectName, projectDescription, ige, getSoilProbeParamPrecision)
+        {
+
+        }
+    }
+}
