@@ -70,7 +70,7 @@ namespace Common.Utils
 
         /// <summary>
         /// k below 3 gives null; k above 60 is clamped to 60, and values between keys are
-        /// interpolated. Example: k=22, A095 gives 1.70 + 0.4*(1.71-1.70) ≈ 1.706.
+        /// interpolated. Example: k=22, A095 gives 1.72 + 0.4*(1.71-1.72) ≈ 1.716.
         /// </summary>
         public static double? GetTAlpha(int k, Alpha alpha)
         {

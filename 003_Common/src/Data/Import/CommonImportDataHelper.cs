@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace Common.Data.Import
 {
     /// <summary>

@@ -1,4 +1,4 @@
-#pragma warning disable 1591
+﻿#pragma warning disable 1591
 
 namespace JetBrains.Annotations
 {
@@ -203,6 +203,78 @@ namespace JetBrains.Annotations
   [MeansImplicitUse(ImplicitUseTargetFlags.WithMembers)]
   public sealed class UsedByReportsAttribute : Attribute
   {
+  }
+
+  /// <summary>
+  /// Indicates that the value of the marked element can never be null.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.All, Inherited = true, AllowMultiple = false)]
+  public sealed class NotNullAttribute : Attribute
+  {
+  }
+
+  /// <summary>
+  /// Indicates that the value of the marked element may be null.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.All, Inherited = true, AllowMultiple = false)]
+  public sealed class CanBeNullAttribute : Attribute
+  {
+  }
+
+  /// <summary>
+  /// Indicates that the marked symbol is used implicitly (by reflection, binding or an external
+  /// library) and must not be reported as unused.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.All, Inherited = true, AllowMultiple = false)]
+  public sealed class UsedImplicitlyAttribute : Attribute
+  {
+    public UsedImplicitlyAttribute()
+      : this(ImplicitUseKindFlags.Default, ImplicitUseTargetFlags.Default)
+    {
+    }
+
+    public UsedImplicitlyAttribute(ImplicitUseTargetFlags targetFlags)
+      : this(ImplicitUseKindFlags.Default, targetFlags)
+    {
+    }
+
+    public UsedImplicitlyAttribute(ImplicitUseKindFlags useKindFlags, ImplicitUseTargetFlags targetFlags)
+    {
+      UseKindFlags = useKindFlags;
+      TargetFlags = targetFlags;
+    }
+
+    public ImplicitUseKindFlags UseKindFlags { get; private set; }
+
+    public ImplicitUseTargetFlags TargetFlags { get; private set; }
+  }
+
+  /// <summary>
+  /// Marks an attribute whose targets are used implicitly, as if each were marked
+  /// <see cref="UsedImplicitlyAttribute"/>.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Class, Inherited = true, AllowMultiple = false)]
+  public sealed class MeansImplicitUseAttribute : Attribute
+  {
+    public MeansImplicitUseAttribute()
+      : this(ImplicitUseKindFlags.Default, ImplicitUseTargetFlags.Default)
+    {
+    }
+
+    public MeansImplicitUseAttribute(ImplicitUseTargetFlags targetFlags)
+      : this(ImplicitUseKindFlags.Default, targetFlags)
+    {
+    }
+
+    public MeansImplicitUseAttribute(ImplicitUseKindFlags useKindFlags, ImplicitUseTargetFlags targetFlags)
+    {
+      UseKindFlags = useKindFlags;
+      TargetFlags = targetFlags;
+    }
+
+    public ImplicitUseKindFlags UseKindFlags { get; private set; }
+
+    public ImplicitUseTargetFlags TargetFlags { get; private set; }
   }
 }
 #pragma warning restore 1591
