@@ -88,7 +88,7 @@ namespace DocxGenerator.Helpers
             return part.GetXDocument()
                 .Descendants(XName.Get("docPr", DrawingNamespace))
                 .Select(pr => uint.Parse(pr.Attribute(XName.Get("id")).Value))
-                .DefaultIfEmpty(0)
+                .DefaultIfEmpty(0u)
                 .Max();
         }
 

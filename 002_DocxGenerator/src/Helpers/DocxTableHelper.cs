@@ -20,7 +20,7 @@ namespace DocxGenerator.Helpers
         private static readonly XName RowTag = XName.Get("tr", WordNamespace);
 
         ///  Перебор и трансформация значений строк таблицы
-        public static object FillTable(XContainer container, XNode data, string restriction = null)
+        public static object FillTable(this XContainer container, XNode data, string restriction = null)
         {
             try
             {
@@ -76,7 +76,7 @@ namespace DocxGenerator.Helpers
             }
         }
 
-        public static object FillConstantTable(XContainer container, XNode data, string restriction = null)
+        public static object FillConstantTable(this XContainer container, XNode data, string restriction = null)
         {
             try
             {
@@ -101,7 +101,7 @@ namespace DocxGenerator.Helpers
             }
         }
 
-        public static object FillComplexTable(XContainer container, XNode data, string restriction = null)
+        public static object FillComplexTable(this XContainer container, XNode data, string restriction = null)
         {
             try
             {
@@ -177,7 +177,7 @@ namespace DocxGenerator.Helpers
             }
         }
 
-        public static XElement FillMergedCellsTable(XContainer tableContainer, XNode data, string restriction = null)
+        public static XElement FillMergedCellsTable(this XContainer tableContainer, XNode data, string restriction = null)
         {
             try
             {
