@@ -20,13 +20,12 @@ namespace ImportASIS.Common
 
         /// <summary>
         /// The logs are tab separated, Windows-1251, with ru-RU number formatting (a decimal
-        /// comma). GetEncoding("Windows-1251") works on .NET Framework with no provider
-        /// registration.
+        /// comma). On .NET the code page comes from the code-pages provider.
         /// </summary>
         protected readonly CsvConfiguration CsvConfiguration = new CsvConfiguration(CultureInfo.CreateSpecificCulture("ru-RU"))
                                                                  {
                                                                      Delimiter = "\t",
-                                                                     Encoding = Encoding.GetEncoding("Windows-1251"),
+                                                                     Encoding = CodePagesEncodingProvider.Instance.GetEncoding("Windows-1251"),
                                                                      HasHeaderRecord = true,
                                                                  };
 

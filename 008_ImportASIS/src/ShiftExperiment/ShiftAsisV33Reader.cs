@@ -24,7 +24,8 @@ namespace ImportASIS.ShiftExperiment
         {
             using (var csv = new CsvReader(File.OpenText(tsvFileName), CsvConfiguration))
             {
-                if (!csv.Read())
+                // The first row is the header; the diameter comes from the row after it.
+                if (!csv.Read() || !csv.ReadHeader() || !csv.Read())
                 {
                     return null;
                 }
@@ -43,6 +44,10 @@ namespace ImportASIS.ShiftExperiment
         {
             using (var csv = new CsvReader(File.OpenText(tsvFileName), CsvConfiguration))
             {
+                // The first row is the header, read before GetField by name.
+                csv.Read();
+                csv.ReadHeader();
+
                 while (csv.Read())
                 {
                     var action = csv.GetField("Action");
