@@ -36,6 +36,21 @@ namespace Common.Data
         /// <summary>
         /// Probes are sorted by Wh, then hole, then depth.
         /// </summary>
-        WhHoleDepthSort = 7
+        WhHoleDepthSort = 7,
+        // Names the other parts use.
+        ByClassify,
+        ByClassifyHoleDepth,
+        ByDepthHole,
+        ByHoleDepth,
+        ByHoles,
+        ByHolesByDepthByNumber,
+        ByIge,
+        ByIgeHoleDepth,
+        ByNumber,
+        ByNumberHoleDepth,
+        ByProbeByRl,
+        ByProbeNumber,
+        ByWhHoleDepth,
+        UNDEFINED
     }
 }

@@ -22,6 +22,10 @@ namespace Common.Data
 		/// AllSchemes is 63, which sets bits 8, 16 and 32 beyond the three defined schemes, so
 		/// comparing a combination to it by equality fails unless those bits are set too.
 		/// </summary>
-		AllSchemes = 63
+		AllSchemes = 63,
+		// Names the other parts use.
+		KnAndKv = 64,
+		None = 0,
+		OnlyKn = 65
 	}
 }
