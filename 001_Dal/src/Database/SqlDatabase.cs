@@ -126,6 +126,12 @@ namespace Dal.Database
                 // inside the caller's transaction.
                 return LockObjects(syncObjects, deletedKeys, projectKey, objectsType).ToArray();
             }
+            catch (DbException)
+            {
+                // A lock that is not granted in time is a Dal error, so the save is rolled back.
+                EndLockingObjects();
+                throw new UnableToLockObjectsException(Resources.UnableLockObjects);
+            }
             catch (Exception)
             {
                 EndLockingObjects();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics.CodeAnalysis;
+using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
 using Dal.Exceptions;
 using Dal.Properties;

@@ -2,6 +2,7 @@ using Dal.ObjectMappers;
 using System.Linq;
 
 using CommonModel;
+using SyncCollection = CommonModel.SyncCollection;
 using Dal.ChangeLog;
 using Dal.Database;
 using Dal.Database.DataAdapters;

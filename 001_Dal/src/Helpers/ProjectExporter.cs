@@ -113,9 +113,13 @@ namespace Dal.Helpers
 					var changeLogManager = new ChangeLogManager(database, _objectsInfoList);
 					changeLogManager.CopyTo(_database);
 					var sourceLog = new LinkInfoWorkHelper(database);
-					linkInfoHelper.NewLinkInfo();
-					linkInfoHelper.LinkInfo.CopyData(sourceLog.LinkInfo);
-					linkInfoHelper.SaveLinkInfo();
+					// A file never exchanged with a server has no link to carry over.
+					if (sourceLog.LinkInfo != null)
+					{
+						linkInfoHelper.NewLinkInfo();
+						linkInfoHelper.LinkInfo.CopyData(sourceLog.LinkInfo);
+						linkInfoHelper.SaveLinkInfo();
+					}
 				}
 				else
 				{

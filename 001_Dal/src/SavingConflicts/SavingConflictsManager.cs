@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
 using CommonModel;
+using SyncCollection = CommonModel.SyncCollection;
 using Dal.Database;
 using Dal.DataPortal;
 using Dal.Helpers;
