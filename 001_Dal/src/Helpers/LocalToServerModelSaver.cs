@@ -40,8 +40,8 @@ namespace Dal.Helpers
             {
                 ChangedObjects = ChangedObjects ?? new LinkedList<SyncObject>();
                 ChangedObjects.AddLast(modelObject);
-                // Added is checked before Modified, so a record flagged with both leaves the
-                // object marked Modified.
+                // SetState adds its flag, so a record flagged with both leaves the object marked
+                // Added and Modified.
                 if (record.State.HasFlag(ObjectState.Added))
                 {
                     modelObject.SetState(SyncObjectState.Added);
