@@ -10,7 +10,12 @@ namespace Common.EnumExtensions
     [MeansImplicitUse]
     public sealed class EnumDescriptionAttribute : Attribute
     {
-        private readonly string _description;
+        private string _description;
+
+        /// <summary>No text: the description is empty.</summary>
+        public EnumDescriptionAttribute() : this(string.Empty)
+        {
+        }
 
         public EnumDescriptionAttribute(string description)
         {
@@ -18,5 +23,12 @@ namespace Common.EnumExtensions
         }
 
         public string Description => _description;
+
+        /// <summary>Named-argument form of <see cref="Description"/>.</summary>
+        public string Text
+        {
+            get => _description;
+            set => _description = value;
+        }
     }
 }

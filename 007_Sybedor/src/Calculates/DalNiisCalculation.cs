@@ -1,7 +1,7 @@
 namespace Sybedor.Calculates
 {
     using System;
-    using Common.Utils;
+    using global::Common.Utils;
 
     /// <summary>
     /// Методика расчёта сверхлимитных выбросов загрязняющих веществ для предприятий дизельных электростанций.
@@ -547,7 +547,7 @@ namespace Sybedor.Calculates
 
                 // A deltaM of −0.017 would make the denominator zero, so null is returned instead
                 // of an infinite value.
-                if (deltaM.Equals(-0.017, Epsilon))
+                if (MathUtils.Equals(deltaM, -0.017, Epsilon))
                 {
                     return null;
                 }

@@ -66,7 +66,7 @@ internal sealed class MkCalculator
     public double? Mk(EnumTypes type, double? e, double? il, bool useSp22133302011 = true)
     {
         // il is required to be present but the value is not used; only e selects the result.
-        if (type == EnumTypes.NotDefined || e is not { } e2 || il is not { } il2)
+        if (type == EnumTypes.None || e is not { } e2 || il is not { } il2)
         {
             return null;
         }

@@ -88,7 +88,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P85);
+            return _safetyStats.CalculatedValue(Alpha.A085);
         }
     }
 
@@ -97,7 +97,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P90);
+            return _safetyStats.CalculatedValue(Alpha.A090);
         }
     }
 
@@ -106,7 +106,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P95);
+            return _safetyStats.CalculatedValue(Alpha.A095);
         }
     }
 
@@ -115,7 +115,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P975);
+            return _safetyStats.CalculatedValue(Alpha.A0975);
         }
     }
 
@@ -124,7 +124,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P98);
+            return _safetyStats.CalculatedValue(Alpha.A098);
         }
     }
 
@@ -133,7 +133,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.CalculatedValue(Alpha.P99);
+            return _safetyStats.CalculatedValue(Alpha.A099);
         }
     }
 
@@ -145,7 +145,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P85);
+            return _safetyStats.SafetyRatio(Alpha.A085);
         }
     }
 
@@ -154,7 +154,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P90);
+            return _safetyStats.SafetyRatio(Alpha.A090);
         }
     }
 
@@ -163,7 +163,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P95);
+            return _safetyStats.SafetyRatio(Alpha.A095);
         }
     }
 
@@ -172,7 +172,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P975);
+            return _safetyStats.SafetyRatio(Alpha.A0975);
         }
     }
 
@@ -181,7 +181,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P98);
+            return _safetyStats.SafetyRatio(Alpha.A098);
         }
     }
 
@@ -190,7 +190,7 @@ public sealed class NormCalculations : INormCalcs, INormResults
         get
         {
             CheckRecalc();
-            return _safetyStats.SafetyRatio(Alpha.P99);
+            return _safetyStats.SafetyRatio(Alpha.A099);
         }
     }
 

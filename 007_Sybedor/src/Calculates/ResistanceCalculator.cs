@@ -159,8 +159,8 @@ namespace Sybedor.Calculates
                     if (genIndex.GeneticIndexes.Contains(GeneticIndex.Indexes.Elluvialniye) && e != null)
                     {
                         var interpolation = new LinearInterpolation(
-                            xs: new[] { 0.5, 0.7, 0.9 },
-                            ys: new[] { 500.0, 350.0, 250.0 }
+                            new[] { 0.5, 0.7, 0.9 },
+                            new[] { 500.0, 350.0, 250.0 }
                         );
                         return interpolation.Calculate((double)e);
                     }
@@ -185,8 +185,8 @@ namespace Sybedor.Calculates
                     if (genIndex.GeneticIndexes.Contains(GeneticIndex.Indexes.Elluvialniye) && e != null)
                     {
                         var interpolation = new LinearInterpolation(
-                            xs: new[] { 0.5, 0.7, 0.9 },
-                            ys: new[] { 500.0, 350.0, 250.0 }
+                            new[] { 0.5, 0.7, 0.9 },
+                            new[] { 500.0, 350.0, 250.0 }
                         );
                         return interpolation.Calculate((double)e);
                     }
@@ -284,8 +284,8 @@ namespace Sybedor.Calculates
                         if (genIndex.GeneticIndexes.Contains(GeneticIndex.Indexes.Elluvialniye) && e != null)
                         {
                             var interpolation = new LinearInterpolation(
-                                xs: new[] { 0.5, 0.7, 0.9, 1.1 },
-                                ys: new[] { 550.0, 400.0, 300.0, 200.0 }
+                                new[] { 0.5, 0.7, 0.9, 1.1 },
+                                new[] { 550.0, 400.0, 300.0, 200.0 }
                             );
                             return interpolation.Calculate((double)e);
                         }
@@ -316,8 +316,8 @@ namespace Sybedor.Calculates
                         if (genIndex.GeneticIndexes.Contains(GeneticIndex.Indexes.Elluvialniye) && e != null)
                         {
                             var interpolation = new LinearInterpolation(
-                                xs: new[] { 0.5, 0.7, 0.9, 1.1 },
-                                ys: new[] { 550.0, 400.0, 300.0, 200.0 }
+                                new[] { 0.5, 0.7, 0.9, 1.1 },
+                                new[] { 550.0, 400.0, 300.0, 200.0 }
                             );
                             return interpolation.Calculate((double)e);
                         }
@@ -350,8 +350,8 @@ namespace Sybedor.Calculates
                         if (genIndex.GeneticIndexes.Contains(GeneticIndex.Indexes.Elluvialniye) && e != null)
                         {
                             var interpolation = new LinearInterpolation(
-                                xs: new[] { 0.5, 0.7, 0.9, 1.1 },
-                                ys: new[] { 440.0, 320.0, 240.0, 160.0 }
+                                new[] { 0.5, 0.7, 0.9, 1.1 },
+                                new[] { 440.0, 320.0, 240.0, 160.0 }
                             );
                             return interpolation.Calculate((double)e);
                         }
@@ -401,12 +401,12 @@ namespace Sybedor.Calculates
                     if (sr <= 0.5)
                     {
                         // Example: pd = 1.45 gives 325, halfway between 300 and 350.
-                        return new LinearInterpolation(xs: densities, ys: new[] { 300.0, 350.0 }).Calculate((double)pd);
+                        return new LinearInterpolation(densities, new[] { 300.0, 350.0 }).Calculate((double)pd);
                     }
 
                     if (sr >= 0.5)
                     {
-                        return new LinearInterpolation(xs: densities, ys: new[] { 150.0, 180.0 }).Calculate((double)pd);
+                        return new LinearInterpolation(densities, new[] { 150.0, 180.0 }).Calculate((double)pd);
                     }
                 }
             }
@@ -452,12 +452,12 @@ namespace Sybedor.Calculates
                     var densities = new[] { 1.35, 1.55 };
                     if (sr <= 0.5)
                     {
-                        return new LinearInterpolation(xs: densities, ys: new[] { 350.0, 400.0 }).Calculate((double)pd);
+                        return new LinearInterpolation(densities, new[] { 350.0, 400.0 }).Calculate((double)pd);
                     }
 
                     if (sr >= 0.5)
                     {
-                        return new LinearInterpolation(xs: densities, ys: new[] { 180.0, 200.0 }).Calculate((double)pd);
+                        return new LinearInterpolation(densities, new[] { 180.0, 200.0 }).Calculate((double)pd);
                     }
                 }
             }
@@ -541,8 +541,8 @@ namespace Sybedor.Calculates
                         classificationObj.IsType(Types.Types.Gravel) || classificationObj.IsType(Types.Types.Grussy))
                     {
                         return new LinearInterpolation(
-                            xs: temps,
-                            ys: new[] { 7300.0, 6800.0, 6300.0, 5800.0, 5300.0, 4800.0, 4500.0, 4300.0, 4000.0, 3500.0, 3000.0, 2500.0 }
+                            temps,
+                            new[] { 7300.0, 6800.0, 6300.0, 5800.0, 5300.0, 4800.0, 4500.0, 4300.0, 4000.0, 3500.0, 3000.0, 2500.0 }
                         ).Calculate((double)soilTemp);
                     }
 
@@ -553,8 +553,8 @@ namespace Sybedor.Calculates
                         if (sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.Large || sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.MediumSize)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 5500.0, 4600.0, 3700.0, 3400.0, 3100.0, 2800.0, 2700.0, 2500.0, 2400.0, 2100.0, 1800.0, 1500.0 }
+                                temps,
+                                new[] { 5500.0, 4600.0, 3700.0, 3400.0, 3100.0, 2800.0, 2700.0, 2500.0, 2400.0, 2100.0, 1800.0, 1500.0 }
                             ).Calculate((double)soilTemp);
                         }
 
@@ -566,24 +566,24 @@ namespace Sybedor.Calculates
                             if (pillDepth < 10)
                             {
                                 return new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 3500.0, 3000.0, 2600.0, 2100.0, 2000.0, 1900.0, 1900.0, 1700.0, 1500.0, 1400.0, 1300.0, 850.0 }
+                                    temps,
+                                    new[] { 3500.0, 3000.0, 2600.0, 2100.0, 2000.0, 1900.0, 1900.0, 1700.0, 1500.0, 1400.0, 1300.0, 850.0 }
                                 ).Calculate((double)soilTemp);
                             }
 
                             if (10 <= pillDepth && pillDepth < 15)
                             {
                                 return new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 4000.0, 3500.0, 3000.0, 2500.0, 2300.0, 2200.0, 2100.0, 2000.0, 1750.0, 1650.0, 1550.0, 1000.0 }
+                                    temps,
+                                    new[] { 4000.0, 3500.0, 3000.0, 2500.0, 2300.0, 2200.0, 2100.0, 2000.0, 1750.0, 1650.0, 1550.0, 1000.0 }
                                 ).Calculate((double)soilTemp);
                             }
 
                             if (15 <= pillDepth)
                             {
                                 return new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 4300.0, 3800.0, 3300.0, 2700.0, 2500.0, 2400.0, 2300.0, 2200.0, 1900.0, 1800.0, 1700.0, 1100.0 }
+                                    temps,
+                                    new[] { 4300.0, 3800.0, 3300.0, 2700.0, 2500.0, 2400.0, 2300.0, 2200.0, 1900.0, 1800.0, 1700.0, 1100.0 }
                                 ).Calculate((double)soilTemp);
                             }
                         }
@@ -595,22 +595,22 @@ namespace Sybedor.Calculates
                         if (pillDepth < 10)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 3000.0, 2700.0, 2300.0, 1800.0, 1700.0, 1500.0, 1400.0, 1300.0, 1200.0, 1100.0, 850.0, 750.0 }
+                                temps,
+                                new[] { 3000.0, 2700.0, 2300.0, 1800.0, 1700.0, 1500.0, 1400.0, 1300.0, 1200.0, 1100.0, 850.0, 750.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (10 <= pillDepth && pillDepth < 15)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 3500.0, 3000.0, 2600.0, 2000.0, 1900.0, 1700.0, 1600.0, 1450.0, 1350.0, 1250.0, 950.0, 850.0 }
+                                temps,
+                                new[] { 3500.0, 3000.0, 2600.0, 2000.0, 1900.0, 1700.0, 1600.0, 1450.0, 1350.0, 1250.0, 950.0, 850.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (15 <= pillDepth)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 3900.0, 3400.0, 2900.0, 2200.0, 2100.0, 1900.0, 1800.0, 1600.0, 1500.0, 1400.0, 1050.0, 950.0 }
+                                temps,
+                                new[] { 3900.0, 3400.0, 2900.0, 2200.0, 2100.0, 1900.0, 1800.0, 1600.0, 1500.0, 1400.0, 1050.0, 950.0 }
                             ).Calculate((double)soilTemp);
                         }
                     }
@@ -622,22 +622,22 @@ namespace Sybedor.Calculates
                         if (pillDepth < 10)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 2800.0, 2300.0, 1800.0, 1500.0, 1400.0, 1300.0, 1200.0, 1100.0, 950.0, 850.0, 750.0, 650.0 }
+                                temps,
+                                new[] { 2800.0, 2300.0, 1800.0, 1500.0, 1400.0, 1300.0, 1200.0, 1100.0, 950.0, 850.0, 750.0, 650.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (10 <= pillDepth && pillDepth < 15)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 3000.0, 2600.0, 2000.0, 1700.0, 1600.0, 1450.0, 1350.0, 1250.0, 1100.0, 950.0, 850.0, 800.0 }
+                                temps,
+                                new[] { 3000.0, 2600.0, 2000.0, 1700.0, 1600.0, 1450.0, 1350.0, 1250.0, 1100.0, 950.0, 850.0, 800.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (15 <= pillDepth)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 3500.0, 2900.0, 2200.0, 1900.0, 1800.0, 1600.0, 1500.0, 1400.0, 1250.0, 1100.0, 950.0, 900.0 }
+                                temps,
+                                new[] { 3500.0, 2900.0, 2200.0, 1900.0, 1800.0, 1600.0, 1500.0, 1400.0, 1250.0, 1100.0, 950.0, 900.0 }
                             ).Calculate((double)soilTemp);
                         }
                     }
@@ -657,22 +657,22 @@ namespace Sybedor.Calculates
                         if (pillDepth < 10)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1700.0, 1600.0, 1500.0, 1150.0, 1100.0, 1000.0, 950.0, 850.0, 750.0, 600.0, 500.0, 400.0 }
+                                temps,
+                                new[] { 1700.0, 1600.0, 1500.0, 1150.0, 1100.0, 1000.0, 950.0, 850.0, 750.0, 600.0, 500.0, 400.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (10 <= pillDepth && pillDepth < 15)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1800.0, 1700.0, 1600.0, 1250.0, 1150.0, 1050.0, 1000.0, 900.0, 800.0, 700.0, 550.0, 450.0 }
+                                temps,
+                                new[] { 1800.0, 1700.0, 1600.0, 1250.0, 1150.0, 1050.0, 1000.0, 900.0, 800.0, 700.0, 550.0, 450.0 }
                             ).Calculate((double)soilTemp);
                         }
                         if (15 <= pillDepth)
                         {
                             return new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1900.0, 1800.0, 1700.0, 1350.0, 1300.0, 1100.0, 1050.0, 950.0, 850.0, 750.0, 600.0, 550.0 }
+                                temps,
+                                new[] { 1900.0, 1800.0, 1700.0, 1350.0, 1300.0, 1100.0, 1050.0, 950.0, 850.0, 750.0, 600.0, 550.0 }
                             ).Calculate((double)soilTemp);
                         }
                     }
@@ -681,7 +681,7 @@ namespace Sybedor.Calculates
 
             // The shallow-foundation variant has no depth bands, and its temperature axis matches
             // the pile table.
-            if (ii != null && soilTemp != null && foundationType == FoundationType.ShallowFoundation)
+            if (ii != null && soilTemp != null && foundationType == FoundationType.Pillar)
             {
                 double[] yArray = { -10.0, -8.0, -6.0, -4.0, -3.5, -3.0, -2.5, -2.0, -1.5, -1.0, -0.5, -0.3 };
 
@@ -694,8 +694,8 @@ namespace Sybedor.Calculates
                         sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.MediumSize)
                     {
                         return new LinearInterpolation(
-                            xs: yArray,
-                            ys: new[] { 3300.0, 2950.0, 2600.0, 2200.0, 2000.0, 1950.0, 1800.0, 1600.0, 1450.0, 1250.0, 950.0, 550.0 }
+                            yArray,
+                            new[] { 3300.0, 2950.0, 2600.0, 2200.0, 2000.0, 1950.0, 1800.0, 1600.0, 1450.0, 1250.0, 950.0, 550.0 }
                         ).Calculate((double)soilTemp);
                     }
                     // The checks run in order, so a coarse grade already matched above never
@@ -703,22 +703,22 @@ namespace Sybedor.Calculates
                     if (sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.Fine || sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.Silty)
                     {
                         return new LinearInterpolation(
-                            xs: yArray,
-                            ys: new[] { 2850.0, 2550.0, 2200.0, 1800.0, 1700.0, 1600.0, 1400.0, 1300.0, 1100.0, 900.0, 700.0, 450.0 }
+                            yArray,
+                            new[] { 2850.0, 2550.0, 2200.0, 1800.0, 1700.0, 1600.0, 1400.0, 1300.0, 1100.0, 900.0, 700.0, 450.0 }
                         ).Calculate((double)soilTemp);
                     }
                     if (classificationObj.IsType(Types.Types.SandyLoam))
                     {
                         return new LinearInterpolation(
-                            xs: yArray,
-                            ys: new[] { 2500.0, 2250.0, 1900.0, 1500.0, 1400.0, 1300.0, 1150.0, 1050.0, 800.0, 700.0, 500.0, 300.0 }
+                            yArray,
+                            new[] { 2500.0, 2250.0, 1900.0, 1500.0, 1400.0, 1300.0, 1150.0, 1050.0, 800.0, 700.0, 500.0, 300.0 }
                         ).Calculate((double)soilTemp);
                     }
                     if (classificationObj.IsType(Types.Types.Loam) || classificationObj.IsType(Types.Types.Clay))
                     {
                         return new LinearInterpolation(
-                            xs: yArray,
-                            ys: new[] { 2200.0, 1900.0, 1550.0, 1200.0, 1100.0, 1000.0, 900.0, 800.0, 650.0, 550.0, 450.0, 250.0 }
+                            yArray,
+                            new[] { 2200.0, 1900.0, 1550.0, 1200.0, 1100.0, 1000.0, 900.0, 800.0, 650.0, 550.0, 450.0, 250.0 }
                         ).Calculate((double)soilTemp);
                     }
                 }
@@ -734,8 +734,8 @@ namespace Sybedor.Calculates
                                                                         sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.MediumSize || sandByGrade != null && sandByGrade.Type == SandByGrade.Properties.Silty)))
                     {
                         return new LinearInterpolation(
-                            xs: yArray,
-                            ys: new[] { 1750.0, 1550.0, 1250.0, 950.0, 850.0, 750.0, 700.0, 600.0, 500.0, 400.0, 300.0, 200.0 }
+                            yArray,
+                            new[] { 1750.0, 1550.0, 1250.0, 950.0, 850.0, 750.0, 700.0, 600.0, 500.0, 400.0, 300.0, 200.0 }
                         ).Calculate((double)soilTemp);
                     }
                 }
@@ -1119,7 +1119,7 @@ namespace Sybedor.Calculates
 
             // The shallow salinity tables have no depth bands. Only soils and bands not caught by
             // the block above reach this point.
-            if (dSal != null && soilTemp != null && foundationType == FoundationType.ShallowFoundation)
+            if (dSal != null && soilTemp != null && foundationType == FoundationType.Pillar)
             {
                 SandByGrade sandByGrade = classificationObj.GetProperty<SandByGrade>();
                 LoamByT17 loamByT17 = classificationObj.GetProperty<LoamByT17>();
@@ -1226,8 +1226,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1950.0, 1750.0, 1550.0, 1250.0, 1050.0, 950.0, 750.0, 600.0, 400.0, 300.0, 230.0, 180.0 }
+                                    temps,
+                                    new[] { 1950.0, 1750.0, 1550.0, 1250.0, 1050.0, 950.0, 750.0, 600.0, 400.0, 300.0, 230.0, 180.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1237,8 +1237,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1350.0, 1200.0, 1050.0, 910.0, 750.0, 750.0, 650.0, 550.0, 480.0, 350.0, 240.0, 170.0, 130.0 }
+                                    temps,
+                                    new[] { 1350.0, 1200.0, 1050.0, 910.0, 750.0, 750.0, 650.0, 550.0, 480.0, 350.0, 240.0, 170.0, 130.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1246,8 +1246,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1000.0, 890.0, 790.0, 690.0, 590.0, 500.0, 440.0, 350.0, 260.0, 170.0, 130.0, 100.0 }
+                                    temps,
+                                    new[] { 1000.0, 890.0, 790.0, 690.0, 590.0, 500.0, 440.0, 350.0, 260.0, 170.0, 130.0, 100.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1258,8 +1258,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 2000.0, 1800.0, 1600.0, 1300.0, 1100.0, 1000.0, 800.0, 650.0, 450.0, 350.0, 280.0, 230.0 }
+                                    temps,
+                                    new[] { 2000.0, 1800.0, 1600.0, 1300.0, 1100.0, 1000.0, 800.0, 650.0, 450.0, 350.0, 280.0, 230.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1267,8 +1267,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1400.0, 1250.0, 1100.0, 960.0, 800.0, 700.0, 600.0, 530.0, 400.0, 290.0, 220.0, 180.0 }
+                                    temps,
+                                    new[] { 1400.0, 1250.0, 1100.0, 960.0, 800.0, 700.0, 600.0, 530.0, 400.0, 290.0, 220.0, 180.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1276,8 +1276,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1050.0, 940.0, 840.0, 740.0, 640.0, 550.0, 490.0, 400.0, 310.0, 220.0, 180.0, 150.0 }
+                                    temps,
+                                    new[] { 1050.0, 940.0, 840.0, 740.0, 640.0, 550.0, 490.0, 400.0, 310.0, 220.0, 180.0, 150.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1288,8 +1288,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 2100.0, 1900.0, 1700.0, 1400.0, 1200.0, 1100.0, 940.0, 790.0, 590.0, 490.0, 420.0, 360.0 }
+                                    temps,
+                                    new[] { 2100.0, 1900.0, 1700.0, 1400.0, 1200.0, 1100.0, 940.0, 790.0, 590.0, 490.0, 420.0, 360.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1297,8 +1297,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1530.0, 1400.0, 1230.0, 990.0, 930.0, 830.0, 730.0, 660.0, 530.0, 420.0, 350.0, 310.0 }
+                                    temps,
+                                    new[] { 1530.0, 1400.0, 1230.0, 990.0, 930.0, 830.0, 730.0, 660.0, 530.0, 420.0, 350.0, 310.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1306,8 +1306,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1160.0, 1050.0, 950.0, 850.0, 750.0, 660.0, 600.0, 530.0, 420.0, 330.0, 290.0, 260.0 }
+                                    temps,
+                                    new[] { 1160.0, 1050.0, 950.0, 850.0, 750.0, 660.0, 600.0, 530.0, 420.0, 330.0, 290.0, 260.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1323,8 +1323,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1550.0, 1350.0, 1150.0, 1050.0, 900.0, 750.0, 640.0, 530.0, 370.0, 250.0, 170.0, 130.0 }
+                                    temps,
+                                    new[] { 1550.0, 1350.0, 1150.0, 1050.0, 900.0, 750.0, 640.0, 530.0, 370.0, 250.0, 170.0, 130.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1332,8 +1332,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1100.0, 990.0, 870.0, 750.0, 670.0, 590.0, 470.0, 400.0, 300.0, 200.0, 140.0, 110.0 }
+                                    temps,
+                                    new[] { 1100.0, 990.0, 870.0, 750.0, 670.0, 590.0, 470.0, 400.0, 300.0, 200.0, 140.0, 110.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1341,8 +1341,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 910.0, 810.0, 720.0, 600.0, 550.0, 480.0, 400.0, 330.0, 230.0, 150.0, 110.0, 90.0 }
+                                    temps,
+                                    new[] { 910.0, 810.0, 720.0, 600.0, 550.0, 480.0, 400.0, 330.0, 230.0, 150.0, 110.0, 90.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1353,8 +1353,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1600.0, 1400.0, 1200.0, 1100.0, 950.0, 800.0, 690.0, 580.0, 420.0, 300.0, 220.0, 180.0 }
+                                    temps,
+                                    new[] { 1600.0, 1400.0, 1200.0, 1100.0, 950.0, 800.0, 690.0, 580.0, 420.0, 300.0, 220.0, 180.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1362,8 +1362,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1150.0, 1140.0, 920.0, 800.0, 720.0, 640.0, 520.0, 450.0, 350.0, 250.0, 190.0, 160.0 }
+                                    temps,
+                                    new[] { 1150.0, 1140.0, 920.0, 800.0, 720.0, 640.0, 520.0, 450.0, 350.0, 250.0, 190.0, 160.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1371,8 +1371,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 940.0, 840.0, 750.0, 650.0, 580.0, 510.0, 430.0, 360.0, 260.0, 180.0, 140.0, 120.0 }
+                                    temps,
+                                    new[] { 940.0, 840.0, 750.0, 650.0, 580.0, 510.0, 430.0, 360.0, 260.0, 180.0, 140.0, 120.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1383,8 +1383,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1730.0, 1530.0, 1330.0, 1230.0, 1080.0, 930.0, 820.0, 710.0, 550.0, 430.0, 350.0, 300.0 }
+                                    temps,
+                                    new[] { 1730.0, 1530.0, 1330.0, 1230.0, 1080.0, 930.0, 820.0, 710.0, 550.0, 430.0, 350.0, 300.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1392,8 +1392,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1270.0, 1160.0, 1040.0, 920.0, 840.0, 760.0, 640.0, 570.0, 470.0, 370.0, 310.0, 280.0 }
+                                    temps,
+                                    new[] { 1270.0, 1160.0, 1040.0, 920.0, 840.0, 760.0, 640.0, 570.0, 470.0, 370.0, 310.0, 280.0 }
                                 ).Calculate((double)soilTemp);
                         }
 
@@ -1401,8 +1401,8 @@ namespace Sybedor.Calculates
                         {
                             return
                                 new LinearInterpolation(
-                                    xs: temps,
-                                    ys: new[] { 1060.0, 960.0, 870.0, 750.0, 700.0, 630.0, 550.0, 480.0, 380.0, 300.0, 260.0, 240.0 }
+                                    temps,
+                                    new[] { 1060.0, 960.0, 870.0, 750.0, 700.0, 630.0, 550.0, 480.0, 380.0, 300.0, 260.0, 240.0 }
                                 ).Calculate((double)soilTemp);
                         }
                     }
@@ -1411,7 +1411,7 @@ namespace Sybedor.Calculates
 
             // The shallow ice-content branch has no depth bands. Peat uses one row regardless of
             // ice content.
-            if (ir != null && soilTemp != null && foundationType == FoundationType.ShallowFoundation)
+            if (ir != null && soilTemp != null && foundationType == FoundationType.Pillar)
             {
                 double[] temps = { -10.0, -8.0, -6.0, -4.0, -3.5, -3.0, -2.5, -2.0, -1.5, -1.0, -0.5, -0.3 };
 
@@ -1420,22 +1420,22 @@ namespace Sybedor.Calculates
                     if (0.03 < ir && ir <= 0.1)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1900.0, 1700.0, 1500.0, 1200.0, 1000.0, 900.0, 700.0, 550.0, 350.0, 250.0, 180.0, 130.0 }
+                                temps,
+                                new[] { 1900.0, 1700.0, 1500.0, 1200.0, 1000.0, 900.0, 700.0, 550.0, 350.0, 250.0, 180.0, 130.0 }
                             ).Calculate((double)soilTemp);
 
                     if (0.1 < ir && ir <= 0.3)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1300.0, 1150.0, 1000.0, 860.0, 700.0, 600.0, 500.0, 430.0, 300.0, 190.0, 120.0, 80.0 }
+                                temps,
+                                new[] { 1300.0, 1150.0, 1000.0, 860.0, 700.0, 600.0, 500.0, 430.0, 300.0, 190.0, 120.0, 80.0 }
                             ).Calculate((double)soilTemp);
 
                     if (0.3 < ir && ir <= 0.5)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 970.0, 850.0, 750.0, 650.0, 550.0, 460.0, 400.0, 310.0, 220.0, 130.0, 90.0, 60.0 }
+                                temps,
+                                new[] { 970.0, 850.0, 750.0, 650.0, 550.0, 460.0, 400.0, 310.0, 220.0, 130.0, 90.0, 60.0 }
                             ).Calculate((double)soilTemp);
                 }
                 else if (classificationObj.IsType(Types.Types.SandyLoam) || classificationObj.IsType(Types.Types.Loam) || classificationObj.IsType(Types.Types.Clay))
@@ -1445,30 +1445,30 @@ namespace Sybedor.Calculates
                     if (0.05 < ir && ir <= 0.1)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1500.0, 1300.0, 1100.0, 1000.0, 850.0, 700.0, 590.0, 480.0, 320.0, 200.0, 120.0, 80.0 }
+                                temps,
+                                new[] { 1500.0, 1300.0, 1100.0, 1000.0, 850.0, 700.0, 590.0, 480.0, 320.0, 200.0, 120.0, 80.0 }
                             ).Calculate((double)soilTemp);
 
                     if (0.1 < ir && ir <= 0.3)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 1050.0, 940.0, 820.0, 700.0, 620.0, 540.0, 420.0, 350.0, 250.0, 150.0, 90.0, 60.0 }
+                                temps,
+                                new[] { 1050.0, 940.0, 820.0, 700.0, 620.0, 540.0, 420.0, 350.0, 250.0, 150.0, 90.0, 60.0 }
                             ).Calculate((double)soilTemp);
 
                     if (0.3 < ir && ir <= 0.5)
                         return
                             new LinearInterpolation(
-                                xs: temps,
-                                ys: new[] { 860.0, 760.0, 670.0, 570.0, 500.0, 430.0, 350.0, 280.0, 180.0, 100.0, 60.0, 40.0 }
+                                temps,
+                                new[] { 860.0, 760.0, 670.0, 570.0, 500.0, 430.0, 350.0, 280.0, 180.0, 100.0, 60.0, 40.0 }
                             ).Calculate((double)soilTemp);
                 }
                 else if (classificationObj.IsType(Types.Types.Peat))
                 {
                     return
                         new LinearInterpolation(
-                            xs: temps,
-                            ys: new[] { 670.0, 590.0, 520.0, 450.0, 390.0, 320.0, 270.0, 220.0, 120.0, 60.0, 40.0, 20.0 }
+                            temps,
+                            new[] { 670.0, 590.0, 520.0, 450.0, 390.0, 320.0, 270.0, 220.0, 120.0, 60.0, 40.0, 20.0 }
                         ).Calculate((double)soilTemp);
                 }
             }

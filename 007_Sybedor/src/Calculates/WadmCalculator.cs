@@ -11,10 +11,10 @@ namespace Sybedor.Calculates
         /// value per factor, in the same order.
         /// </summary>
         private static readonly double[] MbB12 = {0.90, 0.95, 0.98, 1.00};
-        private readonly LinearInterpolation _sand = new LinearInterpolation(MbB12, 1.60, 1.60, 1.35, 1.30);
-        private readonly LinearInterpolation _sandyLoam = new LinearInterpolation(MbB12, 1.60, 1.35, 1.25, 1.20);
-        private readonly LinearInterpolation _sandyLoam005To2OrLoam = new LinearInterpolation(MbB12, 1.50, 1.30, 1.15, 1.10);
-        private readonly LinearInterpolation _loamIpOrClay = new LinearInterpolation(MbB12, 1.30, 1.20, 1.05, 1.00);
+        private readonly LinearInterpolation _sand = new LinearInterpolation(MbB12, new[] { 1.60, 1.60, 1.35, 1.30 });
+        private readonly LinearInterpolation _sandyLoam = new LinearInterpolation(MbB12, new[] { 1.60, 1.35, 1.25, 1.20 });
+        private readonly LinearInterpolation _sandyLoam005To2OrLoam = new LinearInterpolation(MbB12, new[] { 1.50, 1.30, 1.15, 1.10 });
+        private readonly LinearInterpolation _loamIpOrClay = new LinearInterpolation(MbB12, new[] { 1.30, 1.20, 1.05, 1.00 });
         private static readonly Lazy<WadmCalculator> LazyInstance = new Lazy<WadmCalculator>(() => new WadmCalculator());
 
         private WadmCalculator() { }

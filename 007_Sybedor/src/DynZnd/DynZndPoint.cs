@@ -6,7 +6,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using Common;
 using Sybedor.Common;
-using Sybedor.FieldDevices.DynZndDevice.DynZndDeviceTare;
+using static Sybedor.FieldDevices.DynZndDevice.DynZndDeviceTare;
 using Sybedor.Holes.Layers;
 
 /// <summary>

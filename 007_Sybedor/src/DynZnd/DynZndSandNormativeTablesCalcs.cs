@@ -90,11 +90,11 @@ public sealed class DynZndSandNormativeTablesCalcs
             case SandByGrade.Properties.Fine:
                 return _pd.Calculate(averagePd, _e2);
 
-            // Silty sand gets a value only when the Sr property is missing or is Sand. Any other
-            // Sr type returns null.
+            // Silty sand gets a value only when the Sr property is missing or not water-saturated;
+            // a water-saturated one returns null.
             case SandByGrade.Properties.Silty:
                 var soilBySr = soilClassification.GetProperty<SoilBySr>();
-                if (soilBySr == null || soilBySr.Type == SoilBySr.Properties.Sand)
+                if (soilBySr == null || soilBySr.Type != SoilBySr.Properties.WaterSaturated)
                 {
                     return _pd.Calculate(averagePd, _e3);
                 }
@@ -144,7 +144,7 @@ public sealed class DynZndSandNormativeTablesCalcs
 
             case SandByGrade.Properties.Silty:
                 var soilBySr = soilClassification.GetProperty<SoilBySr>();
-                if (soilBySr != null && soilBySr.Type != SoilBySr.Properties.Sand)
+                if (soilBySr != null && soilBySr.Type == SoilBySr.Properties.WaterSaturated)
                 {
                     return null;
                 }

@@ -57,14 +57,14 @@ namespace Sybedor.ExcludableExpResults
                     entry.ExcludedResults.Remove(par);
                     // Grain-size fractions and MdA go together, so re-including any one of them
                     // clears the whole group from the exclusions.
-                    if (par.IsGaFractionsParam() || par == SoilProbeParams.MdA)
+                    if (SoilProbeUtils.IsGaFractionsParam(par) || par == SoilProbeParams.MdA)
                     {
-                        entry.ExcludedResults.RemoveWhere(p => p.IsGaFractionsParam() || p == SoilProbeParams.MdA);
+                        entry.ExcludedResults.RemoveWhere(p => SoilProbeUtils.IsGaFractionsParam(p) || p == SoilProbeParams.MdA);
                     }
-                    else if (par.IsChemicalIonParam())
+                    else if (SoilProbeUtils.IsChemicalIonParam(par))
                     {
                         // Chemical ions go together: re-including one re-includes every ion.
-                        entry.ExcludedResults.RemoveWhere(p => p.IsChemicalIonParam());
+                        entry.ExcludedResults.RemoveWhere(p => SoilProbeUtils.IsChemicalIonParam(p));
                     }
                 }
                 else
@@ -73,14 +73,14 @@ namespace Sybedor.ExcludableExpResults
                     entry.ExcludedResults.Add(par);
                     // Excluding a fraction also excludes every fraction and MdA; the set ignores
                     // duplicates.
-                    if (par.IsGaFractionsParam())
+                    if (SoilProbeUtils.IsGaFractionsParam(par))
                     {
                         foreach (var removeParam in SoilProbeUtils.GetGaFractionsParams().Concat(new[] { SoilProbeParams.MdA }))
                         {
                             entry.ExcludedResults.Add(removeParam);
                         }
                     }
-                    else if (par.IsChemicalIonParam())
+                    else if (SoilProbeUtils.IsChemicalIonParam(par))
                     {
                         // Excluding one ion excludes all chemical ion parameters.
                         foreach (var removeParam in SoilProbeUtils.GetChemicalIonParams())
@@ -96,14 +96,14 @@ namespace Sybedor.ExcludableExpResults
                 entry = new ExcludedProbeParamsEntry();
                 entry.ExcludedResults.Add(par);
                 // For a new entry, MdA as well as any fraction pulls in the whole fraction group.
-                if (par.IsGaFractionsParam() || par == SoilProbeParams.MdA)
+                if (SoilProbeUtils.IsGaFractionsParam(par) || par == SoilProbeParams.MdA)
                 {
                     foreach (var removeParam in SoilProbeUtils.GetGaFractionsParams().Concat(new[] { SoilProbeParams.MdA }))
                     {
                         entry.ExcludedResults.Add(removeParam);
                     }
                 }
-                else if (par.IsChemicalIonParam())
+                else if (SoilProbeUtils.IsChemicalIonParam(par))
                 {
                     foreach (var removeParam in SoilProbeUtils.GetChemicalIonParams())
                     {

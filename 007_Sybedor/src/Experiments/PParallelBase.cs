@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Common.Enums;
 using Sybedor.Experiments.Physical;
 using Sybedor.Experiments.Physical.Pp;
 using Sybedor.Experiments.PhysicalFrozen;

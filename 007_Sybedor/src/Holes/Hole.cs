@@ -7,7 +7,6 @@ using Sybedor.Common;
 using Sybedor.Holes.Layers;
 using Sybedor.Holes.Thermometries;
 using Sybedor.Probes;
-using Sybedor.WorkspaceItems;
 using CommonModel;
 using JetBrains.Annotations;
 

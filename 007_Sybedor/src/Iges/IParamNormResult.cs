@@ -1,6 +1,4 @@
 using Common.Data;
-using Sybedor.Calculates.ParamDescriptions.Engineering;
-using Sybedor.Calculates.ParamDescriptions.Engineering.ResultParams;
 
 namespace Sybedor.Iges
 {

@@ -51,7 +51,7 @@ namespace Sybedor.Iges
 
         double? GetDsalNormativeValue()
         {
-            return Normatives[SoilProbeParams.ChemDsalInner][NormParam.Value];
+            return Normatives[SoilProbeParams.S][NormParam.Mean];
         }
 
         SpSoilClassificationObj CalculateSpClassification()
@@ -67,124 +67,124 @@ namespace Sybedor.Iges
         {
             var normParams = new SoilParams
                                  {
-                                     St = Normatives[SoilProbeParams.SupportCoefficientStructDiscturbed][NormParam.Value],
-                                     L = Normatives[SoilProbeParams.HumidityLimitFlowPlastic][NormParam.Value],
-                                     Ocr = Normatives[SoilProbeParams.OverConsolidationCoefficient][NormParam.Value],
-                                     Fl = Normatives[SoilProbeParams.FlowingDispersityFactor][NormParam.Value],
-                                     Ek = Normatives[SoilProbeParams.RelativeDeformationUnderload][NormParam.Value],
-                                     Emk = Normatives[SoilProbeParams.RelativeDeformationCompression][NormParam.Value],
-                                     TriaxCu = Normatives[SoilProbeParams.TriaxCoheasion][NormParam.Value],
-                                     Cu = Normatives[SoilProbeParams.ShearCoheasion][NormParam.Value],
-                                     Das = Normatives[SoilProbeParams.SalinityOfSoilOnCloseDepth][NormParam.Value],
-                                     Ddp = Normatives[SoilProbeParams.SwellingDegree][NormParam.Value],
+                                     St = Normatives[SoilProbeParams.WIt][NormParam.Mean],
+                                     L = Normatives[SoilProbeParams.Wp][NormParam.Mean],
+                                     Ocr = Normatives[SoilProbeParams.IL][NormParam.Mean],
+                                     Fl = Normatives[SoilProbeParams.Mi][NormParam.Mean],
+                                     Ek = Normatives[SoilProbeParams.eK][NormParam.Mean],
+                                     Emk = Normatives[SoilProbeParams.EMk][NormParam.Mean],
+                                     TriaxCu = Normatives[SoilProbeParams.TriaxCompressCuNormative][NormParam.Mean],
+                                     Cu = Normatives[SoilProbeParams.Cu][NormParam.Mean],
+                                     Das = Normatives[SoilProbeParams.ModD][NormParam.Mean],
+                                     Ddp = Normatives[SoilProbeParams.Dpr][NormParam.Mean],
                                      DiameterMore200 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesMore200][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw200N][NormParam.Mean],
                                      DiameterMore10 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesMore10][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw200N2][NormParam.Mean],
                                      DiameterFrom10To200 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesFrom10To200][NormParam.Value],
-                                     DiameterMore2 = Normatives[SoilProbeParams.DiameterOfParticlesMore2][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw10N][NormParam.Mean],
+                                     DiameterMore2 = Normatives[SoilProbeParams.Gw200N3][NormParam.Mean],
                                      DiameterMore05 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesMore0_5][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw200N4][NormParam.Mean],
                                      DiameterMore025 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesMore0_25][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw200N5][NormParam.Mean],
                                      DiameterMore01 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesMore0_1][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw200N6][NormParam.Mean],
                                      DiameterFrom005To2 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesFrom0_05To2][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw250N][NormParam.Mean],
                                      DiameterFrom2To10 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesFrom2To10][NormParam.Value],
-                                     DiameterLess2 = Normatives[SoilProbeParams.DiameterOfParticlesLess2][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw21020N][NormParam.Mean],
+                                     DiameterLess2 = Normatives[SoilProbeParams.Gw22N][NormParam.Mean],
                                      DiameterLess001 =
-                                         Normatives[SoilProbeParams.DiameterOfParticlesLess0_01][NormParam.Value],
+                                         Normatives[SoilProbeParams.Gw0101N2][NormParam.Mean],
                                      GranIgnoreFractionsMore2 = new GranIgnoreFractionsMore2
                                                                     {
                                                                         DiameterFrom1To2 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesFrom1To2]
-                                                                            [NormParam.Value],
+                                                                                    Gw210N]
+                                                                            [NormParam.Mean],
                                                                         DiameterFrom05To1 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesFrom0_5To1][
-                                                                                NormParam.Value],
+                                                                                    Gw0510N][
+                                                                                NormParam.Mean],
                                                                         DiameterFrom025To05 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesFrom0_25To0_5][
-                                                                                NormParam.Value],
+                                                                                    Gw0251N][
+                                                                                NormParam.Mean],
                                                                         DiameterFrom01To025 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesFrom0_1To0_25][
-                                                                                NormParam.Value],
+                                                                                    Gw0101N][
+                                                                                NormParam.Mean],
                                                                         DiameterFrom005To01 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesFrom0_05To0_1][
-                                                                                NormParam.Value],
+                                                                                    Gw0050N][
+                                                                                NormParam.Mean],
                                                                         DiameterLess005 =
                                                                             Normatives[
                                                                                 SoilProbeParams.
-                                                                                    DiameterOfParticlesLess0_05][
-                                                                                NormParam.Value],
+                                                                                    Gw0510N2][
+                                                                                NormParam.Mean],
                                                                     },
                                      Dgyp =
-                                         Normatives[SoilProbeParams.WaterContentOfDrying105CConditionalyOnlyInclusion]
-                                         [NormParam.Value],
+                                         Normatives[SoilProbeParams.G]
+                                         [NormParam.Mean],
                                      Dsal = GetDsalNormativeValue(),
-                                     E = Normatives[SoilProbeParams.InnerConditionVoidRatio][NormParam.Value],
+                                     E = Normatives[SoilProbeParams.E][NormParam.Mean],
                                      Efh = FrostyHeaving.Efh,
-                                     Esw = Normatives[SoilProbeParams.RelativeSamplingDeformation][NormParam.Value],
+                                     Esw = Normatives[SoilProbeParams.Esf][NormParam.Mean],
                                      Frozen = Normatives.Frozen,
                                      FrozenSalinizationType = Normatives.FrozenSalinizationType,
                                      FrozenSoilCryogenicTexture = Normatives.FrozenSoilCryogenicTexture,
-                                     T = Normatives[SoilProbeParams.GrunStone][NormParam.Value],
-                                     Ii = Normatives[SoilProbeParams.AnalysisMoisture][NormParam.Value],
-                                     Itot = Normatives[SoilProbeParams.TotalAnalysisMoisture][NormParam.Value],
-                                     Wtot = Normatives[SoilProbeParams.TotalMoisture][NormParam.Value],
-                                     PdFrozen = Normatives[SoilProbeParams.FrozenDryDensity][NormParam.Value],
-                                     SrFrozen = Normatives[SoilProbeParams.FrozenWaterSaturation][NormParam.Value],
+                                     T = Normatives[SoilProbeParams.t][NormParam.Mean],
+                                     Ii = Normatives[SoilProbeParams.ii_soil_frozen][NormParam.Mean],
+                                     Itot = Normatives[SoilProbeParams.itot_soil_frozen][NormParam.Mean],
+                                     Wtot = Normatives[SoilProbeParams.WtotParam][NormParam.Mean],
+                                     PdFrozen = Normatives[SoilProbeParams.pd_soil_frozen][NormParam.Mean],
+                                     SrFrozen = Normatives[SoilProbeParams.sr_soil_frozen][NormParam.Mean],
                                      Id =
                                          Normatives[SoilProbeParams.
-                                         SpecificSurface502MercuryMethodMercuryEnter503Method][NormParam.Value],
-                                     Il = Normatives[SoilProbeParams.RapidLivingThreshold][NormParam.Value],
+                                         IdParam][NormParam.Mean],
+                                     Il = Normatives[SoilProbeParams.il][NormParam.Mean],
                                      IlLess2 =
                                          Normatives[
                                              SoilProbeParams.
-                                                 RapidLivingThresholdForSoilWithPlasticityNumberLessThan2][
-                                             NormParam.Value],
-                                     Ip = Normatives[SoilProbeParams.PlasticityIndex][NormParam.Value],
-                                     Ir = Normatives[SoilProbeParams.SwellingTestRelativeSwellingWithoutLoading][NormParam.Value],
+                                                 il_less2][
+                                             NormParam.Mean],
+                                     Ip = Normatives[SoilProbeParams.ip][NormParam.Mean],
+                                     Ir = Normatives[SoilProbeParams.I][NormParam.Mean],
                                      IrOrganicSubstance = Normatives.IrOrganicSubstance,
                                      Kf =
-                                         Normatives[SoilProbeParams.BetaHardnessIndicatorOfParticleContacts][NormParam.Value],
+                                         Normatives[SoilProbeParams.KfParam][NormParam.Mean],
                                      Kfr =
-                                         Normatives[SoilProbeParams.BetaHardnessIndicatorOfParticleFrameContacts][NormParam.Value],
-                                     Ksof = Normatives[SoilProbeParams.SoilSiAlOtherThanFree][NormParam.Value],
+                                         Normatives[SoilProbeParams.KfRParam][NormParam.Mean],
+                                     Ksof = Normatives[SoilProbeParams.RsbParam][NormParam.Mean],
                                      Kwr =
                                          Normatives[SoilProbeParams.
-                                         SoilExpansionDegreeWhenHumidifiedWithoutExternalLoad][NormParam.Value],
+                                         Psb][NormParam.Mean],
                                      Kwrt =
                                          Normatives[SoilProbeParams.
-                                         SoilExpansionDegreeWhenHumidified502MercuryMethodMercuryEnter][NormParam.Value],
+                                         KwRtParam][NormParam.Mean],
                                      LargeSoilParticlesType = Normatives.LargeSoilParticlesType,
-                                     N = Normatives[SoilProbeParams.FullMoistureCapacity][NormParam.Value],
-                                     Pd = Normatives[SoilProbeParams.DryDensity][NormParam.Value],
+                                     N = Normatives[SoilProbeParams.n][NormParam.Mean],
+                                     Pd = Normatives[SoilProbeParams.pd][NormParam.Mean],
                                      Qsr =
                                          Normatives[
-                                             SoilProbeParams.EnergyOfSoilCompressionAccrossPressureChangingInterval]
-                                         [NormParam.Value],
-                                     Rcw = Normatives[SoilProbeParams.StrippingType][NormParam.Value],
+                                             SoilProbeParams.Z]
+                                         [NormParam.Mean],
+                                     Rcw = Normatives[SoilProbeParams.RcwParam][NormParam.Mean],
                                      RockyType = Normatives.RockyType,
                                      GenesisType = Normatives.GenesisType,
                                      SalinizationType = Normatives.SalinizationType,
                                      ShellQuantity =
-                                         Normatives[SoilProbeParams.ShellAndCoarseGravelParticlesAmmount][NormParam.Value],
-                                     Esl = Normatives[SoilProbeParams.SoilSettlingDeformation][NormParam.Value],
+                                         Normatives[SoilProbeParams.ShellCount][NormParam.Mean],
+                                     Esl = Normatives[SoilProbeParams.SigmaPr][NormParam.Mean],
                                      SoilType = Normatives.SoilType,
-                                     Sr = Normatives[SoilProbeParams.WaterSaturation][NormParam.Value]
+                                     Sr = Normatives[SoilProbeParams.sr][NormParam.Mean]
                                  };
             return normParams;
         }
@@ -485,8 +485,8 @@ namespace Sybedor.Iges
                     return null;
 
                 return Calc.Mk(Soil.SoilClassification.GetDispersiveType(),
-                               Normatives[SoilProbeParams.InnerConditionVoidRatio][NormParam.Value],
-                               Normatives[SoilProbeParams.RapidLivingThreshold][NormParam.Value], true);
+                               Normatives[SoilProbeParams.E][NormParam.Mean],
+                               Normatives[SoilProbeParams.il][NormParam.Mean], true);
             }
         }
 
@@ -552,11 +552,11 @@ namespace Sybedor.Iges
                     return null;
 
                 return Calc.CalcR0(Soil.SoilClassification, GeneticIndex,
-                                   Normatives[SoilProbeParams.RapidLivingThreshold][NormParam.Value],
-                                   Normatives[SoilProbeParams.InnerConditionVoidRatio][NormParam.Value],
-                                   Normatives[SoilProbeParams.WaterSaturation][NormParam.Value],
-                                   Normatives[SoilProbeParams.DryDensity][NormParam.Value],
-                                   Normatives[SoilProbeParams.SwellingTestRelativeSwellingWithoutLoading][NormParam.Value]);
+                                   Normatives[SoilProbeParams.il][NormParam.Mean],
+                                   Normatives[SoilProbeParams.E][NormParam.Mean],
+                                   Normatives[SoilProbeParams.sr][NormParam.Mean],
+                                   Normatives[SoilProbeParams.pd][NormParam.Mean],
+                                   Normatives[SoilProbeParams.I][NormParam.Mean]);
             }
         }
 
@@ -610,11 +610,11 @@ namespace Sybedor.Iges
                 // Besides the normatives, the result depends on FoundationType and PileDepth, so
                 // changing either changes R only while it is not manual.
                 return Calc.CalcPressureR(Soil.SoilClassification, FoundationType,
-                                          Normatives[SoilProbeParams.AnalysisMoisture][NormParam.Value],
-                                          Normatives[SoilProbeParams.GrunStone][NormParam.Value],
+                                          Normatives[SoilProbeParams.ii_soil_frozen][NormParam.Mean],
+                                          Normatives[SoilProbeParams.t][NormParam.Mean],
                                           dsalNormativeValue,
-                                          Normatives[SoilProbeParams.SwellingTestRelativeSwellingWithoutLoading]
-                                              [NormParam.Value],
+                                          Normatives[SoilProbeParams.I]
+                                              [NormParam.Mean],
                                           PileDepth);
             }
         }
@@ -683,9 +683,9 @@ namespace Sybedor.Iges
                     return null;
 
                 return Calc.ContiditionalR0(Soil.SoilClassification,
-                                            Normatives[SoilProbeParams.RapidLivingThreshold][NormParam.Value],
-                                            Normatives[SoilProbeParams.InnerConditionVoidRatio][NormParam.Value],
-                                            Normatives[SoilProbeParams.PlasticityIndex][NormParam.Value]);
+                                            Normatives[SoilProbeParams.il][NormParam.Mean],
+                                            Normatives[SoilProbeParams.E][NormParam.Mean],
+                                            Normatives[SoilProbeParams.ip][NormParam.Mean]);
             }
         }
 

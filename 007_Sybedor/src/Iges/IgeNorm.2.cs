@@ -4,7 +4,7 @@ using System.Linq;
 using Common.Data;
 using Common.EnumExtensions;
 using Common.Utils;
-using Common.Utils.MathUtils;
+using static Common.Utils.MathUtils;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization;
@@ -13,7 +13,7 @@ using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Experiments.RockySoil.HydrochloricAcid;
 using Sybedor.Experiments.RockySoil;
 using Sybedor.Probes;
-using Sybedor.Soils.Genesis;
+using static Sybedor.Soils.Genesis;
 
 namespace Sybedor.Iges
 {
@@ -135,8 +135,8 @@ namespace Sybedor.Iges
                 }
             }
             // Starts at zero so only a positive count replaces it. An empty probe list therefore
-            // yields Caspian, and ties keep the first type met.
-            var maxValue = new KeyValuePair<Types, int>(Types.Caspian, 0);
+            // yields None, and ties keep the first type met.
+            var maxValue = new KeyValuePair<Types, int>(Types.None, 0);
             foreach (var pair in coll)
             {
                 // Strict greater-than keeps the earliest type among equal counts.

@@ -1,16 +1,11 @@
-using Data.EditableField;
 using Sybedor.Calculates;
 using Sybedor.Iges.ParamNormResults;
-using Sybedor.Iges.Structs;
-using Sybedor.Physics.SoilTypes;
 using Sybedor.Probes;
 using System;
 using System.Linq;
 using System.Windows;
 using Common.Data;
-using Sybedor.IGEs;
 using Common;
-using Sybedor.Project;
 
 namespace Sybedor.Iges
 {
@@ -82,7 +77,7 @@ namespace Sybedor.Iges
             // the per-sample EkMk values are used.
             _normatives[SoilProbeParams.EMk] =
                 (_igeObject != null) && _igeObject.IsEmkCalculatedByNormatives
-                    ? (IParamNormResult)new ProtoNormResult(_normatives[SoilProbeParams.eK][NormParam.Normative] * _igeObject.Mk)
+                    ? (IParamNormResult)new ProtoNormResult(_normatives[SoilProbeParams.eK][NormParam.Mean] * _igeObject.Mk)
                     : new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.EMk) && i.Compression != null && i.Compression.EkMk != null).Select(i => i.Compression.EkMk.Value));
             // EMkW below may read the standard value of this entry, so eKW has to be assigned
             // first.
@@ -91,7 +86,7 @@ namespace Sybedor.Iges
             // × 3 = 1.5.
             _normatives[SoilProbeParams.EMkW] =
                 (_igeObject != null) && _igeObject.IsEmkCalculatedByNormatives
-                    ? (IParamNormResult)new ProtoNormResult(_normatives[SoilProbeParams.eKW][NormParam.Normative] * _igeObject.MkW)
+                    ? (IParamNormResult)new ProtoNormResult(_normatives[SoilProbeParams.eKW][NormParam.Mean] * _igeObject.MkW)
                     : new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.EMkW) && i.Compression != null && i.Compression.EkMkW != null).Select(i => i.Compression.EkMkW.Value));
 
             _normatives[SoilProbeParams.Eopt] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Eopt) && i.Compression != null && i.Compression.Epovt != null).Select(i => i.Compression.Epovt.Value));
@@ -239,50 +234,50 @@ namespace Sybedor.Iges
                 // Reads the DalniisD entry, which this method does not assign, so that entry has
                 // to exist in the table already. Mt then feeds K1, Kfi, Kl, Ke and every formula
                 // that follows.
-                _normatives[SoilProbeParams.Mt] = new ProtoNormResult(DalNiisCalculation.Instance.Mt(_normatives[SoilProbeParams.P1][NormParam.Normative], _normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], IlDalniis));
+                _normatives[SoilProbeParams.Mt] = new ProtoNormResult(DalNiisCalculation.Instance.Mt(_normatives[SoilProbeParams.P1][NormParam.Mean], _normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], IlDalniis));
                 // Needs Mt from the line above and the prevailing particle type of the filtered
                 // samples.
-                _normatives[SoilProbeParams.DK1] = new ProtoNormResult(DalNiisCalculation.Instance.K1(_normatives[SoilProbeParams.Mt][NormParam.Normative], GetDominatingParticlesType(frozenProbes)));
+                _normatives[SoilProbeParams.DK1] = new ProtoNormResult(DalNiisCalculation.Instance.K1(_normatives[SoilProbeParams.Mt][NormParam.Mean], GetDominatingParticlesType(frozenProbes)));
                 _normatives[SoilProbeParams.DK2] = new ProtoNormResult(DalNiisCalculation.Instance.K2(IsSharpAngleNotRoundParticles(frozenProbes), IsNotRoundParticles(frozenProbes)));
                 // Combines Mt with the KfRParam standard value built earlier from the samples.
-                _normatives[SoilProbeParams.DKfi] = new ProtoNormResult(KfiCalculation.Instance.KfiGet(_normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.KfRParam][NormParam.Normative]));
-                _normatives[SoilProbeParams.DKl] = new ProtoNormResult(KlCalculation.Instance.KlGet(_normatives[SoilProbeParams.Mt][NormParam.Normative], IlDalniis));
+                _normatives[SoilProbeParams.DKfi] = new ProtoNormResult(KfiCalculation.Instance.KfiGet(_normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.KfRParam][NormParam.Mean]));
+                _normatives[SoilProbeParams.DKl] = new ProtoNormResult(KlCalculation.Instance.KlGet(_normatives[SoilProbeParams.Mt][NormParam.Mean], IlDalniis));
                 // Combines IlDalniis, P2 and the Cbz standard value built from the samples.
-                _normatives[SoilProbeParams.DKp] = new ProtoNormResult(DalNiisCalculation.Instance.Kp(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.Cbz][NormParam.Normative]));
-                _normatives[SoilProbeParams.DKe] = new ProtoNormResult(KeCalculation.Instance.KeGet(_normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.KfRParam][NormParam.Normative]));
+                _normatives[SoilProbeParams.DKp] = new ProtoNormResult(DalNiisCalculation.Instance.Kp(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.Cbz][NormParam.Mean]));
+                _normatives[SoilProbeParams.DKe] = new ProtoNormResult(KeCalculation.Instance.KeGet(_normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.KfRParam][NormParam.Mean]));
                 // FiN1 is consumed only by DFiKd, and FiN2 only by DFin, further down.
-                _normatives[SoilProbeParams.DFiN1] = new ProtoNormResult(DalNiisCalculation.Instance.FiN1(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], _normatives[SoilProbeParams.Mt][NormParam.Normative]));
-                _normatives[SoilProbeParams.DFiN2] = new ProtoNormResult(DalNiisCalculation.Instance.FiN2(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], _normatives[SoilProbeParams.Mt][NormParam.Normative]));
+                _normatives[SoilProbeParams.DFiN1] = new ProtoNormResult(DalNiisCalculation.Instance.FiN1(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], _normatives[SoilProbeParams.Mt][NormParam.Mean]));
+                _normatives[SoilProbeParams.DFiN2] = new ProtoNormResult(DalNiisCalculation.Instance.FiN2(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], _normatives[SoilProbeParams.Mt][NormParam.Mean]));
                 // Cn1 is consumed by DCkd, and Cn2 by DCnn, further down.
-                _normatives[SoilProbeParams.DCn1] = new ProtoNormResult(DalNiisCalculation.Instance.Cn1(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], IlDalniis, _normatives[SoilProbeParams.Mt][NormParam.Normative]));
-                _normatives[SoilProbeParams.DCn2] = new ProtoNormResult(DalNiisCalculation.Instance.Cn2(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], IlDalniis, _normatives[SoilProbeParams.Mt][NormParam.Normative]));
+                _normatives[SoilProbeParams.DCn1] = new ProtoNormResult(DalNiisCalculation.Instance.Cn1(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], IlDalniis, _normatives[SoilProbeParams.Mt][NormParam.Mean]));
+                _normatives[SoilProbeParams.DCn2] = new ProtoNormResult(DalNiisCalculation.Instance.Cn2(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], IlDalniis, _normatives[SoilProbeParams.Mt][NormParam.Mean]));
                 // Needs DK1, DKfi, DFiN2 and Mt to be set first. The project setting passed last
                 // is handed to the calculation along with the inputs.
                 _normatives[SoilProbeParams.DFin] = new ProtoNormResult(
-                    DalNiisCalculation.Instance.FinnDniisGet(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], IlDalniis, _normatives[SoilProbeParams.DK1][NormParam.Normative],
-                        _normatives[SoilProbeParams.DKfi][NormParam.Normative], _normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.DFiN2][NormParam.Normative], GetDominatingParticlesType(frozenProbes), _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
+                    DalNiisCalculation.Instance.FinnDniisGet(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], IlDalniis, _normatives[SoilProbeParams.DK1][NormParam.Mean],
+                        _normatives[SoilProbeParams.DKfi][NormParam.Mean], _normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.DFiN2][NormParam.Mean], GetDominatingParticlesType(frozenProbes), _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
                 );
                 // Needs DK1, DKfi, DFiN1 and Mt to be set first.
                 _normatives[SoilProbeParams.DFiKd] = new ProtoNormResult(
-                    DalNiisCalculation.Instance.FiKdDniisGet(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], IlDalniis, _normatives[SoilProbeParams.DK1][NormParam.Normative],
-                        _normatives[SoilProbeParams.DKfi][NormParam.Normative], _normatives[SoilProbeParams.DFiN1][NormParam.Normative], _normatives[SoilProbeParams.Mt][NormParam.Normative], GetDominatingParticlesType(frozenProbes),
+                    DalNiisCalculation.Instance.FiKdDniisGet(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], IlDalniis, _normatives[SoilProbeParams.DK1][NormParam.Mean],
+                        _normatives[SoilProbeParams.DKfi][NormParam.Mean], _normatives[SoilProbeParams.DFiN1][NormParam.Mean], _normatives[SoilProbeParams.Mt][NormParam.Mean], GetDominatingParticlesType(frozenProbes),
                         _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
                         );
                 // Needs DK2, DKp, DCn2 and Mt to be set first.
                 _normatives[SoilProbeParams.DCnn] = new ProtoNormResult(
-                    DalNiisCalculation.Instance.CnnDniisGet(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], _normatives[SoilProbeParams.DK2][NormParam.Normative], _normatives[SoilProbeParams.DKp][NormParam.Normative],
-                        _normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.DCn2][NormParam.Normative], IlDalniis, _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
+                    DalNiisCalculation.Instance.CnnDniisGet(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], _normatives[SoilProbeParams.DK2][NormParam.Mean], _normatives[SoilProbeParams.DKp][NormParam.Mean],
+                        _normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.DCn2][NormParam.Mean], IlDalniis, _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
                         );
                 // Needs DK2, DKp, DCn1 and Mt to be set first.
                 _normatives[SoilProbeParams.DCkd] = new ProtoNormResult(
-                    DalNiisCalculation.Instance.CkdDniisGet(_normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative], _normatives[SoilProbeParams.DK2][NormParam.Normative], _normatives[SoilProbeParams.DKp][NormParam.Normative],
-                        _normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.DCn1][NormParam.Normative], IlDalniis, _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
+                    DalNiisCalculation.Instance.CkdDniisGet(_normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean], _normatives[SoilProbeParams.DK2][NormParam.Mean], _normatives[SoilProbeParams.DKp][NormParam.Mean],
+                        _normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.DCn1][NormParam.Mean], IlDalniis, _igeObject.Model.Project.Settings.CalcDalNiisByFormula)
                         );
                 // Needs DKe, DKp, DKl, P2, Mt and DalniisD. It is the last formula because it
                 // reads the most derived entries.
                 _normatives[SoilProbeParams.DEDal] = new ProtoNormResult(
-                    DalNiisCalculation.Instance.Edal(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Normative], _normatives[SoilProbeParams.DKe][NormParam.Normative], _normatives[SoilProbeParams.DKp][NormParam.Normative], _normatives[SoilProbeParams.DKl][NormParam.Normative],
-                        _normatives[SoilProbeParams.Mt][NormParam.Normative], _normatives[SoilProbeParams.DalniisD][NormParam.Normative])
+                    DalNiisCalculation.Instance.Edal(IlDalniis, _normatives[SoilProbeParams.P2][NormParam.Mean], _normatives[SoilProbeParams.DKe][NormParam.Mean], _normatives[SoilProbeParams.DKp][NormParam.Mean], _normatives[SoilProbeParams.DKl][NormParam.Mean],
+                        _normatives[SoilProbeParams.Mt][NormParam.Mean], _normatives[SoilProbeParams.DalniisD][NormParam.Mean])
                         );
             }
             else

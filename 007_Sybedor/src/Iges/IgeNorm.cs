@@ -1,14 +1,11 @@
-using Sybedor.Iges.Viscous;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Data;
 using Common.EnumExtensions;
 using Common.Utils;
-using Sybedor.Calculates.StdLibrary.Student;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization;
-using Sybedor.Experiments.Chemistry.Chemistry;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Mechanical.TriaxCompression;
 using Sybedor.Experiments.Organical.Ir;
@@ -17,14 +14,11 @@ using Sybedor.Probes;
 using Sybedor.Experiments.Mechanical;
 using Sybedor.Experiments.Mechanical.Shift;
 using Sybedor.Experiments.Physical;
-using Sybedor.Experiments.Physical.DensityExperiment;
-using Sybedor.Experiments.Physical.Moisture;
-using Sybedor.Iges.Ptau;
 using FrozenSalinizationType = Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization.SalinizationDegree.FrozenSalinizationType;
-using Properties = Sybedor.Calculates.SoilClassification.Properties.FrozenSoils.FrozenSoilByCryogenicTexture.Properties;
 
 namespace Sybedor.Iges
 {
+    using Properties = Sybedor.Calculates.SoilClassification.Properties.FrozenSoils.FrozenSoilByCryogenicTexture.Properties;
     public sealed partial class IgeNorm
     {
         private readonly RowOrColNormCalc _normRowColCalc;
@@ -192,7 +186,7 @@ namespace Sybedor.Iges
             // values starting at startTauParam. The parameter and the press level advance
             // together.
             var startPtauParam = startTauParam;
-            for (var i = ConstantPressForT.T0025; i <= ConstantPressForT.T09; i++)
+            for (var i = ConstantPressForT.T0025; i <= ConstantPressForT.T05; i++)
             {
                 _normatives[startPtauParam] = creator.CreateTauNormResult(i, startPtauParam);
                 // Gets the per-probe tau values at this press level. They are collected as
@@ -257,7 +251,7 @@ namespace Sybedor.Iges
                 // are not counted. NONE's count therefore stays 0, and it wins only when no probe
                 // has a result.
                 variants[frozenSalinizationType] = probes.Where(p => p.Chemistry != null)
-                    .Where(p => p.Chemistry.Salinization != null && p.Chemistry.Salinization.FrozenSalinizationTypeResult != FrozenSalinizationType.NONE)
+                    .Where(p => p.Chemistry.Salinization != null && p.Chemistry.Salinization.FrozenSalinizationTypeResult != FrozenSalinizationType.None)
                     .Count(p => p.Chemistry.Salinization.FrozenSalinizationTypeResult == frozenSalinizationType);
             }
 
@@ -352,16 +346,16 @@ namespace Sybedor.Iges
         {
             return new double?[]
             {
-                _normatives[SoilProbeParams.GaLessTest2Mm1][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm2][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm3][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm4][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm5][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm6][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm7][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm8][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm9][NormParam.Value],
-                _normatives[SoilProbeParams.GaLessTest2Mm10][NormParam.Value],
+                _normatives[SoilProbeParams.GaLessTest2Mm1][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm2][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm3][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm4][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm5][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm6][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm7][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm8][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm9][NormParam.Mean],
+                _normatives[SoilProbeParams.GaLessTest2Mm10][NormParam.Mean],
             }.Sum();
         }
 
@@ -373,14 +367,14 @@ namespace Sybedor.Iges
         {
             return new double?[]
             {
-                _normatives[SoilProbeParams.GaMoreTest2Mm1][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm2][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm3][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm4][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm5][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm6][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm7][NormParam.Value],
-                _normatives[SoilProbeParams.GaMoreTest2Mm8][NormParam.Value],
+                _normatives[SoilProbeParams.GaMoreTest2Mm1][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm2][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm3][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm4][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm5][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm6][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm7][NormParam.Mean],
+                _normatives[SoilProbeParams.GaMoreTest2Mm8][NormParam.Mean],
             }.Sum();
         }
     }

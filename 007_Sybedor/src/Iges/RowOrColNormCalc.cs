@@ -4,22 +4,11 @@ using Sybedor.Experiments.Physical.Pr;
 using Sybedor.Experiments.Physical.Ps;
 using Sybedor.Experiments.Physical.Wl;
 using Sybedor.Experiments.Physical.Wp;
-using Sybedor.Experiments.PhysicalFrozen.Cps;
-using Sybedor.Experiments.PhysicalFrozen.Ii;
-using Sybedor.Experiments.PhysicalFrozen.Iic;
-using Sybedor.Experiments.PhysicalFrozen.Itot;
 using Sybedor.Experiments.PhysicalFrozen.Lv;
-using Sybedor.Experiments.PhysicalFrozen.PdThaw;
 using Sybedor.Experiments.PhysicalFrozen.Pfr;
-using Sybedor.Experiments.PhysicalFrozen.PThaw;
-using Sybedor.Experiments.PhysicalFrozen.SrThaw;
-using Sybedor.Experiments.PhysicalFrozen.TFrozen;
-using Sybedor.Experiments.PhysicalFrozen.Wfr;
-using Sybedor.Experiments.PhysicalFrozen.Wic;
 using Sybedor.Experiments.PhysicalFrozen.Wm;
 using Sybedor.Experiments.PhysicalFrozen.Wtot;
 using Sybedor.Iges.ParamNormResults;
-using Sybedor.Options;
 using Sybedor.Probes;
 using System;
 using System.Collections.Generic;
@@ -27,6 +16,7 @@ using System.Linq;
 using Sybedor.Experiments.Physical.W;
 using Sybedor.Experiments.PhysicalFrozen.WLess2;
 using Sybedor.Experiments.Organical.Ir;
+using Sybedor.Options;
 
 namespace Sybedor.Iges
 {
@@ -137,7 +127,7 @@ namespace Sybedor.Iges
         /// returns null when the parameter has no entry yet, so the synthetic sample gets an empty
         /// input rather than an exception.
         /// </summary>
-        private double? Normative(SoilProbeParams param, NormParam valueParam = NormParam.AverageValue)
+        private double? Normative(SoilProbeParams param, NormParam valueParam = NormParam.Mean)
         {
             Dictionary<SoilProbeParams, IParamNormResult> safetyRatioParams = _igeNorm.Normatives;
 
@@ -355,33 +345,33 @@ namespace Sybedor.Iges
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_k) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.K.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
                 normProbe.Chemistry.Na.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_na) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Na.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
 
                 normProbe.Chemistry.Fe.Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_fe) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Fe.Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
 
                 normProbe.Chemistry.Ca2Mg2.Ca2Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_ca2) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Ca2Mg2.Ca2Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
                 normProbe.Chemistry.Ca2Mg2.Mg2Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_mg2) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Ca2Mg2.Mg2Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
 
                 // This must come after K and Na are assigned, because the sum is computed from
                 // them. It must also come before NaKSum is read below.
@@ -391,32 +381,32 @@ namespace Sybedor.Iges
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_hco3) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Hco3Co3.Hco3Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
                 normProbe.Chemistry.Hco3Co3.Co3Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_co3) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Hco3Co3.Co3Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
 
                 normProbe.Chemistry.Cl.Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_cl) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.Cl.Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
                 normProbe.Chemistry.So42.Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_so4) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.So42.Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
                 normProbe.Chemistry.No3.Result.Value.ResulMgLitr = new ChemIonNormParam(probesInside
                         .Where(i =>
                             !igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.chem_ion_no3) && i.Chemistry != null &&
                             i.Chemistry.HasIonResults())
                         .Select(i => i.Chemistry.No3.Result.Value.ResulMgLitr)
-                )[NormParam.AverageValue];
+                )[NormParam.Mean];
 
                 // Each ion is converted from the averaged mg per litre sample into equivalent
                 // percent and stored as a single value.

@@ -4,7 +4,6 @@ using System.Linq;
 using Common.Data;
 using Sybedor.Calculates;
 using Sybedor.Iges;
-using Sybedor.Interfaces;
 
 namespace Sybedor.Impeller
 {
@@ -79,9 +78,9 @@ namespace Sybedor.Impeller
         {
             // Only min, mid and max are supported. Any other parameter gives null instead of an
             // exception, so callers must handle a missing strength.
-            if (param != NormParam.min
-                && param != NormParam.mid
-                && param != NormParam.max)
+            if (param != NormParam.Min
+                && param != NormParam.Mean
+                && param != NormParam.Max)
             {
                 return null;
             }
@@ -94,9 +93,9 @@ namespace Sybedor.Impeller
         public Tuple<int, string, string> GetPeatType(NormParam param)
         {
             // Same rule as for strength: unsupported parameters return null.
-            if (param != NormParam.min
-                && param != NormParam.mid
-                && param != NormParam.max)
+            if (param != NormParam.Min
+                && param != NormParam.Mean
+                && param != NormParam.Max)
             {
                 return null;
             }
@@ -114,9 +113,9 @@ namespace Sybedor.Impeller
             // is read before the parameter is checked.
             double? nmax = _parentIge.Normatives[SoilProbeParams.Nmax][param];
 
-            if (param != NormParam.min
-                && param != NormParam.mid
-                && param != NormParam.max)
+            if (param != NormParam.Min
+                && param != NormParam.Mean
+                && param != NormParam.Max)
             {
                 return null;
             }

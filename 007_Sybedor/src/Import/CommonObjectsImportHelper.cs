@@ -38,9 +38,9 @@ namespace Sybedor.Import
             // Probes copy via experiment helpers instead of CopyData, keeping their experiment
             // data handled consistently.
             if (collection is SoilProbeCollection)
-                CopyExistedProbeData(ExperimentsHelper.SoilProbeExperimentsHelper.Instance, objectToAdd, resObj);
+                CopyExistedProbeData(Probes.ExperimentsHelper.SoilProbeExperimentsHelper.Instance, objectToAdd, resObj);
             else if (collection is WaterProbeCollection)
-                CopyExistedProbeData(ExperimentsHelper.WaterProbeExperimentsHelper.Instance, objectToAdd, resObj);
+                CopyExistedProbeData(Probes.ExperimentsHelper.WaterProbeExperimentsHelper.Instance, objectToAdd, resObj);
             else
             {
                 resObj.CopyData(objectToAdd);

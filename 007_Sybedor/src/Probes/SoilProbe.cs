@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Common.Utils;
 using Sybedor.Calculates;
-using Sybedor.Calculates.Dispersive;
 using Sybedor.Calculates.Frozen;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils;
@@ -67,7 +66,6 @@ using Sybedor.Experiments.RockySoil.R;
 using Sybedor.Experiments.RockySoil.Rc;
 using Sybedor.Experiments.Swelling.FreeSwell;
 using Sybedor.Experiments.Swelling.LoadSwell;
-using Sybedor.Orms.GalteTor;
 using Sybedor.Probes.ExperimentsHelper;
 using Sybedor.RockySoilsCatalog;
 using JetBrains.Annotations;
@@ -2078,9 +2076,9 @@ namespace Sybedor.Probes
 							var x = Ir.Result.Value;
 							if (x == null) return false;
 
-							if (dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.SaliSoil
-								|| dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.SalToSoft
-								|| dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.Soil)
+							if (dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.SandyLoam
+								|| dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.Loam
+								|| dsoil == Sybedor.Calculates.SoilClassification.Types.DispersiveSoil.Types.Clay)
 							{
 								return MathUtils.GreaterEqual(x.Value, 5, 1e-07);
 							}

@@ -36,7 +36,7 @@ namespace Sybedor.Probes
         /// <summary>
         /// Runs the iterator again and scans it linearly on every call, up to 20 comparisons.
         /// </summary>
-        public static bool IsChemicalIonParam(WaterProbeParams param)
+        public static bool IsChemicalIonParam(this WaterProbeParams param)
         {
             return GetChemicalIonParams().Any(p => p == param);
         }

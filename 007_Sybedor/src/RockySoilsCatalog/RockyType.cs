@@ -2,7 +2,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using CommonModel;
 using Sybedor.Common;
-using Sybedor.Soils.Genesis;
+using static Sybedor.Soils.Genesis;
 
 namespace Sybedor.RockySoilsCatalog
 {

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Sybedor.Common;
-using Sybedor.Soils.Genesis;
+using static Sybedor.Soils.Genesis;
 
 namespace Sybedor.RockySoilsCatalog
 {

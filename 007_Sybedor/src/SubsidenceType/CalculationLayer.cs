@@ -71,7 +71,7 @@ namespace Sybedor.SubsidenceType
                 var absRootElevation = 0.0;
                 // If the start elevation is known, the bottom is that elevation minus the depth,
                 // e.g. 150.0 - 3.0 = 147.0 m; otherwise the depth itself is returned.
-                return Owner.GetStartAbsElevation(out absRootElevation) ? absRootElevation - Depth : Depth;
+                return Owner.GetStartAbsElevation(ref absRootElevation) ? absRootElevation - Depth : Depth;
             }
         }
 

@@ -7,21 +7,21 @@ namespace Sybedor.WaterHorizons
         /// Values are implicit and sequential from 0, so inserting or reordering members shifts
         /// every later number; any stored or indexed use of these values would change.
         /// </summary>
-        [Common.EnumExtensions.EnumDescription("Нормативное значение")]
+        [global::Common.EnumExtensions.EnumDescription("Нормативное значение")]
         NormativeValue = 0,
-        [Common.EnumExtensions.EnumDescription("Максимум")]
+        [global::Common.EnumExtensions.EnumDescription("Максимум")]
         Max,
-        [Common.EnumExtensions.EnumDescription("Минимум")]
+        [global::Common.EnumExtensions.EnumDescription("Минимум")]
         Min,
-        [Common.EnumExtensions.EnumDescription("Количество определений")]
+        [global::Common.EnumExtensions.EnumDescription("Количество определений")]
         Count,
-        [Common.EnumExtensions.EnumDescription("Среднеквадратическое отклонение")]
+        [global::Common.EnumExtensions.EnumDescription("Среднеквадратическое отклонение")]
         Deviation,
         /// <summary>
         /// Caption text comes from the attribute, so renaming a member leaves its displayed Russian
         /// label unchanged.
         /// </summary>
-        [Common.EnumExtensions.EnumDescription("Коэффициент вариации")]
+        [global::Common.EnumExtensions.EnumDescription("Коэффициент вариации")]
         Variation,
     }
 }

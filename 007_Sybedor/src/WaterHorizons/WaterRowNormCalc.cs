@@ -39,63 +39,63 @@ namespace Sybedor.WaterHorizons
             // to the normative value. An ion excluded everywhere yields an empty sequence, and
             // what that produces is up to ParamNormIonResult.
             NormProbe.ChemistryWaterExperiment.K.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Kplus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Kplus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.K.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Na.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Naplus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Naplus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Na.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             // The Na+K sum has its own exclusion flag. It is aggregated from the per-probe sums
             // rather than added up from the K and Na norms, so excluding K does not change it.
             NormProbe.ChemistryWaterExperiment.NaKSum.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.NaKSum) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.NaKSum) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.NaKSum.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Nh4.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Nh4plus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Nh4plus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Nh4.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Fe2.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Fe2plus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Fe2plus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Fe2.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Fe3.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Fe3plus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Fe3plus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Fe3.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             // Total iron uses the Felog flag, independent of the Fe2plus and Fe3plus exclusions.
             NormProbe.ChemistryWaterExperiment.Fe.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Felog) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Felog) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Fe.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Ca2Mg2.Ca2Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Ca2plus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Ca2plus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Ca2Mg2.Ca2Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Ca2Mg2.Mg2Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Mg2plus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Mg2plus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Ca2Mg2.Mg2Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Hco3Co3.Hco3Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Hco3minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Hco3minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Hco3Co3.Hco3Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Hco3Co3.Co3Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Co32minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Co32minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Hco3Co3.Co3Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Cl.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.ClMinus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.ClMinus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Cl.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.So42.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.So42minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.So42minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.So42.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.No2.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.No2minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.No2minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.No2.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.No3.Result.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.No3minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.No3minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.No3.Result.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.F.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Fminus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Fminus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.F.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             NormProbe.ChemistryWaterExperiment.Po43.Value.ResulMgLitr = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Po43minus) && probe.ChemistryWaterExperiment.HasIonResults())
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Po43minus) && probe.ChemistryWaterExperiment.HasIonResults())
                 .Select(probe => probe.ChemistryWaterExperiment.Po43.Value.ResulMgLitr))[WaterNormParams.NormativeValue];
             // CO2 skips the HasIonResults filter and works on the raw Result value, not the mg/l
             // result. A probe that lacks ion results still contributes here.
             NormProbe.ChemistryWaterExperiment.Co2Aggr.Result.Value = new ParamNormIonResult(probesInside
-                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, Common.Data.WaterProbeParams.Co2))
+                .Where(probe => !_waterHorizon.ExcludedProbeParamsColl.GetParamState(probe.Guid, global::Common.Data.WaterProbeParams.Co2))
                 .Select(probe => probe.ChemistryWaterExperiment.Co2Aggr.Result.Value))[WaterNormParams.NormativeValue];
         }
 

@@ -1,21 +1,9 @@
 using Common.Utils;
-using Sybedor.Aggregated.MineralContent;
-using Sybedor.Aggregated.MineralContent.FieldAttributes;
-using Sybedor.Calculates.FieldAttributes;
-using Sybedor.Conditions;
-using Sybedor.Conditions.FieldAttributes;
-using Sybedor.Experiments.TemperatureChangingSpeed.Fixed.GroundStateCard.FieldAttributes;
 using Sybedor.Logs;
 using Sybedor.Probes;
-using Sybedor.Aggregated;
-using Sybedor.Aggregated.FieldAttributes;
 using Sybedor.Experiments;
-using Sybedor.Experiments.DensityWaterContent.DensityWaterContent;
-using Sybedor.Experiments.DensityWaterContent.FieldAttributes;
-using Sybedor.Experiments.TemperatureChangingSpeed.Fixed;
 using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Calculates.SoilClassification.Types;
-using Sybedor.Experiments.TemperatureChangingSpeed.Fixed.FrostSoil;
 
 namespace Sybedor.Calculates.Frozen
 {

@@ -1,5 +1,3 @@
-using Sybedor.Aggregated;
-using Sybedor.Aggregated.FieldAttributes;
 using Sybedor.Probes;
 
 namespace Sybedor.Calculates.Frozen

@@ -2,7 +2,6 @@ using System.Linq;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Experiments.Organical;
 using Sybedor.Experiments.PhysicalFrozen.Wtot;
-using Sybedor.Interfaces;
 using Sybedor.Probes;
 
 namespace Sybedor.Calculates.Frozen

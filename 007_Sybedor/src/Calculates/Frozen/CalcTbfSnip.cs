@@ -62,7 +62,7 @@ public class CalcTbfSnip
     /// <summary>
     /// Nodes are the salt shares; every table below must keep six values in the same order.
     /// </summary>
-    private static readonly LinearInterpolation CpsForTbf = new(0, 0.005, 0.01, 0.02, 0.03, 0.04);
+    private static readonly LinearInterpolation CpsForTbf = new([0, 0.005, 0.01, 0.02, 0.03, 0.04]);
 
     private static readonly double[] SandyTbf = [0, -0.6, -0.8, -1.6, -2.2, -2.8];
 

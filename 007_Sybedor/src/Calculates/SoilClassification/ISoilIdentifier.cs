@@ -1,4 +1,3 @@
-using Sybedor.Experiments.Mechanical.StampTests;
 
 namespace Sybedor.Calculates.SoilClassification
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Common.EnumExtensions;
-using Sybedor.Calculates.SoilClassification.Properties.BasicProperties;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils;
 using Sybedor.Calculates.SoilClassification.Types;

@@ -4,7 +4,7 @@ using Sybedor.Calculates.SoilClassification.Properties.RockySoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Common;
 using Sybedor.Options;
-using Sybedor.Probes.SoilProbe;
+using static Sybedor.Probes.SoilProbe;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -608,7 +608,7 @@ namespace Sybedor.Calculates.SoilClassification
             var soilClass = GroundServices.GetGroundType(soilClassificationObj);
             // Without a recognised soil class no group key can be built, so neither ground is
             // changed.
-            if (soilClass == SoilClass.Types.Null)
+            if (soilClass == SoilClass.Types.None)
             {
                 // Nothing is sorted or removed in either ground.
                 return;
@@ -704,7 +704,7 @@ namespace Sybedor.Calculates.SoilClassification
 
             // A Null group, or a group with no entry in Options, leaves the list unchanged. It is
             // neither filtered nor reordered.
-            if (groundType == ClassificationSortTypes.Null || !Options.TryGetValue(groundType, out optionProperties))
+            if (groundType == ClassificationSortTypes.None || !Options.TryGetValue(groundType, out optionProperties))
             {
                 // Returning here keeps every property, including those no group would list.
                 return;

@@ -3,8 +3,8 @@ using Common.Utils;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Organical.Ir;
-using Sybedor.Probes.SoilProbe;
-using Sybedor.Soils.Genesis;
+using static Sybedor.Probes.SoilProbe;
+using static Sybedor.Soils.Genesis;
 using BaseSalinizationDegree = Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization.BaseSalinizationDegree;
 
 namespace Sybedor.Calculates.SoilClassification
@@ -226,5 +226,20 @@ namespace Sybedor.Calculates.SoilClassification
     /// Криогенная текстура мерзлого грунта.
     /// </summary>
     public Properties.FrozenSoils.FrozenSoilByCryogenicTexture.Properties FrozenSoilCryogenicTexture { get; set; }
+
+    /// <summary>
+    /// A frozen soil counts as salted when its Dsal falls in the salted range of the continental
+    /// table or in a salted grade of the marine one.
+    /// </summary>
+    public bool IsFrozenSoilSalted()
+    {
+      var continental = new Properties.FrozenSoils.FrozenContinentalSaltedSoilByDsal();
+      continental.Calculate(this);
+      var marine = new Properties.FrozenSoils.FrozenMarineSaltedSoilByDsal();
+      marine.Calculate(this);
+      return continental.Type == Properties.FrozenSoils.FrozenContinentalSaltedSoilByDsal.Properties.Salted
+             || (marine.Type != Properties.FrozenSoils.FrozenMarineSaltedSoilByDsal.Properties.None
+                 && marine.Type != Properties.FrozenSoils.FrozenMarineSaltedSoilByDsal.Properties.NotSalted);
+    }
   }
 }

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Iges;
-using Sybedor.Probes.SoilProbe;
+using static Sybedor.Probes.SoilProbe;
 
 namespace Sybedor.Calculates.SoilClassification
 {

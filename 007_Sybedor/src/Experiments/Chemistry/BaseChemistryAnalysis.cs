@@ -1,4 +1,3 @@
-using Common.Helpers;
 using Sybedor.Experiments.Chemistry.Calcs;
 using Sybedor.Experiments.Chemistry.Calcs.Colorimeter;
 

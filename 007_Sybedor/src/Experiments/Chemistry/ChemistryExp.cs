@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Common.Utils;
-using CommonModel.Model;
 using Sybedor.Experiments.Chemistry.Calcs;
 using Sybedor.Experiments.Chemistry.Calcs.Colorimeter;
 
@@ -282,7 +281,7 @@ namespace Sybedor.Experiments.Chemistry
         public Func<Units, double?> IonSum { private get; set; }
 
         public double? GetResultInUnit(Units unit) { return ConvertToUnits(ResulMgLitr, unit); }
-        public void SetResultInUnit(double? result, Units unit) { ResulMgLitr = ConvertFromUnits(result, unit); }
+        public void SetResultInUnit(double? result, Units unit = Units.MgEqvLitr) { ResulMgLitr = ConvertFromUnits(result, unit); }
 
         /// <summary>
         /// Converts between any two units except equivalent percent by passing through mg/l. A null

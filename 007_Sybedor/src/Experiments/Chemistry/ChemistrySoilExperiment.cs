@@ -5,9 +5,8 @@ using Sybedor.Experiments.Chemistry.Calcs.Soil;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness.ByGost;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness.BySp;
-using Sybedor.Experiments.Chemistry.Calcs.Soil.NaK;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Salinization;
-using Sybedor.Calculates.SoilClassification.Types.DispersiveSoil;
+using static Sybedor.Calculates.SoilClassification.Types.DispersiveSoil;
 
 namespace Sybedor.Experiments.Chemistry
 {

@@ -3,7 +3,6 @@ using Sybedor.Experiments.MaxDensityWet.Data;
 
 using JetBrains.Annotations;
 
-using Common.Result;
 
 namespace Sybedor.Experiments.MaxDensityWet
 {

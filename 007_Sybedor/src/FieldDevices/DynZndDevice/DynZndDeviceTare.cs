@@ -8,6 +8,7 @@ using Common.Utils;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Common;
 using Sybedor.Exceptions;
+using Types = Sybedor.Calculates.SoilClassification.Types;
 
 namespace Sybedor.FieldDevices.DynZndDevice
 {

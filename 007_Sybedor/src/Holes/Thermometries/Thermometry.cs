@@ -53,7 +53,7 @@ namespace Sybedor.Holes.Thermometries
                     double a = _records[count - 1].Depth;
                     double b = _records[count - 2].Depth;
                     double c = ThermometryRecord.RoundDepth(a - b);
-                    if (MathUtils.IsZero(c, epsilon: 1e-7))
+                    if (MathUtils.IsZero(c, tolerance: 1e-7))
                     {
                         c = 1;
                     }
@@ -148,7 +148,7 @@ namespace Sybedor.Holes.Thermometries
         internal bool CanSetDepth(ThermometryRecord record, double depth)
         {
             // Depths below zero, allowing for 1e-7 tolerance, are refused.
-            if (!depth.GreaterEqual(0, epsilon: 1e-7))
+            if (!depth.GreaterEqual(0, tolerance: 1e-7))
             {
                 return false;
             }
@@ -175,7 +175,7 @@ namespace Sybedor.Holes.Thermometries
             }
 
             // Both ends are open: a depth equal to a neighbour, within 1e-7, is refused.
-            return depth.RangeLeftOpenedRightOpened(_records[previousRecord].Depth, _records[nextRecord].Depth, epsilon: 1e-7);
+            return depth.RangeLeftOpenedRightOpened(_records[previousRecord].Depth, _records[nextRecord].Depth, tolerance: 1e-7);
         }
 
         #region xml
@@ -254,8 +254,8 @@ namespace Sybedor.Holes.Thermometries
             }
 
             // Points are ordered by record order, so they rely on the increasing depth kept by
-            // CanSetDepth; outside the range the value is extrapolated and rounded to 2 places.
-            double? res = LinearInterpolation.Calculate(points, depth.To, extrapolate: true);
+            // CanSetDepth; outside the range the nearest end value is taken; the result is rounded to 2 places.
+            double? res = LinearInterpolation.Calculate(points, depth.To, ifOutsideReturnExtreme: true);
 
             return res.HasValue
                     ? Math.Round(res.Value, 2)

@@ -23,7 +23,7 @@ namespace Sybedor.Iges.ParamNormResults
                         return StatisticValues.Max;
                     case NormParam.Count:
                         return StatisticValues.Count;
-                    case NormParam.Avg:
+                    case NormParam.Mean:
                         return StatisticValues.Mean;
                     default:
                         return null;

@@ -13,7 +13,7 @@ namespace Sybedor.Iges.ParamNormResults
     {
         public ParamNormResult() { }
 
-        public ParamNormResult(IEnumerable<double?> values, bool usePlusInSafetyRatioCalc = false)
+        public ParamNormResult(IEnumerable<double?> values, bool isCalculatedPlus = false)
         {
             StatisticValues.AddRange(values);
 
@@ -26,7 +26,7 @@ namespace Sybedor.Iges.ParamNormResults
                 StatisticValues.Count,
                 StatisticValues.Mean.Value,
                 StatisticValues.VariationCoefficient.Value,
-                usePlusInSafetyRatioCalc);
+                isCalculatedPlus);
         }
 
         private GeneralStatistics _statisticValues;
@@ -64,29 +64,29 @@ namespace Sybedor.Iges.ParamNormResults
                     case NormParam.VariationCoefficient:
                         return StatisticValues.VariationCoefficient;
                     case NormParam.Calculated_0_85:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d85);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A085);
                     case NormParam.SafetyRatio_0_85:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d85);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A085);
                     case NormParam.Calculated_0_90:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d90);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A090);
                     case NormParam.SafetyRatio_0_90:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d90);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A090);
                     case NormParam.Calculated_0_95:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d95);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A095);
                     case NormParam.SafetyRatio_0_95:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d95);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A095);
                     case NormParam.Calculated_0_975:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d975);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A0975);
                     case NormParam.SafetyRatio_0_975:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d975);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A0975);
                     case NormParam.Calculated_0_98:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d98);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A098);
                     case NormParam.SafetyRatio_0_98:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d98);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A098);
                     case NormParam.Calculated_0_99:
-                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.γ_0d99);
+                        return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A099);
                     case NormParam.SafetyRatio_0_99:
-                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.γ_0d99);
+                        return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A099);
                     default:
                         // Parameters such as NormativeValue are not served here and throw, unlike
                         // the derived and shift results which return null.

@@ -46,7 +46,7 @@ namespace Sybedor.Iges.ParamNormResults
             {
                 switch (param)
                 {
-                    case NormParam.NormativeValue:
+                    case NormParam.Mean:
                         return _normatives.NormativeValue;
                     case NormParam.Max:
                         return _normatives.Max;
@@ -271,19 +271,19 @@ namespace Sybedor.Iges.ParamNormResults
         private SafetyStatistics.Alpha GetAlpha(NormParam param)
         {
             if (param == NormParam.Calculated_0_85)
-                return SafetyStatistics.Alpha.γ_0d85;
+                return SafetyStatistics.Alpha.A085;
             if (param == NormParam.Calculated_0_90)
-                return SafetyStatistics.Alpha.γ_0d90;
+                return SafetyStatistics.Alpha.A090;
             if (param == NormParam.Calculated_0_95)
-                return SafetyStatistics.Alpha.γ_0d95;
+                return SafetyStatistics.Alpha.A095;
             if (param == NormParam.Calculated_0_975)
-                return SafetyStatistics.Alpha.γ_0d975;
+                return SafetyStatistics.Alpha.A0975;
             if (param == NormParam.Calculated_0_98)
-                return SafetyStatistics.Alpha.γ_0d98;
+                return SafetyStatistics.Alpha.A098;
             if (param == NormParam.Calculated_0_99)
-                return SafetyStatistics.Alpha.γ_0d99;
+                return SafetyStatistics.Alpha.A099;
 
-            return SafetyStatistics.Alpha.γ_0d85;
+            return SafetyStatistics.Alpha.A085;
         }
 
         /// <summary>

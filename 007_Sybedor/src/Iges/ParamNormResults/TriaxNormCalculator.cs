@@ -73,11 +73,11 @@ namespace Sybedor.Iges.ParamNormResults
 
             // Example: mn = 4, nn = 4 gives c = 4 / (2·2) = 1. A negative nn gives NaN from the
             // square root.
-            double? y1m = !mn.Equals(0, epsilon: 1e-7) ? mn / (2 * Math.Pow(nn.Value, 0.5)) : null;
+            double? y1m = !MathUtils.Equals(mn, 0, 1e-7) ? mn / (2 * Math.Pow(nn.Value, 0.5)) : null;
             c = y1m;
 
             // Example: nn = 4 gives (4 − 1) / 4 = 0.75, so fi = atan(0.75) ≈ 36.87 degrees.
-            double? y2m = !nn.Equals(0, epsilon: 1e-7) ? (nn - 1) / (2 * Math.Pow(nn.Value, 0.5)) : null;
+            double? y2m = !MathUtils.Equals(nn, 0, 1e-7) ? (nn - 1) / (2 * Math.Pow(nn.Value, 0.5)) : null;
 
             double? sin2FiMean = y2m;
 
@@ -166,30 +166,30 @@ namespace Sybedor.Iges.ParamNormResults
         {
             if (param == NormParam.Value085)
             {
-                return SafetyStatistics.Alpha.Alpha085;
+                return SafetyStatistics.Alpha.A085;
             }
             if (param == NormParam.Value090)
             {
-                return SafetyStatistics.Alpha.Alpha090;
+                return SafetyStatistics.Alpha.A090;
             }
             if (param == NormParam.Value095)
             {
-                return SafetyStatistics.Alpha.Alpha095;
+                return SafetyStatistics.Alpha.A095;
             }
             if (param == NormParam.Value0975)
             {
-                return SafetyStatistics.Alpha.Alpha0975;
+                return SafetyStatistics.Alpha.A0975;
             }
             if (param == NormParam.Value098)
             {
-                return SafetyStatistics.Alpha.Alpha098;
+                return SafetyStatistics.Alpha.A098;
             }
             if (param == NormParam.Value099)
             {
-                return SafetyStatistics.Alpha.Alpha099;
+                return SafetyStatistics.Alpha.A099;
             }
 
-            return SafetyStatistics.Alpha.Alpha085;
+            return SafetyStatistics.Alpha.A085;
         }
 
         private void SetCalcSafetyValue(NormParam param, double cValue, double fiValue, double safetyCValue, double safetyFiValue, ref ShiftNormatives c, ref ShiftNormatives fi)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Data;
-using Common.Interfaces;
 using Common.Utils;
 using Sybedor.ExcludableExpResults;
 using Sybedor.Experiments.Mechanical.TriaxCompression;

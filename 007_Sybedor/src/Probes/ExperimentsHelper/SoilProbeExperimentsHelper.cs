@@ -1,4 +1,3 @@
-using Sybedor.Common.DataUtils;
 using Sybedor.Experiments.Chemistry;
 using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
@@ -40,11 +39,6 @@ using Sybedor.Experiments.Mechanical.Freezing;
 using Sybedor.Experiments.Mechanical.TriaxCompression;
 using Sybedor.Experiments.GranAnalysis.Ad;
 using Sybedor.Experiments.GranAnalysis.Aw;
-using Sybedor.Experiments.GranAnalysis.Cu;
-using Sybedor.Experiments.GranAnalysis.D10;
-using Sybedor.Experiments.GranAnalysis.D30;
-using Sybedor.Experiments.GranAnalysis.D50;
-using Sybedor.Experiments.GranAnalysis.D60;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.GranAnalysis.Kf;
 using Sybedor.Experiments.GranAnalysis.Kfmax;

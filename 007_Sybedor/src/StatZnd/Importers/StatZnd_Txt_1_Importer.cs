@@ -1,4 +1,3 @@
-using Common.Helpers;
 using Sybedor.StatZnd.Points;
 
 

@@ -1,6 +1,4 @@
-using Common.Helpers;
 using Sybedor.StatZnd.Points;
-using Sybedor.StatZnd.Points.Base;
 
 namespace Sybedor.StatZnd.Importers
 {

@@ -1,6 +1,4 @@
 using System;
-using Sybedor.Calculates.SoilClassification.Contracts;
-using Sybedor.Calculates.SoilClassification.Infrastructure;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils;
 using Sybedor.Calculates.SoilClassification.Properties.RockySoils;

@@ -5,7 +5,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs
     using global::System.Xml.Serialization;
 
     using Sybedor.LabDevices;
-    using Sybedor.LabDevices.Cup.CupTare;
+    using static Sybedor.LabDevices.Cup.CupTare;
 
     /// <summary>
     /// Dry residue weighed in a cup. The cup data goes to a separate XML namespace.

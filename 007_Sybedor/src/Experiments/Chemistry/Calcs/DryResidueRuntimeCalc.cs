@@ -22,7 +22,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs
 
         public double? GetResult()
         {
-            ChemistryResult.Units unit = _isWaterCalc ? ChemistryResult.Units.MilliGrammsPerLitre : ChemistryResult.Units.MilliGramms;
+            ChemistryResult.Units unit = _isWaterCalc ? ChemistryResult.Units.MgLitr : ChemistryResult.Units.Perc;
 
             var hco3Result = _hco3Co3() != null ? _hco3Co3().Hco3Result.Value.GetResultInUnit(unit) ?? 0 : 0;
 

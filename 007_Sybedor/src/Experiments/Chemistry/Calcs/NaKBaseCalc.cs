@@ -1,5 +1,4 @@
 using System;
-using Common.CommonModel;
 
 namespace Sybedor.Experiments.Chemistry.Calcs
 {

@@ -1,8 +1,7 @@
 using System;
-using Common.CommonModel;
 using Sybedor.Experiments.Chemistry.Calcs.Water;
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Tigel.TigelTare;
+using static Sybedor.LabDevices.Tigel.TigelTare;
 using System.Xml.Serialization;
 
 namespace Sybedor.Experiments.Chemistry.Calcs

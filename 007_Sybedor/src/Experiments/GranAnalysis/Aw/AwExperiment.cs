@@ -1,5 +1,4 @@
 using Sybedor.Common.Data.Extractors.Readers;
-using Sybedor.Common.Data.Extractors.Readers.GranAnalysis;
 using System;
 
 namespace Sybedor.Experiments.GranAnalysis.Aw

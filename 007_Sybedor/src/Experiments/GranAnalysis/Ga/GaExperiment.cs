@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Common.Utils;
-using Sybedor.Common.Interfaces;
 using Sybedor.LabDevices.Areometer;
 using JetBrains.Annotations;
 

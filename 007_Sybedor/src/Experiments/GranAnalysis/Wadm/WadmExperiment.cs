@@ -66,7 +66,7 @@ namespace Sybedor.Experiments.GranAnalysis.Wadm
                 {
                     return B12SoilType.None;
                 }
-                if ((Probe.ClassificationHolder.SoilClassification.GetProperty<SandByGrade>()?.Type ?? SandByGrade.SandTypes.None) != SandByGrade.SandTypes.None)
+                if ((Probe.ClassificationHolder.SoilClassification.GetProperty<SandByGrade>()?.Type ?? SandByGrade.Properties.None) != SandByGrade.Properties.None)
                 {
                     return B12SoilType.Sand;
                 }

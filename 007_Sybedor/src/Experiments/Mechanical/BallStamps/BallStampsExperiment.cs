@@ -4,7 +4,6 @@ using System.Windows;
 using System.Xml.Serialization;
 
 using Common.Extensions;
-using Common.Result;
 
 using Sybedor.Experiments.Mechanical.BallStamps.SeriesData;
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Common.Utils;
-using Sybedor.LabDevices.Compress.CompressTare;
-using Sybedor.LabDevices.Ring.RingTare;
+using static Sybedor.LabDevices.Compress.CompressTare;
+using static Sybedor.LabDevices.Ring.RingTare;
 using Sybedor.Calculates;
 using Sybedor.Experiments.Physical.W;
 using Sybedor.Experiments.Physical.WBase;
@@ -24,7 +24,7 @@ namespace Sybedor.Experiments.Mechanical.Compression
 
         public CompressionExperiment()
         {
-            StartingState = ProbeStartingStateNames.Soil;
+            StartingState = ProbeStartingStateNames.NaturalHumidity;
             KoefBetaCalcType = KoefBetaCalcTypes.ByGost2010;
             KoefMkCalcType = KoefMkCalcTypes.IsMk;
         }
@@ -142,7 +142,7 @@ namespace Sybedor.Experiments.Mechanical.Compression
 
         public CompressionExperimentTable CompressionExperimentTable
         {
-            get => Data.CompressionExperimentTable ?? (Data.CompressionExperimentTable = new CompressionExperimentTable());
+            get => (Data.CompressionExperimentTable ?? (Data.CompressionExperimentTable = new CompressionExperimentTable())).LinkTo(this);
             set => Data.CompressionExperimentTable = value;
         }
 
@@ -153,7 +153,7 @@ namespace Sybedor.Experiments.Mechanical.Compression
                 if(!IsCalcSwell)
                     return null;
 
-                var table = Data.CompressionExperimentTable;
+                var table = Data.CompressionExperimentTable?.LinkTo(this);
                 if (table == null)
                     return null;
 
@@ -208,7 +208,7 @@ namespace Sybedor.Experiments.Mechanical.Compression
 
         private IEnumerable<IPoint2D> GetShrinkageByLoads()
         {
-            var data = Data.CompressionExperimentTable;
+            var data = Data.CompressionExperimentTable?.LinkTo(this);
             if (data == null)
                 yield break;
 

@@ -1,5 +1,4 @@
 using Common.Utils;
-using Sybedor.ExpertSystem;
 using Sybedor.Experiments;
 using Sybedor.Probes;
 using System;
@@ -120,6 +119,7 @@ namespace Sybedor.Experiments.Mechanical.Consolidation
                     // Each read of the table rebuilds SqrtCalc, LogCalc and ConsolLgD0 from the
                     // stored items. Derived values read after the table getter reflect the current
                     // readings, and each read costs a full recomputation.
+                    Data.ConsolidationExperimentTable.LinkTo(this);
                     CalcTangents();
                     return Data.ConsolidationExperimentTable;
                 }

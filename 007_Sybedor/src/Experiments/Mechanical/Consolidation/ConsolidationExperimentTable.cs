@@ -11,5 +11,17 @@ namespace Sybedor.Experiments.Mechanical.Consolidation
         [XmlArray("ConsolidationExperimentTableItems"), XmlArrayItem("ConsolidationExperimentTableItem")]
         public List<ConsolidationExperimentTableItem> ConsolidationExperimentTableItems { get; set; }
 
+        /// <summary>
+        /// Gives every row its experiment and returns the table.
+        /// </summary>
+        public ConsolidationExperimentTable LinkTo(ConsolidationExperiment experiment)
+        {
+            if (ConsolidationExperimentTableItems != null)
+            {
+                foreach (var item in ConsolidationExperimentTableItems)
+                    item.Experiment = experiment;
+            }
+            return this;
+        }
     }
 }

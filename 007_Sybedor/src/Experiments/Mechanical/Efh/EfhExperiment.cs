@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using Sybedor.Experiments.Mechanical.Base;
-using Sybedor.Experiments.Mechanical.Base.Experiment.SimpleWithMeasures.Element.Parallel.Item;
 
 namespace Sybedor.Experiments.Mechanical.Efh;
 

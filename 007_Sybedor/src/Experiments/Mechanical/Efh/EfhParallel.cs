@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using Common.Utils;
-using Sybedor.Experiments.Mechanical.Base.Experiment.SimpleWithMeasures.Element.Parallel.Item;
 
 namespace Sybedor.Experiments.Mechanical.Efh;
 

@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
-using Sybedor.Experiments.Mechanical.Base;
-using Sybedor.Experiments.Mechanical.Base.Distinct;
-using Sybedor.LabDevices.Ring.RingTare;
+using static Sybedor.LabDevices.Ring.RingTare;
 
 namespace Sybedor.Experiments.Mechanical.Freezing;
 

@@ -55,7 +55,7 @@ public sealed class ShearMeasure
     /// </summary>
     public const double PAbsoluteError = 0.0005;
 
-    public static bool EqualsP(double? p1, double? p2) => Common.Utils.MathUtils.Equals(p1, p2, PAbsoluteError);
+    public static bool EqualsP(double? p1, double? p2) => global::Common.Utils.MathUtils.Equals(p1, p2, PAbsoluteError);
 
     /// <summary>
     /// Установленное давление.

@@ -3,10 +3,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Common.Data;
 using Common.Utils;
-using Sybedor.Experiments.Mechanical.Base;
-using Sybedor.Experiments.Mechanical.Base.Experiment;
-using Sybedor.Experiments.Mechanical.Base.Experiment.ConstantPressForT;
-using Sybedor.Experiments.Mechanical.Base.Experiment.SimpleWithMeasures.Element;
 using JetBrains.Annotations;
 
 namespace Sybedor.Experiments.Mechanical.Shift;

@@ -21,7 +21,7 @@ namespace Sybedor.Experiments.Mechanical.Shrink
 				// zero.
 				return Diameter == null || Diameter < 0 || Height == null || Height < 0
 					? (double?) null
-					: Common.Utils.MathUtils.AreaOfCircle(Diameter.Value) * Height.GetValueOrDefault();
+					: global::Common.Utils.MathUtils.AreaOfCircle(Diameter.Value) * Height.GetValueOrDefault();
 			}
 		}
 		

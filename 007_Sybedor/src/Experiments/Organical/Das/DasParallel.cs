@@ -1,4 +1,4 @@
-using Sybedor.LabDevices.Tigel.TigelTare;
+using static Sybedor.LabDevices.Tigel.TigelTare;
 
 using System.Xml.Serialization;
 

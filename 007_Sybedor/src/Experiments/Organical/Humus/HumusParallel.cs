@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using Common.Utils;
-using MarkEd.Framework.Interfaces;
 
 namespace Sybedor.Experiments.Organical.Humus;
 

@@ -1,11 +1,6 @@
-using MarkEd.Framework.Interfaces;
 using System;
 using System.Xml.Serialization;
-using Common.Contracts.Serialization;
 using Common.Utils;
-using Sybedor.Settings;
-using Sybedor.Utils.Physical;
-using Sybedor.Experiments.Organical.OrganicMaterial;
 
 namespace Sybedor.Experiments.Organical.Ir;
 

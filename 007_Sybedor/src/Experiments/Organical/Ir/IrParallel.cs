@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
-using Sybedor.LabDevices.Tigel.TigelTare;
+using static Sybedor.LabDevices.Tigel.TigelTare;
 using Common.Utils;
-using MarkEd.Framework.Interfaces;
 using Sybedor.LabDevices;
 
 namespace Sybedor.Experiments.Organical.Ir;

@@ -1,5 +1,5 @@
 using Cb;
-using Cb.CbTare;
+using static Cb.CbTare;
 using Common.Utils;
 using Sybedor.LabDevices;
 using System.Collections.Generic;

@@ -50,7 +50,7 @@ namespace Sybedor.Experiments.Physical.Ps
             {
                 get
                 {
-                    if (Method == PsMethodType.Unknown)
+                    if (Method == PsMethodType.None)
                     {
                         Method = PsMethodType.Dry;
                     }
@@ -58,7 +58,7 @@ namespace Sybedor.Experiments.Physical.Ps
                 }
                 set
                 {
-                    if (value == PsMethodType.Unknown)
+                    if (value == PsMethodType.None)
                     {
                         value = PsMethodType.Dry;
                     }

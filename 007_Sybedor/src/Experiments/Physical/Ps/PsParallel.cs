@@ -3,7 +3,7 @@ using Common.Utils;
 using Sybedor.Common;
 using Sybedor.Experiments.Physical.Wh;
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Pycnometer.PycnometerTare;
+using static Sybedor.LabDevices.Pycnometer.PycnometerTare;
 
 namespace Sybedor.Experiments.Physical.Ps
 {

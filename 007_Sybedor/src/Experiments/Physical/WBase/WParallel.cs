@@ -1,6 +1,6 @@
 using Sybedor.Calculates;
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Buksa.BuksaTare;
+using static Sybedor.LabDevices.Buksa.BuksaTare;
 using System.Xml.Serialization;
 
 namespace Sybedor.Experiments.Physical.WBase

@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using Common.Model;
-using MarkEd.Framework.Interfaces;
 
 namespace Sybedor.Experiments.PhysicalFrozen.Pfa;
 

@@ -1,5 +1,5 @@
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Buksa.BuksaTare;
+using static Sybedor.LabDevices.Buksa.BuksaTare;
 
 namespace Sybedor.Experiments.PhysicalFrozen.Wtot
 {

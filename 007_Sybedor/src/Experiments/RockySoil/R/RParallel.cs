@@ -1,6 +1,6 @@
 using Sybedor.Calculates;
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Dynamometer.DynamometerTare;
+using static Sybedor.LabDevices.Dynamometer.DynamometerTare;
 using System.Xml.Serialization;
 using static Common.Utils.MathUtils;
 

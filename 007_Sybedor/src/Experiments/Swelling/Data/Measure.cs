@@ -1,6 +1,6 @@
 using Sybedor.Experiments.Physical.WBase;
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Ring.RingTare;
+using static Sybedor.LabDevices.Ring.RingTare;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using static Common.Utils.MathUtils;

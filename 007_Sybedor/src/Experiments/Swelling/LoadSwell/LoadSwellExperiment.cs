@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using Sybedor.Experiments.Swelling.Base;
 using Sybedor.Experiments.Swelling.Data;
-using static System.Math;
+using System;
 
 namespace Sybedor.Experiments.Swelling.LoadSwell
 {
@@ -63,7 +63,7 @@ namespace Sybedor.Experiments.Swelling.LoadSwell
 						return m2.P;
 
 					if (sn2 != sn)
-						return Common.Utils.LinearInterpolation.Calculate(0, m1.Eswo.Value, m1.P.Value, eswo2, m2.P.Value);
+						return global::Common.Utils.LinearInterpolation.Calculate(0, m1.Eswo.Value, m1.P.Value, eswo2, m2.P.Value);
 
 					sn = Math.Sign(eswo2);
 					m1 = m2;

@@ -1,5 +1,4 @@
 using Sybedor.StatZnd.Points;
-using Sybedor.StatZnd.Points.Base;
 
 namespace Sybedor.StatZnd.Calculations.Modules
 {

@@ -10,6 +10,7 @@ using Sybedor.StatZnd.Points;
 using System.Collections.Generic;
 using System.Linq;
 using DeformReposeCohesions = Sybedor.StatZnd.Calculations.Helpers.DeformReposeCohesions;
+using Types = Sybedor.Calculates.SoilClassification.Types;
 
 namespace Sybedor.StatZnd.Calculations.Modules
 {

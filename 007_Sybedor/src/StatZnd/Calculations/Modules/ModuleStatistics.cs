@@ -7,6 +7,7 @@ using Sybedor.Iges;
 using Sybedor.StatZnd.Calculations.Helpers;
 using System.Collections.Generic;
 using System.Linq;
+using Types = Sybedor.Calculates.SoilClassification.Types;
 
 namespace Sybedor.StatZnd.Calculations.Modules
 {

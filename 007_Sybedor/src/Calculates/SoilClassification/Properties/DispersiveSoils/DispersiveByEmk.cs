@@ -35,11 +35,11 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
         [System.Xml.Serialization.XmlType(TypeName="DispersivePropertiesByEmk")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="очень сильнодеформируемый", AdjectiveItemName="очень сильнодеформируемая")]  VeryHighlyDeformable,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнодеформируемый", AdjectiveItemName="сильнодеформируемая")]  HighlyDeformable,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="среднедеформируемый", AdjectiveItemName="среднедеформируемая")]  MidDeformable,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="слабодеформируемый", AdjectiveItemName="слабодеформируемая")]  LowDeformable
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="очень сильнодеформируемый", AdjectiveItemName="очень сильнодеформируемая")]  VeryHighlyDeformable,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнодеформируемый", AdjectiveItemName="сильнодеформируемая")]  HighlyDeformable,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="среднедеформируемый", AdjectiveItemName="среднедеформируемая")]  MidDeformable,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="слабодеформируемый", AdjectiveItemName="слабодеформируемая")]  LowDeformable
         }
     }
 }

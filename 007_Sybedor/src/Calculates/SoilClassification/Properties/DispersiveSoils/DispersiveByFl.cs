@@ -31,9 +31,9 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
         [System.Xml.Serialization.XmlType(TypeName="DispersivePropertiesByFl")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="разжижаемый", AdjectiveItemName="разжижаемая")]  Dissolved,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="неразжижаемый", AdjectiveItemName="неразжижаемая")]  NotDissolved
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="разжижаемый", AdjectiveItemName="разжижаемая")]  Dissolved,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="неразжижаемый", AdjectiveItemName="неразжижаемая")]  NotDissolved
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 
 using Sybedor.Soils;
 using Common.Utils;
-using Sybedor.Options;
 
 namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 {
@@ -30,7 +29,7 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 			{
 				// Dispersed soils split at 0.5 and 0.75. For example, Kwrt 0.6 is weakly weathered
 				// here but would be strongly weathered under the other genesis.
-				if (soilParams.GenesisType == Genesis.Types.DispersedSoil)
+				if (soilParams.GenesisType == Genesis.Types.SedimentaryAndVulcanianSoil)
 				{
 					// Невыветрелые
 					if (soilParams.Kwrt.Value.RangeLeftOpenedRightClosed(0, 0.5))
@@ -67,19 +66,19 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "LargeSoilPropertiesByKwrt")]
 		public enum Properties : byte
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Невыветрелые
-			[Common.EnumExtensions.EnumDescriptionPair("невыветрелые")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("невыветрелые")]
 			NotWeathered,
 
 			// Слабовыветрелые
-			[Common.EnumExtensions.EnumDescriptionPair("слабовыветрелые")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабовыветрелые")]
 			WeaklyWeathered,
 
 			// Сильно выветрелые
-			[Common.EnumExtensions.EnumDescriptionPair("сильновыветрелые")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильновыветрелые")]
 			StronglyWeathered,
 		}
 	}

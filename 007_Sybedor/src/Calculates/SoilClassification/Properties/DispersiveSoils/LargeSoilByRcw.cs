@@ -45,14 +45,14 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
         [System.Xml.Serialization.XmlType(TypeName="LargeSoilPropertiesByRcw")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="очень прочные")]  VeryStrong,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="прочные")]  Sturdy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="средней прочности")]  MediumStrength,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="малопрочные")]  SoftStrength,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="пониженной прочности")]  ReducedStrength,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="низкой прочности")]  LowStrength,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="очень низкой прочности")]  VeryLowStrength
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="очень прочные")]  VeryStrong,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="прочные")]  Sturdy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="средней прочности")]  MediumStrength,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="малопрочные")]  SoftStrength,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="пониженной прочности")]  ReducedStrength,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="низкой прочности")]  LowStrength,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="очень низкой прочности")]  VeryLowStrength
         }
     }
 }

@@ -22,8 +22,8 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
         [System.Xml.Serialization.XmlType(TypeName="LargeSoilPropertiesByShell")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="с ракушкой")]  WithShell            
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="с ракушкой")]  WithShell            
         }
     }
 }

@@ -121,23 +121,23 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "LoamPropertiesByT17")]
 		public enum Properties : byte
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Легкий песчанистый
-			[Common.EnumExtensions.EnumDescriptionPair("легкий песчанистый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("легкий песчанистый")]
 			LightSandy,
 
 			// Легкий пылевидный
-			[Common.EnumExtensions.EnumDescriptionPair("легкий пылеватый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("легкий пылеватый")]
 			LightSilty,
 
 			// Тяжелый песчанистый
-			[Common.EnumExtensions.EnumDescriptionPair("тяжелый песчанистый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("тяжелый песчанистый")]
 			HeavySandy,
 
 			// Тяжелый пылевидный
-			[Common.EnumExtensions.EnumDescriptionPair("тяжелый пылеватый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("тяжелый пылеватый")]
 			HeavySilty,
 		}
 	}

@@ -47,23 +47,23 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "LoamySoilPropertiesByEsl")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Непросадочный
-			[Common.EnumExtensions.EnumDescriptionPair("непросадочный", "непросадочная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("непросадочный", "непросадочная")]
 			NoSubsiding,
 
 			// Слабо просадочный
-			[Common.EnumExtensions.EnumDescriptionPair("слабопросадочный", "слабопросадочная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабопросадочный", "слабопросадочная")]
 			SlightlySubsiding,
 
 			// Средне просадочный
-			[Common.EnumExtensions.EnumDescriptionPair("среднепросадочный", "среднепросадочная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("среднепросадочный", "среднепросадочная")]
 			FairSubsiding,
 
 			// Сильно просадочный
-			[Common.EnumExtensions.EnumDescriptionPair("сильнопросадочный", "сильнопросадочная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильнопросадочный", "сильнопросадочная")]
 			StrongSubsidence,
 		}
 	}

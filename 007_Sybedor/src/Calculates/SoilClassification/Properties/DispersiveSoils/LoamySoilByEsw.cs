@@ -45,23 +45,23 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "LoamySoilPropertiesByEsw")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Не набухающий
-			[Common.EnumExtensions.EnumDescriptionPair("ненабухающий", "ненабухающая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("ненабухающий", "ненабухающая")]
 			NoSwelling,
 
 			// Слабо набухающий
-			[Common.EnumExtensions.EnumDescriptionPair("слабонабухающий", "слабонабухающая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабонабухающий", "слабонабухающая")]
 			MildSwelling,
 
 			// Средне набухающий
-			[Common.EnumExtensions.EnumDescriptionPair("средненабухающий", "средненабухающая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("средненабухающий", "средненабухающая")]
 			ModerateSwelling,
 
 			// Сильно набухающий
-			[Common.EnumExtensions.EnumDescriptionPair("сильнонабухающий", "сильнонабухающая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильнонабухающий", "сильнонабухающая")]
 			StrongSwells,
 		}
 	}

@@ -42,19 +42,19 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "PeatPropertiesByDdp")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 			
 			// Слаборазложившийся
-			[Common.EnumExtensions.EnumDescriptionPair("слаборазложившийся")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слаборазложившийся")]
 			SlightlyDecomposed,
 
 			// Средне разложившийся
-			[Common.EnumExtensions.EnumDescriptionPair("среднеразложившийся")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("среднеразложившийся")]
 			FairDecomposed,
 
 			// Сильно разложившийся
-			[Common.EnumExtensions.EnumDescriptionPair("сильноразложившийся")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильноразложившийся")]
 			HighlyDecomposed,
 		}
 	}

@@ -78,19 +78,19 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SandPropertiesByE")]
 		public enum Properties : byte
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Плотный
-			[Common.EnumExtensions.EnumDescriptionPair("плотный")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("плотный")]
 			Tight,
 
 			// Средней плотности
-			[Common.EnumExtensions.EnumDescriptionPair("средней плотности")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("средней плотности")]
 			MediumDensity,
 
 			// Рыхлый
-			[Common.EnumExtensions.EnumDescriptionPair("рыхлый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("рыхлый")]
 			Loose,
 		}
 	}

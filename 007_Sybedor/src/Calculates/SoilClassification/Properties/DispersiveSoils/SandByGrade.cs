@@ -65,27 +65,27 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SandPropertiesByGrade")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Гравелистый
-			[Common.EnumExtensions.EnumDescriptionPair("гравелистый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("гравелистый")]
 			Gravelly,
 
 			// Крупный
-			[Common.EnumExtensions.EnumDescriptionPair("крупный")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("крупный")]
 			Large,
 
 			// Средней крупности
-			[Common.EnumExtensions.EnumDescriptionPair("средней крупности")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("средней крупности")]
 			MediumSize,
 
 			// Мелкий
-			[Common.EnumExtensions.EnumDescriptionPair("мелкий")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("мелкий")]
 			Fine,
 
 			// Пылевидный
-			[Common.EnumExtensions.EnumDescriptionPair("пылеватый")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("пылеватый")]
 			Silty,
 		}
 	}

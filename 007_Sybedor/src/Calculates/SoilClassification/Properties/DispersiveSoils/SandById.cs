@@ -41,19 +41,19 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SandPropertiesById")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Слабо уплотненный
-			[Common.EnumExtensions.EnumDescriptionPair("слабоуплотненный")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабоуплотненный")]
 			PoorlyCompacted,
 
 			// Средне уплотненный
-			[Common.EnumExtensions.EnumDescriptionPair("среднеуплотненный")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("среднеуплотненный")]
 			FairCompacted,
 
 			// Сильно уплотненный
-			[Common.EnumExtensions.EnumDescriptionPair("сильноуплотненный")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильноуплотненный")]
 			HighlyCompacted,
 		}
 	}

@@ -58,19 +58,19 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SandyLoamPropertiesByIl")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Твердая
-			[Common.EnumExtensions.EnumDescriptionPair("твердая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("твердая")]
 			Hard,
 
 			// Пластичная
-			[Common.EnumExtensions.EnumDescriptionPair("пластичная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("пластичная")]
 			Plastic,
 
 			// Текучая
-			[Common.EnumExtensions.EnumDescriptionPair("текучая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("текучая")]
 			Fluid,
 		}
 	}

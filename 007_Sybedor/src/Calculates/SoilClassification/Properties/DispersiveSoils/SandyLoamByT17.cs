@@ -38,15 +38,15 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SandyLoamPropertiesByT17")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Пылевидная
-			[Common.EnumExtensions.EnumDescriptionPair("пылеватая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("пылеватая")]
 			Pulverescent,
 
 			// Песчанистая
-			[Common.EnumExtensions.EnumDescriptionPair("песчанистая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("песчанистая")]
 			Sandy,
 		}
 	}

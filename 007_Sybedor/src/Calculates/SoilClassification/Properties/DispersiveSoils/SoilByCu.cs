@@ -37,15 +37,15 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SoilPropertiesByCu")]
 		public enum Properties : byte
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Однородный
-			[Common.EnumExtensions.EnumDescriptionPair("однородный", "однородная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("однородный", "однородная")]
 			Homogeneous,
 
 			// Неоднородный
-			[Common.EnumExtensions.EnumDescriptionPair("неоднородный", "неоднородная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("неоднородный", "неоднородная")]
 			Heterogeneous,
 		}
 	}

@@ -78,27 +78,27 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SoilPropertiesByDsal")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Незасоленный
-			[Common.EnumExtensions.EnumDescriptionPair("незасоленный", "незасоленная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("незасоленный", "незасоленная")]
 			NotSalted,
 
 			// Слабо засоленный
-			[Common.EnumExtensions.EnumDescriptionPair("слабозасоленный", "слабозасоленная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабозасоленный", "слабозасоленная")]
 			SlightlySalted,
 
 			// Средне засоленный
-			[Common.EnumExtensions.EnumDescriptionPair("среднезасоленный", "среднезасоленная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("среднезасоленный", "среднезасоленная")]
 			MiddleSalted,
 
 			// Сильно засоленный
-			[Common.EnumExtensions.EnumDescriptionPair("сильнозасоленный", "сильнозасоленная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильнозасоленный", "сильнозасоленная")]
 			HeavilySalted,
 
 			// Избыточно засоленный
-			[Common.EnumExtensions.EnumDescriptionPair("избыточно засоленный", "избыточно засоленная")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("избыточно засоленный", "избыточно засоленная")]
 			ExcessivelySalted,
 		}
 	}

@@ -46,23 +46,23 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 		[XmlType(TypeName = "SoilPropertiesByEfn")]
 		public enum Properties : byte 
 		{
-			[Common.EnumExtensions.EnumDescriptionPair]
+			[global::Common.EnumExtensions.EnumDescriptionPair]
 			None,
 
 			// Непучинистый
-			[Common.EnumExtensions.EnumDescriptionPair("непучинистый", "непучинистая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("непучинистый", "непучинистая")]
 			NotHeaving,
 
 			// Слабо пучинистый
-			[Common.EnumExtensions.EnumDescriptionPair("слабопучинистый", "слабопучинистая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("слабопучинистый", "слабопучинистая")]
 			SlightlyHeaving,
 
 			// Средне пучинистый
-			[Common.EnumExtensions.EnumDescriptionPair("среднепучинистый", "среднепучинистая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("среднепучинистый", "среднепучинистая")]
 			MiddleHeaving,
 
 			// Сильно пучинистый
-			[Common.EnumExtensions.EnumDescriptionPair("сильнопучинистый", "сильнопучинистая")]
+			[global::Common.EnumExtensions.EnumDescriptionPair("сильнопучинистый", "сильнопучинистая")]
 			StronglyHeaving,
 		}
 	}

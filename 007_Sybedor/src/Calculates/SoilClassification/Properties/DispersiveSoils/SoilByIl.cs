@@ -1,6 +1,4 @@
 using Common.EnumExtensions;
-using Common.SoilClassification;
-using Common.SoilClassification.Calculate;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;

@@ -61,9 +61,9 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenContinentalSaltedSoilPropertiesByDsal")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="незасоленный", AdjectiveItemName="незасоленная")]  NotSalted,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="засоленный", AdjectiveItemName="засоленная")]  Salted            
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="незасоленный", AdjectiveItemName="незасоленная")]  NotSalted,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="засоленный", AdjectiveItemName="засоленная")]  Salted            
         }
     }
 }

@@ -57,12 +57,12 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenDispersiveSoilPropertiesByIi")]
         public enum Properties : byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="нельдистый", AdjectiveItemName="нельдистая")]  NotIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый", AdjectiveItemName="слабольдистая")]  SlightIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый", AdjectiveItemName="льдистая")]  Icy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый", AdjectiveItemName="сильнольдистая")]  StrongIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="ледогрунт", AdjectiveItemName="ледогрунт")]  VeryStrongIcy
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="нельдистый", AdjectiveItemName="нельдистая")]  NotIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый", AdjectiveItemName="слабольдистая")]  SlightIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый", AdjectiveItemName="льдистая")]  Icy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый", AdjectiveItemName="сильнольдистая")]  StrongIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="ледогрунт", AdjectiveItemName="ледогрунт")]  VeryStrongIcy
         }
     }
 }

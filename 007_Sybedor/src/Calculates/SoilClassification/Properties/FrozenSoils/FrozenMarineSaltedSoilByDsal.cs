@@ -64,11 +64,11 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenMarineSaltedSoilPropertiesByDsal")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="незасоленный", AdjectiveItemName="незасоленная")]  NotSalted,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="слабозасоленный", AdjectiveItemName="слабозасоленная")]  SlightlySalted,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="среднезасоленный", AdjectiveItemName="среднезасоленная")]  MiddleSalted,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнозасоленный", AdjectiveItemName="сильнозасоленная")]  HeavilySalted            
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="незасоленный", AdjectiveItemName="незасоленная")]  NotSalted,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="слабозасоленный", AdjectiveItemName="слабозасоленная")]  SlightlySalted,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="среднезасоленный", AdjectiveItemName="среднезасоленная")]  MiddleSalted,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнозасоленный", AdjectiveItemName="сильнозасоленная")]  HeavilySalted            
         }
     }
 }

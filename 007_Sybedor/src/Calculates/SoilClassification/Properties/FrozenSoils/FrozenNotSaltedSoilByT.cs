@@ -27,13 +27,13 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
                 // temperature.
                 switch (SandByGrade.CalculateProperty(soilParams))
                 {
-                    case SandByGrade.Properties.CoareSand:
-                    case SandByGrade.Properties.MediumSand:
-                    case SandByGrade.Properties.FineSand:
+                    case SandByGrade.Properties.Gravelly:
+                    case SandByGrade.Properties.Large:
+                    case SandByGrade.Properties.MediumSize:
                         result = CalculateProperty(soilParams, -0.1);
                         break;
-                    case SandByGrade.Properties.DustySand:
-                    case SandByGrade.Properties.SiltySand:
+                    case SandByGrade.Properties.Fine:
+                    case SandByGrade.Properties.Silty:
                         result = CalculateProperty(soilParams, -0.3);
                         break;
                 }
@@ -73,10 +73,10 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenNotSaltedSoilPropertiesByT")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="твердомерзлый")]  FirmlyFrozen,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="пластичномерзлый")]  PlasticallyFrozen,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сыпучемерзлый")]  CrumblyFrozen
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="твердомерзлый")]  FirmlyFrozen,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="пластичномерзлый")]  PlasticallyFrozen,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сыпучемерзлый")]  CrumblyFrozen
         }
     }
 }

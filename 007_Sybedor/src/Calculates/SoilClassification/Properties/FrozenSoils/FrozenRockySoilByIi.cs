@@ -32,10 +32,10 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenRockySoilPropertiesByIi")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый")]  SlightIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый")]  Icy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый")]  StrongIcy
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый")]  SlightIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый")]  Icy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый")]  StrongIcy
         }
     }
 }

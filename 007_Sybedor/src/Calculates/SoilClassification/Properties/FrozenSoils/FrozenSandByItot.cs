@@ -41,12 +41,12 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
             /// Declaration order differs from the icy scale; the stored byte values follow this
             /// order, so reordering changes serialized numbers.
             /// </summary>
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый")]  SlightIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый")]  Icy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый")]  StrongIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="нельдистый")]  NotIcy,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="ледогрунт")]  VeryStrongIcy
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="слабольдистый")]  SlightIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="льдистый")]  Icy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="сильнольдистый")]  StrongIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="нельдистый")]  NotIcy,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="ледогрунт")]  VeryStrongIcy
         }
     }
 }

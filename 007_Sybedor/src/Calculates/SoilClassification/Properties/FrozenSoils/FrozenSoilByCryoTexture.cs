@@ -28,9 +28,9 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Runtime.Serialization.DataContract(Name="FrozenSoilPropsByCryoTexture", Namespace="")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]
+            [global::Common.EnumExtensions.EnumDescriptionPair()]
             [System.Runtime.Serialization.EnumMember(Value="None")]None,           
-            [Common.EnumExtensions.EnumDescriptionPair()]
+            [global::Common.EnumExtensions.EnumDescriptionPair()]
             [System.Runtime.Serialization.EnumMember(Value="Defined")] Defined
         }
     }

@@ -89,11 +89,11 @@ namespace Sybedor.Calculates.SoilClassification.Properties.FrozenSoils
         [System.Xml.Serialization.XmlType(TypeName="FrozenSoilPropertiesByT")]
         public enum Properties: byte
         { 
-            [Common.EnumExtensions.EnumDescriptionPair()]None,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="талый", AdjectiveItemName="талая")]  Thawed,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="охлажденный", AdjectiveItemName="охлажденная")]  Chilled,           
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="мерзлый", AdjectiveItemName="мерзлая")]  Frozen,
-            [Common.EnumExtensions.EnumDescriptionPair(ItemName="морозный", AdjectiveItemName="морозная")]  Frosty
+            [global::Common.EnumExtensions.EnumDescriptionPair()]None,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="талый", AdjectiveItemName="талая")]  Thawed,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="охлажденный", AdjectiveItemName="охлажденная")]  Chilled,           
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="мерзлый", AdjectiveItemName="мерзлая")]  Frozen,
+            [global::Common.EnumExtensions.EnumDescriptionPair(ItemName="морозный", AdjectiveItemName="морозная")]  Frosty
         }
     }
 }

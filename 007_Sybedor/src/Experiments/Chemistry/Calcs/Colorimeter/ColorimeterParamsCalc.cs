@@ -5,7 +5,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
     using System.Xml.Serialization;
     using global::Common.Utils;
     using LabDevices;
-    using LabDevices.Colorimeter.BaseColorimeterTare;
+    using static LabDevices.Colorimeter.BaseColorimeterTare;
 
     /// <summary>
     /// Базовый класс цветометрии
@@ -91,7 +91,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
         protected void InitCalcUnits(bool isWaterExperiment)
         {
             // Water extracts are reported in mg/L and soil in mg/kg.
-            this._calcUnits = isWaterExperiment ? ChemistryResult.Units.MgL : ChemistryResult.Units.MgKg;
+            this._calcUnits = isWaterExperiment ? ChemistryResult.Units.MgLitr : ChemistryResult.Units.MgKg;
         }
 
         private ChemistryResult.Units _calcUnits;

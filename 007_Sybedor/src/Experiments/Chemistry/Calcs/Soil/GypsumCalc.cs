@@ -1,5 +1,5 @@
 using Sybedor.LabDevices;
-using Sybedor.LabDevices.Tigel.TigelTare;
+using static Sybedor.LabDevices.Tigel.TigelTare;
 using System.Xml.Serialization;
 
 namespace Sybedor.Experiments.Chemistry.Calcs.Soil

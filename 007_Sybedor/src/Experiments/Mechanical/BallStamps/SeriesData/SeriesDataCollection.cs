@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Common.Utils.MathUtils;
+using static Common.Utils.MathUtils;
 
 namespace Sybedor.Experiments.Mechanical.BallStamps.SeriesData
 {

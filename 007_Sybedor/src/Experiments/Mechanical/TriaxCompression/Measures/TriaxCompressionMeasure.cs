@@ -7,11 +7,8 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Common.Utils;
-using Common.PackageSupport;
-using Common.PackageSupport.Attribs;
 
 using Sybedor.Experiments.Mechanical.TriaxCompression.Measures;
-using Sybedor.Engines;
 using Sybedor.Experiments.Physical.W;
 using Sybedor.Experiments.Physical.WBase;
 using Common;

@@ -46,7 +46,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Measures {
             get {
                 if (Measure.SectionSquareInMidPart == null)
                     return 1;
-                if (Measure.SectionSquareInMidPart.Equals(0.0, 0.0000001))
+                if (MathUtils.Equals(Measure.SectionSquareInMidPart, 0.0, 0.0000001))
                     return 1;
 
                 var lastRow = this.LastRowInTable;
@@ -60,14 +60,14 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Measures {
 
                 if (t1 == null)
                     return 1;
-                if (t1.Equals(0.0, 0.0000001))
+                if (MathUtils.Equals(t1, 0.0, 0.0000001))
                     return 1;
 
                 var t3 = this.Hc;
                 //    '1. Hc = H0 - Hs
                 if (t3 == null)
                     return null;
-                if (t3.Equals(0.0, 0.0000001))
+                if (MathUtils.Equals(t3, 0.0, 0.0000001))
                     return 1;
 
                 const double zero = 1;
@@ -118,7 +118,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Measures {
 
             const double zero = 1;
             var t1 = zero - e1;
-            if (t1.Equals(0.0, 0.0000001))
+            if (MathUtils.Equals(t1, 0.0, 0.0000001))
                 return null;
 
             var t3 = this.Measure.Square;
@@ -298,7 +298,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Measures {
                 return null;
 
             // A zero deformation reading gives null, so rows with no movement carry no strain.
-            if (record.DeltaH.Equals(0.0, 0.0000001))
+            if (MathUtils.Equals(record.DeltaH, 0.0, 0.0000001))
                 return null;
 
             var result = record.DeltaH / (Measure.Height - this.DeltaHc);
@@ -321,7 +321,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Measures {
                 return null;
 
             // A zero volume reading gives null rather than a zero strain.
-            if (record.DeltaV.Equals(0.0, 0.0000001))
+            if (MathUtils.Equals(record.DeltaV, 0.0, 0.0000001))
                 return null;
 
             var result = record.DeltaV / (Measure.Volume - this.DeltaVc);

@@ -1,0 +1,13 @@
+using Sybedor.Common;
+
+namespace Sybedor.LabDevices.Dynamometer
+{
+    /// <summary>
+    /// Holds the dynamometer tares for synchronized storage.
+    /// </summary>
+    public sealed class DynamometerTareCollection : GeoSyncCollection<DynamometerTare>
+    {
+        public DynamometerTareCollection()
+        { }
+    }
+}

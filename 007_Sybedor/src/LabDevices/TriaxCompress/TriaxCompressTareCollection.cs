@@ -1,0 +1,13 @@
+using Sybedor.Common;
+
+namespace Sybedor.LabDevices.TriaxCompress
+{
+    /// <summary>
+    /// Holds the triaxial compression devices for synchronized storage.
+    /// </summary>
+    public sealed class TriaxCompressTareCollection : GeoSyncCollection<TriaxCompressTare>
+    {
+        public TriaxCompressTareCollection()
+        { }
+    }
+}
