@@ -9,7 +9,7 @@ namespace CommonModel.SyncCollection
     /// Коллекция объектов модели одного типа. Помнит удаленные объекты: их ключи уходят в базу
     /// на удаление, а сами объекты можно восстановить до сохранения.
     /// </summary>
-    public class SyncCollection<T> : ISyncCollection, ICollection<T> where T : SyncObject, new()
+    public class SyncCollection<T> : ISyncCollection, ICollection<T>, IReadOnlyCollection<T> where T : SyncObject, new()
     {
         private sealed class RemovedItem
         {
