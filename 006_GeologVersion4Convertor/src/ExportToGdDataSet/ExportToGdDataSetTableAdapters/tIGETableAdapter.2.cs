@@ -5,9 +5,7 @@ using System.Data;
 using System.Diagnostics;
 using GeologVersion4Convertor.DataAdapters;
 using GeologVersion4Convertor.ExportToGdDataSet;
-using System.Data.SqlClient;
 using Sybedor;
-using Sybedor.FieldsDescriptions.Interfaces;
 
 namespace GeologVersion4Convertor.ExportToGdDataSet.ExportToGdDataSetTableAdapters {
     /// <summary>

@@ -1,7 +1,7 @@
 using GeologVersion4Convertor.DataAdapters;
 using static GeologVersion4Convertor.ExportToGdDataSet.ExportToGdDataSet;
 using Sybedor.Experiments;
-using Sybedor.Experiments.Chemistry.ChemistryResult;
+using static Sybedor.Experiments.Chemistry.ChemistryResult;
 using Sybedor.Probes;
 
 namespace GeologVersion4Convertor.ExportToGdDataAdapters.ProbeDa.ObjectDa
@@ -46,7 +46,7 @@ namespace GeologVersion4Convertor.ExportToGdDataAdapters.ProbeDa.ObjectDa
 			if (item.Chemistry != null)
 			{
 				// The ion sum is written in milligrams.
-				dataRow.c16_Mineral = item.Chemistry.CalcIonSumInUnit(Units.MilliGram).GetValueOrDefault();
+				dataRow.c16_Mineral = item.Chemistry.CalcIonSumInUnit(Units.MgLitr).GetValueOrDefault();
 			}
 			dataRow.GA_Grading = item.ClassificationHolder.ClassificationString;
 		}
