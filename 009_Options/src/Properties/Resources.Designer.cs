@@ -50,6 +50,33 @@ namespace Options.Properties {
         }
         
         /// <summary>
+        ///   Ищет локализованную строку, похожую на Все параметры.
+        /// </summary>
+        internal static string GroupDefaults_All {
+            get {
+                return ResourceManager.GetString("GroupDefaults_All", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Базовые параметры.
+        /// </summary>
+        internal static string GroupDefaults_Base {
+            get {
+                return ResourceManager.GetString("GroupDefaults_Base", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Ищет локализованную строку, похожую на Геоакустика.
+        /// </summary>
+        internal static string GroupDefaults_Glu {
+            get {
+                return ResourceManager.GetString("GroupDefaults_Glu", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Ищет локализованную строку, похожую на Сторона {0} не указана. Не указана ни сторона, ни общий путь..
         /// </summary>
         internal static string NotSpecifiedDirectorySettings {

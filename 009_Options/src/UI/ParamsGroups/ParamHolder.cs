@@ -41,5 +41,12 @@ namespace Options.UI.ParamsGroups {
 		/// Each derived type defines equality by type plus Param.
 		/// </summary>
 		public abstract bool Equals(IParamHolder other);
+
+		/// <summary>
+		/// Equal holders hash alike, so the duplicate check of a new group finds them.
+		/// </summary>
+		public override int GetHashCode() {
+			return Param.GetHashCode();
+		}
 	}
 }

@@ -10,8 +10,10 @@ namespace Options.UI.ParamsInfo
         /// <summary>
         /// Here isReadOnly defaults to false, while IgeParamsInfo.AddParam defaults it to true.
         /// </summary>
-        public ParamInfo(string name, string nameSubscript, string nameSuperscript, string description, double defaultWidth, bool isReadOnly = false)
+        public ParamInfo(string name, string nameSubscript, string nameSuperscript, string description, double defaultWidth, bool isReadOnly = false,
+            bool isChoosenDependantFilter = false)
         {
+            IsChoosenDependantFilter = isChoosenDependantFilter;
             Name = name;
             Description = description;
             IsReadOnly = isReadOnly;
@@ -20,6 +22,16 @@ namespace Options.UI.ParamsInfo
             NameSuperscript = nameSuperscript;
         }
 
+
+        /// <summary>
+        /// Form used by the water columns: the postfix (an ion's charge) is shown as the superscript.
+        /// </summary>
+        public ParamInfo(string name, string nameSubscript = null, string postfix = null, double width = 0, bool isAutoWidth = false,
+            string description = null)
+            : this(name, nameSubscript, postfix, description, width)
+        {
+            IsAutoWidth = isAutoWidth;
+        }
 
         public string Name { get; private set; }
 
@@ -32,5 +44,9 @@ namespace Options.UI.ParamsInfo
         public bool IsReadOnly { get; private set; }
 
         public double DefaultWidth { get; private set; }
+
+        public bool IsAutoWidth { get; private set; }
+
+        public bool IsChoosenDependantFilter { get; private set; }
     }
 }
