@@ -3,7 +3,6 @@ using CommonModel.SyncCollection;
 using Dal;
 using Dal.ChangeLog;
 using Dal.Helpers;
-using Dal.ObjectChangeSynchonizer;
 using Dal.ObjectMappers;
 using GeoDal.Helpers;
 using Sybedor;
@@ -12,7 +11,6 @@ using Sybedor.Holes.Layers;
 using Sybedor.Import;
 using Sybedor.Probes.ExperimentsHelper;
 using Sybedor.Projects;
-using Sybedor.Settings;
 
 namespace GeoDal
 {

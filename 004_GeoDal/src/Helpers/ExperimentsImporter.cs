@@ -77,8 +77,8 @@ namespace GeoDal.Helpers
                 // and the finally block always deletes that copy.
                 list = FileWorkHelper.CreateTemporaryFile(filePath);
                 var mapper = SqlDatabase.LocalDbInstance(objectsInfoList);
-                // Read-only, because the data is only read from this file.
-                mapper.OpenDb(new LocalDbConnectionBuilder(list), readOnly: true);
+                // No schema is created, because the data is only read from this file.
+                mapper.OpenDb(new LocalDbConnectionBuilder(list), createSchema: false);
                 holes = mapper.LoadObjects(typeof(Hole), null).Cast<Hole>().ToList();
                 soilProbes = LoadProbesWithExperiments<SoilProbe>(mapper, SoilProbeExperimentsHelper.Instance);
                 waterProbes = LoadProbesWithExperiments<WaterProbe>(mapper, WaterProbeExperimentsHelper.Instance);

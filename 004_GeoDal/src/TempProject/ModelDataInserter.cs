@@ -5,9 +5,7 @@ using CommonModel;
 using CommonModel.SyncCollection;
 using Dal;
 using Dal.ChangeLog;
-using Dal.ChangeLog.Objects;
 using Dal.DataPortal;
-using Dal.ObjectChangeSynchonizer;
 using Dal.ObjectMappers;
 using GeoDal.Helpers;
 using Sybedor;
@@ -16,7 +14,6 @@ using Sybedor.Iges;
 using Sybedor.Import;
 using Sybedor.Probes;
 using Sybedor.Projects;
-using Sybedor.Settings;
 using Sybedor.Stamp;
 using Sybedor.WaterHorizons;
 

@@ -240,22 +240,22 @@ namespace Sybedor.Iges
         /// <summary>
         /// [W] – весовая влажность грунта, доли единиц;
         /// </summary>
-        public double? W => GetNormativeValue(SoilProbeParams.W);
+        public double? W => GetNormativeValue(SoilProbeParams.PsSigNy);
 
         /// <summary>
         /// [Wl] – влажность грунта на границе текучести, доли единиц;
         /// </summary>
-        public double? Wl => GetNormativeValue(SoilProbeParams.Wl);
+        public double? Wl => GetNormativeValue(SoilProbeParams.PsSigNyL);
 
         /// <summary>
         /// [Wp] – влажность грунта на границе раскатывания, доли единиц;
         /// </summary>
-        public double? Wp => GetNormativeValue(SoilProbeParams.Wp);
+        public double? Wp => GetNormativeValue(SoilProbeParams.PsSigNyP);
 
         /// <summary>
         /// [Ip] – число пластичности
         /// </summary>
-        public double? Ip => GetNormativeValue(SoilProbeParams.Ip);
+        public double? Ip => GetNormativeValue(SoilProbeParams.ip);
 
         /// <summary>
         /// [Wcr] – критическое значение влажности грунта ниже которого отсутствует пучение;
@@ -304,7 +304,7 @@ namespace Sybedor.Iges
         /// <summary>
         /// [Pd] – расчетное давление, кПа
         /// </summary>
-        public double? Pd => GetNormativeValue(SoilProbeParams.Pd);
+        public double? Pd => GetNormativeValue(SoilProbeParams.pd);
 
         /// <summary>
         /// [Рд]/1.5
@@ -390,41 +390,41 @@ namespace Sybedor.Iges
             get
             {
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.FractionLess0001, 0.0001, 0.0001);
+                    SoilProbeParams.Gw0001N7, 0.0001, 0.0001);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction0001_0002, 0.0001, 0.0002);
+                    SoilProbeParams.Gw0001N3, 0.0001, 0.0002);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction0002_0005, 0.0002, 0.0005);
+                    SoilProbeParams.Gw00020002N, 0.0002, 0.0005);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction0005_001, 0.0005, 0.001);
+                    SoilProbeParams.Gw0050N2, 0.0005, 0.001);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction001_005, 0.001, 0.005);
+                    SoilProbeParams.Gw0010N, 0.001, 0.005);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction005_01, 0.005, 0.01);
+                    SoilProbeParams.Gw0050N, 0.005, 0.01);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction01_025, 0.01, 0.025);
+                    SoilProbeParams.Gw0101N, 0.01, 0.025);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction025_05, 0.025, 0.05);
+                    SoilProbeParams.Gw0251N, 0.025, 0.05);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction05_1, 0.05, 0.1);
+                    SoilProbeParams.Gw0510N, 0.05, 0.1);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction1_2, 0.1, 0.2);
+                    SoilProbeParams.Gw210N, 0.1, 0.2);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction2_5, 0.2, 0.5);
+                    SoilProbeParams.Gw2520N, 0.2, 0.5);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction5_10, 0.5, 1.0);
+                    SoilProbeParams.Gw51020N, 0.5, 1.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction10_20, 1.0, 2.0);
+                    SoilProbeParams.Gw1020N, 1.0, 2.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction20_40, 2.0, 4.0);
+                    SoilProbeParams.Gw2040N, 2.0, 4.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction40_60, 4.0, 6.0);
+                    SoilProbeParams.Gw4060N, 4.0, 6.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction60_100, 6.0, 10.0);
+                    SoilProbeParams.Gw60100N, 6.0, 10.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction100_200, 10.0, 20.0);
+                    SoilProbeParams.Gw100N, 10.0, 20.0);
                 yield return new Tuple<SoilProbeParams, double, double>(
-                    SoilProbeParams.Fraction200More, 20.0, 20.0);
+                    SoilProbeParams.Gw200N, 20.0, 20.0);
             }
         }
 
@@ -517,8 +517,8 @@ namespace Sybedor.Iges
                         // The shares of the 0.0005–0.001 and 0.001–0.005 fractions are summed, and
                         // a missing value counts as 0. The comparison below treats the sum as a
                         // percentage in (50, 100].
-                        var percentage = (GetNormativeValue(SoilProbeParams.Fraction0005_001) ?? 0.0) +
-                                         (GetNormativeValue(SoilProbeParams.Fraction001_005) ?? 0.0);
+                        var percentage = (GetNormativeValue(SoilProbeParams.Gw0050N2) ?? 0.0) +
+                                         (GetNormativeValue(SoilProbeParams.Gw0010N) ?? 0.0);
                         var isRfInAvailableDiapason = percentage.
                             RangeLeftOpenedRightClosed(50.0, 100.0, Tolerance);
                         var ipValue = Ip.Value;
@@ -632,7 +632,7 @@ namespace Sybedor.Iges
 
                 // Ir grades loamy soils, and N9 grades fine and silty sand. Both feed GetEfhByGost
                 // with their own three limits.
-                var rce = GetNormativeValue(SoilProbeParams.Ir);
+                var rce = GetNormativeValue(SoilProbeParams.I);
                 var percentage = GetNormativeValue(SoilProbeParams.N9);
 
                 if (dispersive.IsLoamySoil && rce != null)
@@ -737,12 +737,12 @@ namespace Sybedor.Iges
         /// <summary>
         /// [Ps] – структурная прочность грунта в природном состоянии, МПа;
         /// </summary>
-        public double? Ps => GetNormativeValue(SoilProbeParams.Ps);
+        public double? Ps => GetNormativeValue(SoilProbeParams.Cby);
 
         /// <summary>
         /// [Wsat] – весовая влажность грунта при полном водонасыщении, доли единиц
         /// </summary>
-        public double? Wsat => GetNormativeValue(SoilProbeParams.Wsat);
+        public double? Wsat => GetNormativeValue(SoilProbeParams.wsat);
 
         public double? EfhbySp
         {
@@ -760,8 +760,8 @@ namespace Sybedor.Iges
                     if (Ip != null && RfPercentage != null)
                     {
                         var ipValue = Ip.Value;
-                        var percentage = (GetNormativeValue(SoilProbeParams.Fraction0005_001) ?? 0.0) +
-                                         (GetNormativeValue(SoilProbeParams.Fraction001_005) ?? 0.0);
+                        var percentage = (GetNormativeValue(SoilProbeParams.Gw0050N2) ?? 0.0) +
+                                         (GetNormativeValue(SoilProbeParams.Gw0010N) ?? 0.0);
                         var isRfInAvailableDiapason = percentage.
                             RangeLeftOpenedRightClosed(50.0, 100.0, Tolerance);
 
@@ -840,7 +840,7 @@ namespace Sybedor.Iges
                         return EfhBySnipGuide;
                     case CalculationTypes.ParticularValues:
                         // ReSharper disable once ArrangeThisQualifier
-                        return this.GetNormativeValue(SoilProbeParams.EfhByPp);
+                        return this.GetNormativeValue(SoilProbeParams.EFalling);
                     case CalculationTypes.Gost:
                         return EfhByGost;
                     case CalculationTypes.SpGuide:
@@ -1021,7 +1021,7 @@ namespace Sybedor.Iges
         /// Normative value by type NormType.Probe
         /// </summary>
         private double? GetNormativeValue(SoilProbeParams probeParam)
-            => _parentIge.Normatives[probeParam][NormParam.Probe];
+            => _parentIge.Normatives[probeParam]?[NormParam.Mean];
 
         #endregion
 

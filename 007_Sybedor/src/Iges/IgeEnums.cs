@@ -27,7 +27,11 @@ namespace Sybedor.Iges
 
         [XmlEnum(Name = "Ice")]
         [EnumDescription("Лед")]
-        Ice
+        Ice,
+
+        [XmlEnum(Name = "Other")]
+        [EnumDescription("Прочий грунт")]
+        Other
     }
 
     [XmlType("FoundationType")]

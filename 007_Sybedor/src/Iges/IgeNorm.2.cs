@@ -229,10 +229,10 @@ namespace Sybedor.Iges
         }
 
         /// <summary>
-        /// Uses the calculated Wp value when present and falls back to U. The indexer on
-        /// _normatives throws if either key is absent.
+        /// As for a probe: the normative Il of the fraction below 2 mm when present, else Il.
         /// </summary>
         private double? IlDalniis =>
-            _normatives[SoilProbeParams.Wp][NormParam.Calc] ?? _normatives[SoilProbeParams.U][NormParam.Calc];
+            _normatives.GetValueOrDefault(SoilProbeParams.il_less2)?[NormParam.Mean]
+            ?? _normatives.GetValueOrDefault(SoilProbeParams.il)?[NormParam.Mean];
     }
 }

@@ -129,51 +129,51 @@ namespace Sybedor.Iges
             Func<SoilProbe, ShiftExperiment> getExp = probe => probe.ShiftKp;
             // For each probe experiment, the three shift types are handled in order. Each type
             // writes its own tau range and its own C, Fi and tanFi keys.
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.KpTau001Result, SoilProbeParams.ShiftMaxCKp,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.KpTau001Result, SoilProbeParams.ShiftMaxCKp,
                 SoilProbeParams.ShiftMaxFiKp, SoilProbeParams.ShiftMaxTanFiKP, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.KpTau005Result, SoilProbeParams.ShiftPeekCKp,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.KpTau005Result, SoilProbeParams.ShiftPeekCKp,
                 SoilProbeParams.ShiftPeekFiKp, SoilProbeParams.ShiftPeekTanFiKP, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.KpTau009Result, SoilProbeParams.ShiftResidualCKp,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.KpTau009Result, SoilProbeParams.ShiftResidualCKp,
                 SoilProbeParams.ShiftResidualFiKp, SoilProbeParams.ShiftResidualTanFiKP, getExp);
 
             getExp = probe => probe.ShiftKv;
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.KvTau0025Result, SoilProbeParams.ShiftMaxCKv,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.KvTau0025Result, SoilProbeParams.ShiftMaxCKv,
                 SoilProbeParams.ShiftMaxFiKv, SoilProbeParams.ShiftMaxTanFiKV, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.KvTau005Result, SoilProbeParams.ShiftPeekCKv,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.KvTau005Result, SoilProbeParams.ShiftPeekCKv,
                 SoilProbeParams.ShiftPeekFiKv, SoilProbeParams.ShiftPeekTanFiKV, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.KvTau009Result, SoilProbeParams.ShiftResidualCKv,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.KvTau009Result, SoilProbeParams.ShiftResidualCKv,
                 SoilProbeParams.ShiftResidualFiKv, SoilProbeParams.ShiftResidualTanFiKV, getExp);
 
             getExp = probe => probe.ShiftKzv;
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.KzvTau0025Result, SoilProbeParams.ShiftMaxCKzv,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.KzvTau0025Result, SoilProbeParams.ShiftMaxCKzv,
                 SoilProbeParams.ShiftMaxFiKzv, SoilProbeParams.ShiftMaxTanFiKZV, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.KzvTau005Result, SoilProbeParams.ShiftPeekCKzv,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.KzvTau005Result, SoilProbeParams.ShiftPeekCKzv,
                 SoilProbeParams.ShiftPeekFiKzv, SoilProbeParams.ShiftPeekTanFiKZV, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.KzvTau009Result, SoilProbeParams.ShiftResidualCKzv,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.KzvTau009Result, SoilProbeParams.ShiftResidualCKzv,
                 SoilProbeParams.ShiftResidualFiKzv, SoilProbeParams.ShiftResidualTanFiKZV, getExp);
 
             getExp = probe => probe.ShiftNp;
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.NpTau0025Result, SoilProbeParams.ShiftMaxCNp,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.NpTau0025Result, SoilProbeParams.ShiftMaxCNp,
                 SoilProbeParams.ShiftMaxFiNp, SoilProbeParams.ShiftMaxTanFiNP, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.NpTau005Result, SoilProbeParams.ShiftPeekCNp,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.NpTau005Result, SoilProbeParams.ShiftPeekCNp,
                 SoilProbeParams.ShiftPeekFiNp, SoilProbeParams.ShiftPeekTanFiNP, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.NpTau009Result, SoilProbeParams.ShiftResidualCNp,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.NpTau009Result, SoilProbeParams.ShiftResidualCNp,
                 SoilProbeParams.ShiftResidualFiNp, SoilProbeParams.ShiftResidualTanFiNP, getExp);
 
             getExp = probe => probe.ShiftNv;
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.NvTau0025Result, SoilProbeParams.ShiftMaxCNv,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.NvTau0025Result, SoilProbeParams.ShiftMaxCNv,
                 SoilProbeParams.ShiftMaxFiNv, SoilProbeParams.ShiftMaxTanFiNV, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.NvTau005Result, SoilProbeParams.ShiftPeekCNv,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.NvTau005Result, SoilProbeParams.ShiftPeekCNv,
                 SoilProbeParams.ShiftPeekFiNv, SoilProbeParams.ShiftPeekTanFiNV, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.NvTau009Result, SoilProbeParams.ShiftResidualCNv,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.NvTau009Result, SoilProbeParams.ShiftResidualCNv,
                 SoilProbeParams.ShiftResidualFiNv, SoilProbeParams.ShiftResidualTanFiNV, getExp);
 
             getExp = probe => probe.ShiftNzv;
-            SetShiftNormParams(ShiftType.IGE_KP, creator, SoilProbeParams.NzvTau0025Result, SoilProbeParams.ShiftMaxCNzv,
+            SetShiftNormParams(ShiftType.NormalSurface, creator, SoilProbeParams.NzvTau0025Result, SoilProbeParams.ShiftMaxCNzv,
                 SoilProbeParams.ShiftMaxFiNzv, SoilProbeParams.ShiftMaxTanFiNZV, getExp);
-            SetShiftNormParams(ShiftType.IP_KP, creator, SoilProbeParams.NzvTau005Result, SoilProbeParams.ShiftPeekCNzv,
+            SetShiftNormParams(ShiftType.PreparedSurface, creator, SoilProbeParams.NzvTau005Result, SoilProbeParams.ShiftPeekCNzv,
                 SoilProbeParams.ShiftPeekFiNzv, SoilProbeParams.ShiftPeekTanFiNZV, getExp);
-            SetShiftNormParams(ShiftType.R_KP, creator, SoilProbeParams.NzvTau009Result, SoilProbeParams.ShiftResidualCNzv,
+            SetShiftNormParams(ShiftType.PreparedAndWettedSurface, creator, SoilProbeParams.NzvTau009Result, SoilProbeParams.ShiftResidualCNzv,
                 SoilProbeParams.ShiftResidualFiNzv, SoilProbeParams.ShiftResidualTanFiNZV, getExp);
         }
 

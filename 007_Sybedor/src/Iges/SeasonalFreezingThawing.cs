@@ -56,7 +56,7 @@ namespace Sybedor.Iges
                         // the parent Ige, so reading this property overwrites any value stored
                         // earlier. Every other normative getter in this class follows the same
                         // pattern.
-                        this._parentIge.TbFrozen = this.GetNormativeValue(global::Common.Data.SoilProbeParams.tFl);
+                        this._parentIge.TbFrozen = this.GetNormativeValue(global::Common.Data.SoilProbeParams.tb_soil_frozen);
                         return _parentIge.TbFrozen;
 
                     case CalcTypes.ManualCalc:
@@ -79,7 +79,7 @@ namespace Sybedor.Iges
                 switch (this.CalcType)
                 {
                     case CalcTypes.NormativeCalc:
-                        this._parentIge.LambdaF = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lambdaF);
+                        this._parentIge.LambdaF = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lambda_f_frozen);
                         return this._parentIge.LambdaF;
 
                     case CalcTypes.ManualCalc:
@@ -102,7 +102,7 @@ namespace Sybedor.Iges
                 switch (this.CalcType)
                 {
                     case CalcTypes.NormativeCalc:
-                        this._parentIge.LambdaTh = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lambdaTh);
+                        this._parentIge.LambdaTh = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lambda_th_frozen);
                         return this._parentIge.LambdaTh;
 
                     case CalcTypes.ManualCalc:
@@ -125,7 +125,7 @@ namespace Sybedor.Iges
                 switch (this.CalcType)
                 {
                     case CalcTypes.NormativeCalc:
-                        this._parentIge.Cf = this.GetNormativeValue(global::Common.Data.SoilProbeParams.CFl);
+                        this._parentIge.Cf = this.GetNormativeValue(global::Common.Data.SoilProbeParams.cf_frozen);
                         // The stored value is in MJ / m3*°С and the getter scales it to J / m3*°С.
                         // The setter stores its argument unchanged, so pass MJ when setting.
                         // Example: a stored 2.1 reads back as 2100000.
@@ -151,7 +151,7 @@ namespace Sybedor.Iges
                 switch (CalcType)
                 {
                     case CalcTypes.NormativeCalc:
-                        this._parentIge.Cth = this.GetNormativeValue(global::Common.Data.SoilProbeParams.CThaw);
+                        this._parentIge.Cth = this.GetNormativeValue(global::Common.Data.SoilProbeParams.cth_frozen);
                         // The same MJ to J scaling as Cf applies. Setting Cth to the value just
                         // read would inflate it by another factor of one million.
                         return this._parentIge.Cth * 1000000;
@@ -176,7 +176,7 @@ namespace Sybedor.Iges
                 switch (this.CalcType)
                 {
                     case CalcTypes.NormativeCalc:
-                        this._parentIge.Lnu = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lnu);
+                        this._parentIge.Lnu = this.GetNormativeValue(global::Common.Data.SoilProbeParams.lv_frozen);
                         return this._parentIge.Lnu;
 
                     case CalcTypes.ManualCalc:
@@ -877,9 +877,8 @@ namespace Sybedor.Iges
         /// <returns></returns>
         private double? GetNormativeValue(global::Common.Data.SoilProbeParams probeParam)
         {
-            // The indexers throw if the parameter or its entry is missing from Normatives. They do
-            // not return null for a missing key.
-            return this._parentIge.Normatives[probeParam][global::Common.Data.NormParam.X];
+            // A parameter missing from Normatives gives null.
+            return this._parentIge.Normatives[probeParam]?[global::Common.Data.NormParam.Mean];
         }
 
         [DataContract(Name = "SeasonalFreezingThawingCalcTypes", Namespace = "")]

@@ -109,16 +109,15 @@ namespace Sybedor.Impeller
 
         public Tuple<int, string, string> GetPeatType1(NormParam param)
         {
-            // Nmax comes from the layer's own normatives table, not from this class's Nmax, and it
-            // is read before the parameter is checked.
-            double? nmax = _parentIge.Normatives[SoilProbeParams.Nmax][param];
-
             if (param != NormParam.Min
                 && param != NormParam.Mean
                 && param != NormParam.Max)
             {
                 return null;
             }
+
+            // The vane readings' own Nmax statistics; no IGE normative is kept under Nmax.
+            double? nmax = Nmax.GetValue(param);
 
             double? value = Taumax.GetValue(param);
 

@@ -432,13 +432,13 @@ public sealed class StampExperiment : PointObject<StampExperiment.StampExpData>
             return null;
         }
 
-        var param = normatives[SoilProbeParams.Compression];
+        var param = normatives[SoilProbeParams.eK];
         if (param == null)
         {
             return null;
         }
 
-        return param[NormParam.X];
+        return param[NormParam.Mean];
     }
 
     /// <summary>
@@ -500,13 +500,13 @@ public sealed class StampExperiment : PointObject<StampExperiment.StampExpData>
             return null;
         }
 
-        var param = normatives[SoilProbeParams.CompressionW];
+        var param = normatives[SoilProbeParams.eKW];
         if (param == null)
         {
             return null;
         }
 
-        return param[NormParam.X];
+        return param[NormParam.Mean];
     }
 
     public double? MkWet()

@@ -239,7 +239,22 @@ namespace Sybedor.Experiments.Chemistry
             MgEqvLitr,
             EqvPerc,
             Mg100Gr,
-            MgKg
+            MgKg,
+
+            // Other names the callers use for the same units.
+            MgLiter = MgLitr,
+            MgDivLitr = MgLitr,
+            mg_l = MgLitr,
+            MilligramEquivalent = MgEqvLitr,
+            MgEqv = MgEqvLitr,
+            PercentEquivalent = EqvPerc,
+            Mg100g = Mg100Gr,
+            Mg = MgLitr,
+            Percent = Perc,
+            PercMassPortion = Perc,
+            Mg100G = Mg100Gr,
+            MgEq = MgEqvLitr,
+            MgEqPercent = EqvPerc,
         }
 
         #endregion

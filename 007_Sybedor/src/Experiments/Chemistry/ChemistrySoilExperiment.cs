@@ -45,6 +45,11 @@ namespace Sybedor.Experiments.Chemistry
         /// </summary>
         public static ChemistryResult.Units CurrentUnits { get; private set; } 
 
+        /// <summary>
+        /// The percent units in which the soil reports give the ions.
+        /// </summary>
+        public static ChemistryResult.Units PercUnits => ChemistryResult.Units.Perc;
+
         public override string TypeName => "Хим. анализ вытяжки пробы грунта";
 
         public Ca2Mg2SoilCalc Ca2Mg2

@@ -254,7 +254,8 @@ namespace Sybedor.Holes.Thermometries
             }
 
             // Points are ordered by record order, so they rely on the increasing depth kept by
-            // CanSetDepth; outside the range the nearest end value is taken; the result is rounded to 2 places.
+            // CanSetDepth; outside the range the nearest end value is taken. The result is rounded
+            // to 2 places.
             double? res = LinearInterpolation.Calculate(points, depth.To, ifOutsideReturnExtreme: true);
 
             return res.HasValue

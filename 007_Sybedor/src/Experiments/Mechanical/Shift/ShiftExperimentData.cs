@@ -90,25 +90,25 @@ public abstract class ShiftExperiment : BaseExperiment<ShiftExperiment.ShiftExpe
 
     public double? GetCValue(ShiftType type) => type switch
     {
-        ShiftType.First => C1.Value,
-        ShiftType.Second => C2.Value,
-        ShiftType.Third => C3.Value,
+        ShiftType.NormalSurface => C1.Value,
+        ShiftType.PreparedSurface => C2.Value,
+        ShiftType.PreparedAndWettedSurface => C3.Value,
         _ => null
     };
 
     public double? GetFiValue(ShiftType type) => type switch
     {
-        ShiftType.First => Fi1.Value,
-        ShiftType.Second => Fi2.Value,
-        ShiftType.Third => Fi3.Value,
+        ShiftType.NormalSurface => Fi1.Value,
+        ShiftType.PreparedSurface => Fi2.Value,
+        ShiftType.PreparedAndWettedSurface => Fi3.Value,
         _ => null
     };
 
     public double? GetTanFiValue(ShiftType type) => type switch
     {
-        ShiftType.First => TanFi1,
-        ShiftType.Second => TanFi2,
-        ShiftType.Third => TanFi3,
+        ShiftType.NormalSurface => TanFi1,
+        ShiftType.PreparedSurface => TanFi2,
+        ShiftType.PreparedAndWettedSurface => TanFi3,
         _ => null
     };
 
@@ -116,9 +116,9 @@ public abstract class ShiftExperiment : BaseExperiment<ShiftExperiment.ShiftExpe
     {
         return type switch
         {
-            ShiftType.First => data.T1,
-            ShiftType.Second => data.T2,
-            ShiftType.Third => data.T3,
+            ShiftType.NormalSurface => data.T1,
+            ShiftType.PreparedSurface => data.T2,
+            ShiftType.PreparedAndWettedSurface => data.T3,
             _ => null
         };
     }

@@ -59,7 +59,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness
     }
 
     /// <summary>
-    /// Aggressiveness inputs taken from the MinPvk normative values. The delegate is called on
+    /// Aggressiveness inputs taken from the normative (mean) values. The delegate is called on
     /// every read, so current norms are always used.
     /// </summary>
     internal sealed class SoilAggrInputParamsFromNorms : ISoilAggrInputParams
@@ -78,37 +78,37 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness
 
         public double? GetPh()
         {
-            return Normatives[SoilProbeParams.Ph][NormParam.MinPvk];
+            return Normatives[SoilProbeParams.Ph][NormParam.Mean];
         }
 
         public double? GetHumus()
         {
-            return Normatives[SoilProbeParams.Humus][NormParam.MinPvk];
+            return Normatives[SoilProbeParams.Wg][NormParam.Mean];
         }
 
         public double? GetNo3(ChemistryResult.Units unit)
         {
             // The norm is stored in the experiment's current units. It is converted using the
             // ion's mass constant passed here.
-            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.No3][NormParam.MinPvk], 62.00494,
+            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.chem_ion_no3][NormParam.Mean], 62.00494,
                 ChemistrySoilExperiment.CurrentUnits, unit, false);
         }
 
         public double? GetCl(ChemistryResult.Units unit)
         {
-            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.Cl][NormParam.MinPvk], 35.4527,
+            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.chem_ion_cl][NormParam.Mean], 35.4527,
                 ChemistrySoilExperiment.CurrentUnits, unit, false);
         }
 
         public double? GetSo42(ChemistryResult.Units unit)
         {
-            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.So42][NormParam.MinPvk], 48.0318,
+            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.chem_ion_so4][NormParam.Mean], 48.0318,
                 ChemistrySoilExperiment.CurrentUnits, unit, false);
         }
 
         public double? GetFe(ChemistryResult.Units unit)
         {
-            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.Fe][NormParam.MinPvk], 55.847,
+            return ChemistryResult.ConvertNonEqvPercValue(Normatives[SoilProbeParams.chem_ion_fe][NormParam.Mean], 55.847,
                 ChemistrySoilExperiment.CurrentUnits, unit, false);
         }
 
@@ -118,12 +118,12 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness
         /// </summary>
         public double? GetElResistance()
         {
-            return Normatives[SoilProbeParams.El][NormParam.MinPvk];
+            return Normatives[SoilProbeParams.R][NormParam.Mean];
         }
 
         public double? GetCurrDensity()
         {
-            return Normatives[SoilProbeParams.Ik][NormParam.MinPvk];
+            return Normatives[SoilProbeParams.PO][NormParam.Mean];
         }
     }
 }

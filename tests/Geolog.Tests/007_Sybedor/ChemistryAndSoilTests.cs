@@ -1,0 +1,59 @@
+using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
+using Sybedor.Calculates.SoilClassification.Types;
+using Sybedor.Experiments.Chemistry;
+using Sybedor.Experiments.GranAnalysis.Ga;
+using Sybedor.Experiments.Physical.Wl;
+using Sybedor.Experiments.Physical.Wp;
+using Sybedor.Probes;
+using Xunit;
+
+namespace Geolog.Tests.Model
+{
+    public class ChemistryAndSoilTests
+    {
+        [Fact]
+        public void ChlorideTitrationSurvivesSaveAndLoad()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Cl.ProbeVol = 100;
+            exp.Cl.AgNo3Concentration = 0.05;
+            exp.Cl.AgNo3TitrVolume = 2;
+            exp.Cl.CalcResults();
+
+            // 2 ml · 0.05 N · 1000 / 100 ml = 1 mg-eq/l of Cl⁻ (35.45 mg/l).
+            Assert.Equal(35.4527, exp.Cl.Result.Value.GetResultInUnit(ChemistryResult.Units.MgLitr).Value, 4);
+
+            var loaded = new ChemistryWaterExperiment { DataString = exp.DataString };
+            Assert.Equal(1, loaded.Cl.Result.Value.GetResultInUnit(ChemistryResult.Units.MgEqvLitr).Value, 9);
+        }
+
+        [Fact]
+        public void GranulometryClassifiesMediumSand()
+        {
+            var gran = new GaExperiment();
+            gran.DiameterFrom2To5.Value = 10;
+            gran.DiameterFrom05To1.Value = 30;
+            gran.DiameterFrom025To05.Value = 40;
+            gran.DiameterFrom01To025.Value = 20;
+            var probe = new SoilProbe { Gran = gran };
+
+            Assert.Equal(100, gran.Sum.Value, 9);
+            var classification = probe.ClassificationHolder.SoilClassification;
+            Assert.True(classification.IsType(DispersiveSoil.Types.Sand));
+            Assert.Equal(SandByGrade.Properties.MediumSize, classification.GetProperty<SandByGrade>().Type);
+        }
+
+        [Theory]
+        [InlineData(0.05, DispersiveSoil.Types.SandyLoam)]
+        [InlineData(0.12, DispersiveSoil.Types.Loam)]
+        [InlineData(0.2, DispersiveSoil.Types.Clay)]
+        public void PlasticityIndexGivesClaySoilType(double ip, DispersiveSoil.Types type)
+        {
+            var probe = new SoilProbe { Wl = new WlExperiment(), Wp = new WpExperiment() };
+            probe.Wp.Result.Value = 0.2;
+            probe.Wl.Result.Value = 0.2 + ip;
+
+            Assert.Equal(type, probe.ClassificationHolder.GetDispersiveSoilType());
+        }
+    }
+}
