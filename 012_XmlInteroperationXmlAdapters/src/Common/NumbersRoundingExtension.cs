@@ -14,7 +14,7 @@ namespace XmlInteroperation.XmlAdapters.Common
         /// </summary>
         public static Func<SoilProbeParams, int> GetSoilProbeParamPrecision { private get; set; }
 
-        public static int GetParamPrecision(SoilProbeParams param)
+        public static int GetParamPrecision(this SoilProbeParams param)
         {
             if (GetSoilProbeParamPrecision is null) { throw new InvalidOperationException(Resources.InvalidSoilProbeParamPrecissionDelegate); }
             return GetSoilProbeParamPrecision(param);

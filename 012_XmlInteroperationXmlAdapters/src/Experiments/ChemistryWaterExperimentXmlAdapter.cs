@@ -1,5 +1,6 @@
 using System.Runtime.Serialization;
 
+using Sybedor.Experiments;
 using Sybedor.Experiments.Chemistry;
 
 namespace XmlInteroperation.XmlAdapters.Experiments

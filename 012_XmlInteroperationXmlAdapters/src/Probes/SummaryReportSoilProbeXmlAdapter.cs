@@ -1,5 +1,5 @@
 using Common.Utils;
-using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils.FrozenSoilByCryogenicTexture;
+using Sybedor.Calculates.SoilClassification.Properties.FrozenSoils;
 using Sybedor.Common;
 using Sybedor.Experiments;
 using Sybedor.Experiments.GranAnalysis.Ad;
@@ -48,7 +48,7 @@ using Sybedor.Experiments.RockySoil.R;
 using Sybedor.Experiments.RockySoil.Rc;
 using Sybedor.Experiments.Swelling.FreeSwell;
 using Sybedor.Experiments.Swelling.LoadSwell;
-using Sybedor.Experiments.TriaxCompression;
+using Sybedor.Experiments.Mechanical.TriaxCompression;
 using Sybedor.Probes;
 using System;
 using System.Runtime.Serialization;
@@ -145,7 +145,7 @@ namespace XmlInteroperation.XmlAdapters.Probes
     }
 
     [DataMember(Name = "FrozenSoilCryogenicTexture", EmitDefaultValue = false, Order = 8)]
-    private Properties FrozenSoilCryogenicTexture
+    private FrozenSoilByCryogenicTexture.Properties FrozenSoilCryogenicTexture
     {
       get { return DataObject.FrozenSoilCryogenicTexture; }
       set { DataObject.FrozenSoilCryogenicTexture = value; }

@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
 using XmlInteroperation.XmlAdapters.Experiments;
-using XmlInteroperation.XmlAdapters.ProbeExplorations;
-using XmlInteroperation.XmlAdapters.ProbeObjectives;
 
 namespace XmlInteroperation.XmlAdapters.WaterProbes {
     [DebuggerStepThrough]

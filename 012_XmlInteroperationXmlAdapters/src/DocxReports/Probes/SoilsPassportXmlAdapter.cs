@@ -1,5 +1,4 @@
 using Sybedor.Probes;
-using Sybedor.Probes.Parts;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;

@@ -4,7 +4,6 @@ using Sybedor.WaterHorizons;
 using System;
 using System.Runtime.Serialization;
 using XmlInteroperation.XmlAdapters.Common;
-using Experiments = Sybedor.Experiments;
 
 namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
 {
@@ -118,7 +117,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Hco3Co3.Hco3Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -128,7 +127,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Hco3Co3.Hco3Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -138,7 +137,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Hco3Co3.Hco3Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -148,7 +147,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Hco3Co3.Co3Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -158,7 +157,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Hco3Co3.Co3Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2) : null;
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2) : null;
             set { }
         }
 
@@ -168,7 +167,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
             // The ?. on the experiment short-circuits the whole member chain, so a null experiment
             // yields null here just as the explicit ternary does in the neighbouring members.
             get => DataObject.ChemistryWaterExperiment?.Hco3Co3
-                .Co3Result.Value.GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .Co3Result.Value.GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -177,7 +176,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Cl.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -187,7 +186,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Cl.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -196,7 +195,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Cl_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.Cl.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -205,7 +204,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.So42.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -215,7 +214,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.So42.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -224,7 +223,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SO4_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.So42.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -233,7 +232,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.No3.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -243,7 +242,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.No3.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -252,7 +251,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NO3_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.No3.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -261,7 +260,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.No2.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -271,7 +270,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.No2.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -280,7 +279,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NO2_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.No2.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -289,7 +288,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.F.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -299,7 +298,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.F.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -308,7 +307,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string F_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.F.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -317,7 +316,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Po43.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -327,7 +326,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Po43.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -337,7 +336,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                ? DataObject.ChemistryWaterExperiment.Po43.Value
-                   .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                   .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                : null;
             set { }
         }
@@ -350,7 +349,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string AnSum_MgLitr
         {
             get => DataObject.ChemistryWaterExperiment != null
-               ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+               ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                : null;
             set { }
         }
@@ -359,7 +358,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string AnSum_MgEqv
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -368,7 +367,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string AnSum_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                ? DataObject.ChemistryWaterExperiment.CalcAnSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -378,7 +377,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Ca2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -388,7 +387,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Ca2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -398,7 +397,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Ca2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -408,7 +407,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Mg2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -418,7 +417,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Mg2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -428,7 +427,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Ca2Mg2.Mg2Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -438,7 +437,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -448,7 +447,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -458,7 +457,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -468,7 +467,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Nh4.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -478,7 +477,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Nh4.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -488,7 +487,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Nh4.Result.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -498,7 +497,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Na.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -508,7 +507,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Na.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -518,7 +517,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Na.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -528,7 +527,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.K.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -538,7 +537,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.K.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -548,7 +547,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.K.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -561,7 +560,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaK_MgLitr
         {
             get => DataObject.ChemistryWaterExperiment?.NaKSum.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2);
             set { }
         }
 
@@ -569,7 +568,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaK_MgEqv
         {
             get => DataObject.ChemistryWaterExperiment?.NaKSum.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2);
             set { }
         }
 
@@ -577,7 +576,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaK_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment?.NaKSum.Result.Value
-                .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -586,7 +585,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe2.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -596,7 +595,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe2.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -606,7 +605,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe2.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -616,7 +615,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe3.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -626,7 +625,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe3.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -636,7 +635,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             get => DataObject.ChemistryWaterExperiment != null
                 ? DataObject.ChemistryWaterExperiment.Fe3.Value
-                    .GetResultInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
+                    .GetResultInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2)
                 : null;
             set { }
         }
@@ -648,7 +647,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string KatSum_MgLitr
         {
             get => DataObject.ChemistryWaterExperiment
-                ?.CalcKatSumInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2);
+                ?.CalcKatSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2);
             set { }
         }
 
@@ -656,7 +655,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string KatSum_MgEqv
         {
             get => DataObject.ChemistryWaterExperiment
-                ?.CalcKatSumInUnit(Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2);
+                ?.CalcKatSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MilligramEquivalent)?.Round(2);
             set { }
         }
 
@@ -664,7 +663,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string KatSum_EqvPerc
         {
             get => DataObject.ChemistryWaterExperiment
-                ?.CalcKatSumInUnit(Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
+                ?.CalcKatSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.PercentEquivalent)?.Round(2);
             set { }
         }
 
@@ -677,7 +676,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Ion_MgLitr
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.CalcIonSumInUnit(Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
+                ? DataObject.ChemistryWaterExperiment.CalcIonSumInUnit(Sybedor.Experiments.Chemistry.ChemistryResult.Units.MgLiter)?.Round(2)
                 : null;
             set { }
         }
@@ -858,8 +857,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Hco3ToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                 : null;
             set { }
         }
@@ -868,8 +867,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Hco3ToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -878,8 +877,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Hco3ToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -891,8 +890,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Hco3ToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -901,8 +900,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PhToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -911,8 +910,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PhToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -921,8 +920,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PhToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                   DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                   DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -931,8 +930,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PhToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PhToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -941,8 +940,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Co2ToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -951,8 +950,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Co2ToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -961,8 +960,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Co2ToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -971,8 +970,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Co2ToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -981,8 +980,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string MgToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -991,8 +990,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string MgToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1001,8 +1000,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string MgToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -1011,8 +1010,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string MgToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.MgToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1021,8 +1020,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Nh4ToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -1031,8 +1030,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Nh4ToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1041,8 +1040,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Nh4ToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -1051,8 +1050,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string Nh4ToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.Nh4ToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1061,8 +1060,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaKToConcreteW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -1071,8 +1070,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaKToConcreteW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1081,8 +1080,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaKToConcreteW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -1091,8 +1090,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string NaKToConcreteW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.NaKToConcrete.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1105,8 +1104,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -1115,8 +1114,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1125,8 +1124,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                 ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                 ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                   : null;
             set { }
         }
@@ -1135,8 +1134,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1149,8 +1148,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW1014
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
                  : null;
             set { }
         }
@@ -1162,8 +1161,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string PortlandCementW1620
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.PortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
                  : null;
             set { }
         }
@@ -1172,8 +1171,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -1182,8 +1181,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                 ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                 ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1192,8 +1191,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                 ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                 ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -1202,8 +1201,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1216,8 +1215,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW1014
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
                  : null;
             set { }
         }
@@ -1226,8 +1225,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SlagPortlandCementW1620
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SlagPortlandCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
                  : null;
             set { }
         }
@@ -1236,8 +1235,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW4
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W4) : null
                  : null;
             set { }
         }
@@ -1246,8 +1245,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW6
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W6) : null
                  : null;
             set { }
         }
@@ -1256,8 +1255,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW8
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W8) : null
                  : null;
             set { }
         }
@@ -1266,8 +1265,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW1012
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W10_W12) : null
                  : null;
             set { }
         }
@@ -1279,8 +1278,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW1014
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W14) : null
                  : null;
             set { }
         }
@@ -1289,8 +1288,8 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         private string SulfateCementW1620
         {
             get => DataObject.ChemistryWaterExperiment != null
-                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
-                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
+                ? DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) != Undefined ?
+                    DataObject.ChemistryWaterExperiment.AggrBySp.SulfateCementSo42.CalcByConcreteGrade(Sybedor.Experiments.Chemistry.Calcs.Aggressiveness.ConcreteGrade.W16_W20) : null
                  : null;
             set { }
         }

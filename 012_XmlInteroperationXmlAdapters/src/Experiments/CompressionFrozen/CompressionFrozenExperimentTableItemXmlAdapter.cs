@@ -11,6 +11,9 @@ namespace XmlInteroperation.XmlAdapters.Experiments.CompressionFrozen
     [DataContract(Name = "CompressionFrozenExperiment", Namespace = "")]
     internal class CompressionFrozenExperimentTableItemXmlAdapter : DataObjectXmlAdapter<CompressionFrozenExperimentTableItem>
     {
+        private const double SecondsInHour = 3600;
+        private const double MinutesInHour = 60;
+
         public CompressionFrozenExperimentTableItemXmlAdapter(CompressionFrozenExperimentTableItem tableItem)
         {
             InternalObject = tableItem;

@@ -12,6 +12,9 @@ namespace XmlInteroperation.XmlAdapters.Experiments.Consolidation
     [DataContract(Name = "ConsolidationExperiment", Namespace = "")]
     internal class ConsolidationExperimentTableItemXmlAdapter : DataObjectXmlAdapter<ConsolidationExperimentTableItem>
     {
+        private const long TicksInMinute = TimeSpan.TicksPerMinute;
+        private const long TicksInMillisecond = TimeSpan.TicksPerMillisecond;
+
         public ConsolidationExperimentTableItemXmlAdapter(ConsolidationExperimentTableItem tableItem)
         {
             InternalObject = tableItem;

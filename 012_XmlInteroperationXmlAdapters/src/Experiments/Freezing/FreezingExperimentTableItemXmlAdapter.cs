@@ -12,6 +12,9 @@ namespace XmlInteroperation.XmlAdapters.Experiments.Freezing
     [DataContract(Name = "FreezingExperiment", Namespace = "")]
     internal class FreezingExperimentTableItemXmlAdapter : DataObjectXmlAdapter<FreezingExperimentTableItem>
     {
+        private const double SecondsInHour = 3600;
+        private const double MinutesInHour = 60;
+
         /// <summary>
         /// Wraps an existing row for writing. The same row object is read and changed through
         /// DataObject.

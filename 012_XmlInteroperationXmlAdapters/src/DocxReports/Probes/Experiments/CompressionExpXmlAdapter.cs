@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Common.Data;
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.LabDevices.Ring.RingTare;
+using static Sybedor.LabDevices.Ring.RingTare;
 using XmlInteroperation.XmlAdapters.Common;
 
 namespace XmlInteroperation.XmlAdapters.DocxReports.Probes.Experiments;
@@ -404,9 +404,9 @@ internal sealed class CompressionExpXmlAdapter : DataObjectXmlAdapter<Compressio
 		get
 		{
 			// Measures are treated as water-start only when the report shows one curve or no
-			// second curve exists, and the starting state is Foundation.
+			// second curve exists, and the starting state is Water.
 			bool isWaterStartingState = !IsOneCurveReport || !base.DataObject.IsSecondCurveExist;
-			isWaterStartingState = isWaterStartingState && base.DataObject.StartingState == ProbeStartingStateNames.Foundation;
+			isWaterStartingState = isWaterStartingState && base.DataObject.StartingState == ProbeStartingStateNames.Water;
 			// Deferred query: adapters are created when the serializer enumerates, using flag
 			// values current at that time.
 			return from measure in base.DataObject.CompressionExperimentTable.CompressionExperimentTableItems
