@@ -129,7 +129,7 @@ namespace Reports.Models
         /// </summary>
         public static bool OrganicFilter(SoilProbe arg)
         {
-            return arg.ClassificationHolder.GetDispersiveSoilType() == DispersiveSoil.Types.Organic;
+            return arg.ClassificationHolder.GetDispersiveSoilType() == DispersiveSoil.Types.Peat;
         }
         
         /// <summary>

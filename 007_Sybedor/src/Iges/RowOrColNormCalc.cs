@@ -35,9 +35,7 @@ namespace Sybedor.Iges
         }
 
         /// <summary>
-        /// The order is fixed. Both the physical and the freeze step read t through Normative(),
-        /// but only the freeze step writes t. So the physical step sees the t left from before this
-        /// update. Moving the freeze step first would change what the physical step uses.
+        /// The physical, freeze and ion steps, in this order.
         /// </summary>
         public void Update(List<SoilProbe> probesInside)
         {
@@ -150,36 +148,36 @@ namespace Sybedor.Iges
             normProbe.Frozen = _igeNorm.Frozen;
 
             normProbe.WExp = new WExperiment();
-            normProbe.WExp.Result.Value = Normative(SoilProbeParams.w);
+            normProbe.WExp.Result.Value = Normative(SoilProbeParams.PsSigNy);
 
             normProbe.WLess2 = new WLess2Experiment();
-            normProbe.WLess2.Result.Value = Normative(SoilProbeParams.w_less2);
+            normProbe.WLess2.Result.Value = Normative(SoilProbeParams.PsSigNyLess2);
 
             normProbe.Wl = new WlExperiment();
-            normProbe.Wl.Result.Value = Normative(SoilProbeParams.wl);
+            normProbe.Wl.Result.Value = Normative(SoilProbeParams.PsSigNyL);
             normProbe.Wp = new WpExperiment();
-            normProbe.Wp.Result.Value = Normative(SoilProbeParams.wp);
+            normProbe.Wp.Result.Value = Normative(SoilProbeParams.PsSigNyP);
             normProbe.WtotFrozen = new WtotExperiment();
-            normProbe.WtotFrozen.Result.Value = Normative(SoilProbeParams.wtot);
+            normProbe.WtotFrozen.Result.Value = Normative(SoilProbeParams.WtotParam);
             normProbe.Pr = new PrExperiment();
-            normProbe.Pr.Result.Value = Normative(SoilProbeParams.pr);
+            normProbe.Pr.Result.Value = Normative(SoilProbeParams.Cbz);
             normProbe.PsExperiment = new PsExperiment();
-            normProbe.PsExperiment.Result.Value = Normative(SoilProbeParams.ps);
+            normProbe.PsExperiment.Result.Value = Normative(SoilProbeParams.Cby);
             normProbe.WmFrozen = new WmExperiment();
-            normProbe.WmFrozen.Result.Value = Normative(SoilProbeParams.wm);
+            normProbe.WmFrozen.Result.Value = Normative(SoilProbeParams.WmParam);
             normProbe.PrFrozen = new PfrExperiment();
-            normProbe.PrFrozen.Result.Value = Normative(SoilProbeParams.pr_frozen);
+            normProbe.PrFrozen.Result.Value = Normative(SoilProbeParams.PParam);
 
             normProbe.Chemistry = new ChemistrySoilExperiment();
             // Only the dry residue is set in the chemistry of the synthetic sample, and it is the
             // only chemistry value taken from Normatives here.
-            normProbe.Chemistry.DryResidue.Result.Value = Normative(SoilProbeParams.dry_residue);
+            normProbe.Chemistry.DryResidue.Result.Value = Normative(SoilProbeParams.Dr);
 
-            // This reads t as it stands in Normatives at call time. During Update, the physical
-            // step runs before the freeze step rewrites t.
-            normProbe.T = Normative(SoilProbeParams.t);
+            // The inputs are the entries IgeNorm.Update stores from the probes. It stores I and Dr
+            // after this step, so those two are the ones of the previous update (none at first).
+            normProbe.T = Normative(SoilProbeParams.TempSoil);
             normProbe.Ir = new IrExperiment();
-            normProbe.Ir.Result.Value = Normative(SoilProbeParams.ir);
+            normProbe.Ir.Result.Value = Normative(SoilProbeParams.I);
         }
 
         /// <summary>
@@ -234,8 +232,7 @@ namespace Sybedor.Iges
                 normParams[SoilProbeParams.n_thaw_frozen] = new ProtoNormResult(normProbe.NFrozen);
                 normParams[SoilProbeParams.e_thaw_frozen] = new ProtoNormResult(normProbe.EThawFrozen);
                 normParams[SoilProbeParams.sr_thaw_frozen] = new ProtoNormResult(normProbe.SrThawFrozen);
-                // t is also written here, so after this step it holds the value taken from the
-                // synthetic sample. The physical step run in the next Update will read this value.
+                // t is also written here, from the synthetic sample.
                 normParams[SoilProbeParams.t] = new ProtoNormResult(normProbe.T);
             }
             else

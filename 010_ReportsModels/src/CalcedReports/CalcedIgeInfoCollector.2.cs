@@ -5,7 +5,6 @@ namespace Reports.Models.CalcedReports
 	using System.Linq;
 	using Common.Utils;
 	using Sybedor.Probes;
-	using Common.Classification;
 	using Common.Data;
 
 	public sealed partial class CalcedIgeInfoCollector:BaseIgeCollector
@@ -596,18 +595,18 @@ namespace Reports.Models.CalcedReports
 				// count, mean and variation before reading results, so the blocks must keep this
 				// initialize-then-read order.
 				safetyStat.Initialize(gs000P.Count, (double)gs000P.Mean, (double)gs000P.VariationCoefficient, false);
-				asCalced000P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced000P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced000P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced000P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced000P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced000P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK000P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK000P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK000P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK000P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK000P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK000P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced000P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced000P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced000P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced000P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced000P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced000P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK000P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK000P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK000P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK000P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK000P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK000P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced100P085 = null;
@@ -625,18 +624,18 @@ namespace Reports.Models.CalcedReports
 			if(gs100P.Mean != null && gs100P.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs100P.Count, (double)gs100P.Mean, (double)gs100P.VariationCoefficient, false);
-				asCalced100P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced100P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced100P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced100P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced100P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced100P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK100P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK100P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK100P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK100P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK100P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK100P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced100P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced100P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced100P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced100P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced100P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced100P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK100P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK100P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK100P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK100P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK100P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK100P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced150P085 = null;
@@ -654,18 +653,18 @@ namespace Reports.Models.CalcedReports
 			if(gs150P.Mean != null && gs150P.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs150P.Count, (double)gs150P.Mean, (double)gs150P.VariationCoefficient, false);
-				asCalced150P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced150P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced150P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced150P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced150P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced150P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK150P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK150P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK150P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK150P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK150P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK150P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced150P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced150P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced150P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced150P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced150P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced150P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK150P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK150P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK150P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK150P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK150P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK150P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced200P085 = null;
@@ -683,18 +682,18 @@ namespace Reports.Models.CalcedReports
 			if(gs200P.Mean != null && gs200P.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs200P.Count, (double)gs200P.Mean, (double)gs200P.VariationCoefficient, false);
-				asCalced200P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced200P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced200P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced200P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced200P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced200P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK200P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK200P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK200P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK200P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK200P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK200P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced200P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced200P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced200P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced200P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced200P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced200P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK200P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK200P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK200P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK200P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK200P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK200P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced250P085 = null;
@@ -712,18 +711,18 @@ namespace Reports.Models.CalcedReports
 			if(gs250P.Mean != null && gs250P.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs250P.Count, (double)gs250P.Mean, (double)gs250P.VariationCoefficient, false);
-				asCalced250P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced250P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced250P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced250P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced250P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced250P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK250P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK250P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK250P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK250P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK250P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK250P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced250P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced250P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced250P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced250P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced250P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced250P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK250P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK250P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK250P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK250P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK250P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK250P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced300P085 = null;
@@ -741,18 +740,18 @@ namespace Reports.Models.CalcedReports
 			if(gs300P.Mean != null && gs300P.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs300P.Count, (double)gs300P.Mean, (double)gs300P.VariationCoefficient, false);
-				asCalced300P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced300P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced300P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced300P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced300P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced300P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK300P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK300P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK300P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK300P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK300P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK300P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced300P085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced300P090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced300P095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced300P0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced300P098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced300P099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK300P085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK300P090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK300P095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK300P0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK300P098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK300P099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			double? asCalced300P085W = null;
@@ -770,18 +769,18 @@ namespace Reports.Models.CalcedReports
 			if(gs300Pw.Mean != null && gs300Pw.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gs300Pw.Count, (double)gs300Pw.Mean, (double)gs300Pw.VariationCoefficient, false);
-				asCalced300P085W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalced300P090W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalced300P095W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalced300P0975W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalced300P098W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalced300P099W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyK300P085W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyK300P090W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyK300P095W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyK300P0975W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyK300P098W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyK300P099W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalced300P085W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalced300P090W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalced300P095W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalced300P0975W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalced300P098W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalced300P099W = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyK300P085W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyK300P090W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyK300P095W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyK300P0975W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyK300P098W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyK300P099W = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			// The same design-value calculation, applied to the Mk sample.
@@ -800,18 +799,18 @@ namespace Reports.Models.CalcedReports
 			if(gsAMk.Mean != null && gsAMk.VariationCoefficient != null)
 			{
 				safetyStat.Initialize(gsAMk.Count, (double)gsAMk.Mean, (double)gsAMk.VariationCoefficient, false);
-				asCalcedMk085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha085);
-				asCalcedMk090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha090);
-				asCalcedMk095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha095);
-				asCalcedMk0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha0995);
-				asCalcedMk098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha098);
-				asCalcedMk099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.Alpha099);
-				asSafetyKMk085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha085);
-				asSafetyKMk090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha090);
-				asSafetyKMk095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha095);
-				asSafetyKMk0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha0995);
-				asSafetyKMk098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha098);
-				asSafetyKMk099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.Alpha099);
+				asCalcedMk085 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A085);
+				asCalcedMk090 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A090);
+				asCalcedMk095 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A095);
+				asCalcedMk0975 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A0975);
+				asCalcedMk098 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A098);
+				asCalcedMk099 = safetyStat.CalculatedValue(SafetyStatistics.Alpha.A099);
+				asSafetyKMk085 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A085);
+				asSafetyKMk090 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A090);
+				asSafetyKMk095 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A095);
+				asSafetyKMk0975 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A0975);
+				asSafetyKMk098 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A098);
+				asSafetyKMk099 = safetyStat.SafetyRatio(SafetyStatistics.Alpha.A099);
 			}
 
 			// Second pass. p numbers the rows 1, 2, 3… in probe order, so ProbeId is a position,

@@ -4,7 +4,7 @@ using Sybedor;
 
 namespace Reports.Models.CalcedReports
 {
-    public sealed class CalcedIgeInfoCollector : BaseIgeCollector
+    public sealed partial class CalcedIgeInfoCollector : BaseIgeCollector
     {
         /// <summary>
         /// Base parameters are added first, so on a null Ige the report still gets them and only

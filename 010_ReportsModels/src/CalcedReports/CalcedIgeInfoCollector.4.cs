@@ -4,13 +4,10 @@ using Reports.Models.CalcedReports;
 
 using Sybedor.Probes;
 
-using Common.Data.Sybedor;
-using Common.Data.Sybedor.Languages;
 
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Mechanical.Compression;
 using Common.Utils;
-using Sybedor.Subtribes;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Mechanical.Shift;
 using Common.Data;

@@ -8,8 +8,6 @@ namespace Reports.Models.CalcedReports
 {
     public sealed partial class CalcedIgeInfoCollector : BaseIgeCollector
     {
-        private string ShiftName { get; set; }
-
         /// <summary>
         /// Hands project data, report templates, project name and description, the layer and the
         /// per-parameter rounding precision function to the base collector; the constructor body

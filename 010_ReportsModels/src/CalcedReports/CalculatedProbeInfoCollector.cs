@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Common.Data;
-using Common.Utils.Extensions;
 using Sybedor.Iges;
 using Sybedor.Models;
 using Sybedor.Probes;
-using Reports.Models.Base;
-using Reports.Models.ClassificationGroup;
 using Reports.Models.Info;
 using Reports.Models.IgeReport;
 

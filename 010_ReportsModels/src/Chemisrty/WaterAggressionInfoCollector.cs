@@ -11,7 +11,6 @@ using Sybedor.Experiments.Chemistry.Calcs.Water.Aggressiveness;
 using Sybedor.Experiments.Chemistry.Calcs.Water.Aggressiveness.BySp;
 using Sybedor.Holes;
 using Sybedor.Holes.Layers;
-using Sybedor.IGE;
 using Sybedor.Models;
 using Sybedor.Probes;
 using Sybedor.WaterHorizons;

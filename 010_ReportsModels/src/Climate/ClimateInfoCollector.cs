@@ -15,7 +15,7 @@ namespace Reports.Models.Climate
 					new(ClimateSettings)
 			};
 
-			AddDataSet(nameof(ClimateSettingsDataSet), climateSettings);
+			AddDataSet("ClimateSettingsDataSet", climateSettings);
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace Reports.Models.DynZnd
 		{
 			if (Ige == null)
 			{
-				AddDataSet(nameof(DynZndSandDataSet), new List<DynZndSandInfo>());
+				AddDataSet("DynZndSandDataSet", new List<DynZndSandInfo>());
 				return;
 			}
 
@@ -35,7 +35,7 @@ namespace Reports.Models.DynZnd
 							})
 							.ToList();
 
-			AddDataSet(nameof(DynZndSandDataSet), dataSetList);
+			AddDataSet("DynZndSandDataSet", dataSetList);
 		}
 
 		/// <summary>
@@ -196,19 +196,19 @@ namespace Reports.Models.DynZnd
 			switch (sandByGrade.Type)
 			{
 				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.Gravelly:
-				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.CoarseSand:
+				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.Large:
 					loosePdBorder = 2.7;
 					dinsePdBorder = 9.8;
 					break;
 				// Middle sand gets borders only for the Fine and Silty Sr classes. Any other
 				// class, or no class at all, leaves the layer ungraded.
-				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.MiddleSand:
-					if (soilBySr != null && soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.Fine)
+				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.MediumSize:
+					if (soilBySr != null && soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.SmallDegreeWaterSaturation)
 					{
 						loosePdBorder = 2.3;
 						dinsePdBorder = 8.6;
 					}
-					else if (soilBySr != null && soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.Silty)
+					else if (soilBySr != null && soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.WaterSaturated)
 					{
 						loosePdBorder = 1.6;
 						dinsePdBorder = 6.6;
@@ -216,9 +216,9 @@ namespace Reports.Models.DynZnd
 
 					break;
 				// Fine sand gets borders only for the Fine and Middle Sr classes.
-				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.FineSand:
-					if (soilBySr != null && (soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.Fine
-						|| soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.Middle))
+				case Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SandByGrade.Properties.Fine:
+					if (soilBySr != null && (soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.SmallDegreeWaterSaturation
+						|| soilBySr.Type == Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils.SoilBySr.Properties.AverageDegreeWaterSaturation))
 					{
 						loosePdBorder = 1.6;
 						dinsePdBorder = 6.6;

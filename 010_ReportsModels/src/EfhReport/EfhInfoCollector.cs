@@ -1,8 +1,7 @@
 using System.Linq;
-using CommonModel.Extensions;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Types;
-using Sybedor.Iges.FrostyHeaving;
+using static Sybedor.Iges.FrostyHeaving;
 
 namespace Reports.Models.EfhReport
 {
@@ -97,11 +96,11 @@ namespace Reports.Models.EfhReport
                     // Any calculation type not listed here leaves EfhCalcMethod null.
                     switch (ige.FrostyHeavingCalcType)
                     {
-                        case CalculationTypes.Sp:
+                        case CalculationTypes.SpGuide:
                             data.EfhCalcMethod = CalcMethodSpGuide;
                             break;
 
-                        case CalculationTypes.Snip:
+                        case CalculationTypes.SnipGuide:
                             data.EfhCalcMethod = CalcMethodSnipGuide;
                             break;
 
@@ -109,7 +108,7 @@ namespace Reports.Models.EfhReport
                             data.EfhCalcMethod = CalcMethodGost;
                             break;
 
-                        case CalculationTypes.ByHands:
+                        case CalculationTypes.ParticularValues:
                             data.EfhCalcMethod = CalcMethodLabExp;
                             break;
                     }
@@ -188,7 +187,7 @@ namespace Reports.Models.EfhReport
                 {
                     return true;
                 }
-                if (dispersiveSoil.Type == DispersiveSoil.Types.ClayeySoil)
+                if (dispersiveSoil.Type == DispersiveSoil.Types.Clay)
                 {
                     return true;
                 }
@@ -215,7 +214,7 @@ namespace Reports.Models.EfhReport
             var dispersiveSoil = classificationObj.GetType<DispersiveSoil>();
             if (dispersiveSoil != null)
             {
-                if (dispersiveSoil.Type == DispersiveSoil.Types.SandySoil)
+                if (dispersiveSoil.Type == DispersiveSoil.Types.Sand)
                 {
                     return true;
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Common.Data;
 using Common.Utils;
 using Sybedor.Experiments.Mechanical.Freezing;
-using Sybedor.Experiments.Mechanical.Freezing.Graph;
 using Sybedor.Models;
 using Sybedor.Probes;
 using JetBrains.Annotations;

@@ -1,9 +1,7 @@
 using Common.Data;
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.Experiments.Mechanical.Compression.Compress;
 using Sybedor.Models;
 using Sybedor.Probes;
-using Sybedor.Reports;
 using JetBrains.Annotations;
 using Microsoft.Reporting.WinForms;
 

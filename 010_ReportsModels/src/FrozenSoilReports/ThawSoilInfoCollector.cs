@@ -1,6 +1,3 @@
-using CommonModel.Extensions;
-using CommonModel.Interfaces;
-using Sybedor.Experiments.BaseData;
 using Sybedor.Experiments.Mechanical.Thaw;
 using Sybedor.Probes;
 using JetBrains.Annotations;

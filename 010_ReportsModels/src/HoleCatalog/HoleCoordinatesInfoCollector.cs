@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
-using Reports.ViewModels;
 using System;
-using Sybedor.MainModel;
 using Sybedor.StatZnd.Points;
 namespace Reports.Models.HoleCatalog
 {

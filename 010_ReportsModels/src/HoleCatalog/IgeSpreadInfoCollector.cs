@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Reports.ViewModels;
 
 namespace Reports.Models.HoleCatalog
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Sybedor.Common.Interfaces;
 using Sybedor.Models;
-using Reports.ViewModels;
 
 namespace Reports.Models.HoleCatalog
 {

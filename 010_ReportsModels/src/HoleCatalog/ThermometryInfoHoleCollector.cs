@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Sybedor.Common.Interfaces;
 using Sybedor.Holes;
 using Sybedor.Models;
-using Reports.ViewModels;
 
 namespace Reports.Models.HoleCatalog
 {

@@ -1,6 +1,4 @@
 using Common.Data;
-using Common.Data.SpecialType;
-using CommonModel.Sybedor.Sybedor;
 using Sybedor.Iges;
 
 namespace Reports.Models.IgeReport

@@ -1,5 +1,4 @@
 using Common.Data;
-using Common.Misc;
 using Sybedor.Iges;
 
 namespace Reports.Models.IgeReport

@@ -8,33 +8,8 @@ namespace Reports.Models.IgeReport
 	/// Every public property here is exposed to the report, so renaming one breaks any report field
 	/// bound to that name.
 	/// </summary>
-	[UsedByReports]
-	public class IgeInfo
+	public partial class IgeInfo
 	{
-		/// <summary>
-		/// Every limit property reads through this field with a null-conditional access, so a null
-		/// layer yields null limits instead of throwing. It is protected, so derived report models
-		/// may set it.
-		/// </summary>
-		protected Ige _ige;
-
-		/// <summary>
-		/// The six counts are get-only, so they cannot change after construction. The limit
-		/// properties are computed on every read, so the chosen test type stays consistent for the
-		/// object's lifetime only as long as _ige's normatives stay the same.
-		/// </summary>
-		public int ValidCountKp { get; }
-
-		public int ValidCountNp { get; }
-
-		public int ValidCountKv { get; }
-
-		public int ValidCountKzv { get; }
-
-		public int ValidCountNv { get; }
-
-		public int ValidCountNzv { get; }
-
 		/// <summary>
 		/// The source test type is picked only by its valid-sample count and is checked in this
 		/// fixed order: Kp, Kv, Kzv, Np, Nv, Nzv. This differs from the order the counts are

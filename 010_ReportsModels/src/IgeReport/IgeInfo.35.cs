@@ -11,29 +11,8 @@ namespace Reports.Models.IgeReport
     /// series. Renaming a public property breaks the report field bound to it without a compile
     /// error.
     /// </summary>
-    [UsedByReports]
-    public class IgeInfo
+    public partial class IgeInfo
     {
-        /// <summary>
-        /// Every getter reads this through ?., so when it is null each value is null whatever the
-        /// counts say. The null-conditional stops the whole chain, including both indexers, so a
-        /// null here never throws.
-        /// </summary>
-        protected Ige _ige;
-
-        /// <summary>
-        /// These are get-only, so they are fixed once the object is built and a getter always picks
-        /// the same series. Each is tested with "&gt; 0", so zero and negative counts both mean the
-        /// series is skipped. The declaration order here is not the priority order. The getters
-        /// check Kp, Kv, Kzv, then Np, Nv, Nzv, so all three K series come before any N series.
-        /// </summary>
-        public int ValidCountKp { get; }
-        public int ValidCountNp { get; }
-        public int ValidCountKv { get; }
-        public int ValidCountKzv { get; }
-        public int ValidCountNv { get; }
-        public int ValidCountNzv { get; }
-
         /// <summary>
         /// Takes the normative Value from the Cnu key family. The first series with a positive
         /// count wins even if later ones also have samples. For example, Kp = 0, Kv = 3 and Np = 5

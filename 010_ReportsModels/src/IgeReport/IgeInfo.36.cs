@@ -9,48 +9,8 @@ namespace Reports.Models.IgeReport
     /// and is picked by the same fixed priority of six test types, so all values in one row come
     /// from the same test type.
     /// </summary>
-    [UsedByReports]
-    public class IgeInfo
+    public partial class IgeInfo
     {
-        /// <summary>
-        /// Source of every value in this class. It may be null; each getter then returns null
-        /// whatever the counts say.
-        /// </summary>
-        protected Ige _ige;
-
-        /// <summary>
-        /// Valid result count for type Kp. It has first priority among the six counts, so any
-        /// positive value here sends every getter to the Kp parameters.
-        /// </summary>
-        public int ValidCountKp { get; }
-
-        /// <summary>
-        /// Valid result count for type Np. It is checked fourth, after all three K counts, despite
-        /// being declared second.
-        /// </summary>
-        public int ValidCountNp { get; }
-
-        /// <summary>
-        /// Valid result count for type Kv. It is checked second.
-        /// </summary>
-        public int ValidCountKv { get; }
-
-        /// <summary>
-        /// Valid result count for type Kzv. It is checked third.
-        /// </summary>
-        public int ValidCountKzv { get; }
-
-        /// <summary>
-        /// Valid result count for type Nv. It is checked fifth.
-        /// </summary>
-        public int ValidCountNv { get; }
-
-        /// <summary>
-        /// Valid result count for type Nzv. It is checked last; when it is the only positive count,
-        /// the Nzv parameters are used.
-        /// </summary>
-        public int ValidCountNzv { get; }
-
         #region Средняя неравномерность
 
         /// <summary>

@@ -1,9 +1,6 @@
 using JetBrains.Annotations;
 using Sybedor.Iges;
-using Sybedor.ObjectModel;
-using Sybedor.InputTables;
 using Common.Data;
-using Common.Geo;
 using Common;
 
 namespace Reports.Models.IgeReport
@@ -13,98 +10,8 @@ namespace Reports.Models.IgeReport
     /// in a fixed priority order, that has at least one valid sample, and a null _ige makes every
     /// value null.
     /// </summary>
-    [UsedByReports]
-    public class IgeInfo
+    public partial class IgeInfo
     {
-        /// <summary>
-        /// May be null. Every count then returns 0, so every Safety property falls through to null
-        /// instead of throwing.
-        /// </summary>
-        protected Ige? _ige;
-
-        /// <summary>
-        /// Counts the samples whose Q value lies in the range from 1 upward with no upper bound.
-        /// This count is the highest-priority test for every Safety property, so a single such
-        /// sample decides which parameter set is reported.
-        /// </summary>
-        public int ValidCountKp
-        {
-            // The query is rebuilt and run on each read. One Safety property can run up to six of
-            // these queries, and the report reads many properties.
-            get { return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                                              .NewCondition()
-                                              .ValuesInRange(SoilProbeParams.Q, 1, null)
-                                              .Create())
-                                              .Count ?? 0;
-            }
-        }
-        /// <summary>
-        /// Declared second but checked fourth in the Safety properties, after Kv and Kzv. The
-        /// declaration order of the counts is not the priority order.
-        /// </summary>
-        public int ValidCountNp
-        {
-            get {
-                return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                              .NewCondition()
-                              .ValuesInRange(SoilProbeParams.Qp, 1, null)
-                              .Create())
-                              .Count ?? 0;
-            }
-        }
-        /// <summary>
-        /// Checked second in the Safety properties, straight after Kp.
-        /// </summary>
-        public int ValidCountKv
-        {
-            get {
-                return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                              .NewCondition()
-                              .ValuesInRange(SoilProbeParams.K1, 1, null)
-                              .Create())
-                              .Count ?? 0;
-            }
-        }
-        /// <summary>
-        /// Checked third in the Safety properties.
-        /// </summary>
-        public int ValidCountKzv
-        {
-            get {
-                return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                              .NewCondition()
-                              .ValuesInRange(SoilProbeParams.K2, 1, null)
-                              .Create())
-                              .Count ?? 0;
-            }
-        }
-        /// <summary>
-        /// Checked fifth in the Safety properties.
-        /// </summary>
-        public int ValidCountNv
-        {
-            get {
-                return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                              .NewCondition()
-                              .ValuesInRange(SoilProbeParams.Q0, 1, null)
-                              .Create())
-                              .Count ?? 0;
-            }
-        }
-        /// <summary>
-        /// Checked last. Its parameters are used only when all five other counts are zero.
-        /// </summary>
-        public int ValidCountNzv
-        {
-            get {
-                return _ige?.Samples.CreateByQuery(SampleQuery.CreateFactory()
-                              .NewCondition()
-                              .ValuesInRange(SoilProbeParams.Q0p, 1, null)
-                              .Create())
-                              .Count ?? 0;
-            }
-        }
-
         /// <summary>
         /// Uses NormParam.k, while the other Safety properties use NormParam._t. Keep that index if
         /// the lines are copied into a new property.

@@ -1,7 +1,5 @@
 using JetBrains.Annotations;
 using Common.Data;
-using Common.Functions;
-using Privonia.Model.Calculations;
 using Sybedor.Iges;
 
 namespace Reports.Models.IgeReport

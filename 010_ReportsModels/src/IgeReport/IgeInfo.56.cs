@@ -1,8 +1,7 @@
 using Common.Data;
-using Sybedor.HardRules.Values;
 using Sybedor.Iges;
-using Sybedor.StatZnd.Calculations.Modules.Dto;
 using JetBrains.Annotations;
+using Sybedor.StatZnd.Calculations.Modules;
 
 using static Common.Data.NormParam;
 using static Common.Data.SoilProbeParams;
@@ -700,15 +699,15 @@ namespace Reports.Models.IgeReport
 		/// null-conditional covers only _ige. The indexer result is used directly, so the E entry
 		/// must be present whenever an element is attached.
 		/// </summary>
-		public double? NormativeStatZndE => _ige?.ModuleStatistics[E].Mean;
-		public double? CountStatZndE => _ige?.ModuleStatistics[E].Count;
-		public double? MaxStatZndE => _ige?.ModuleStatistics[E].Max;
-		public double? MinStatZndE => _ige?.ModuleStatistics[E].Min;
+		public double? NormativeStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Mean;
+		public double? CountStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Count;
+		public double? MaxStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Max;
+		public double? MinStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Min;
 		/// <summary>
 		/// This returns the standard deviation, not the mean.
 		/// </summary>
-		public double? AverageStatZndE => _ige?.ModuleStatistics[E].StandardDeviation;
-		public double? VariationStatZndE => _ige?.ModuleStatistics[E].VariationCoefficient;
+		public double? AverageStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].StandardDeviation;
+		public double? VariationStatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].VariationCoefficient;
 
 
 
@@ -716,13 +715,13 @@ namespace Reports.Models.IgeReport
 		/// For E, calculated values run from 0.85 to 0.95 only, and safety ratios exist only for
 		/// 0.85 and 0.90.
 		/// </summary>
-		public double? Calced085StatZndE => _ige?.ModuleStatistics[E].Calculated085;
-		public double? SafetyK085StatZndE => _ige?.ModuleStatistics[E].SafetyRatio085;
+		public double? Calced085StatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Calculated085;
+		public double? SafetyK085StatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].SafetyRatio085;
 
-		public double? Calced090StatZndE => _ige?.ModuleStatistics[E].Calculated090;
-		public double? SafetyK090StatZndE => _ige?.ModuleStatistics[E].SafetyRatio090;
+		public double? Calced090StatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Calculated090;
+		public double? SafetyK090StatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].SafetyRatio090;
 
-		public double? Calced095StatZndE => _ige?.ModuleStatistics[E].Calculated095;
+		public double? Calced095StatZndE => _ige?.ModuleStatistics[ModuleResultValues.E].Calculated095;
 
 		#endregion
 	}

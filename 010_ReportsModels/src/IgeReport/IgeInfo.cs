@@ -156,6 +156,11 @@ namespace Reports.Models.IgeReport
         public IgeInfo(Sybedor.Iges.Ige ige, int columnNum) : this(ige, null, columnNum) { }
 
         /// <summary>
+        /// Row without a column number; ColumnNum stays 0 unless the caller sets it.
+        /// </summary>
+        public IgeInfo(Sybedor.Iges.Ige ige, SchemeCount counter) : this(ige, counter, 0) { }
+
+        /// <summary>
         /// The layer and the counter are stored as given, with no copy and no null check. Later
         /// changes to the layer object show up in the getters, which read it again on every access.
         /// </summary>

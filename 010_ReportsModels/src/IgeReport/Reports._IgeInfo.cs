@@ -18,32 +18,32 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? SafetyK095StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].SafetyRatio095; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].SafetyRatio095; }
         }
 
         public double? Calced0975StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].Calculated0975; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].Calculated0975; }
         }
 
         public double? SafetyK0975StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].SafetyRatio0975; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].SafetyRatio0975; }
         }
 
         public double? Calced098StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].Calculated098; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].Calculated098; }
         }
 
         public double? SafetyK098StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].SafetyRatio098; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].SafetyRatio098; }
         }
 
         public double? Calced099StatZndE
         {
-            get { return _ige?.ModuleStatistics[ModuleResultValues.CalculatedEModules].Calculated099; }
+            get { return _ige?.ModuleStatistics[ModuleResultValues.E].Calculated099; }
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace Reports.Models.IgeReport
             // that are shown. Sorting by LegendId comes before numbering, so the first listed unit
             // gets column 1: with three kept units, columns are 1, 2, 3 in legend order.
             var dataSource = ProjectData.IgeCol
-                .Where(x=> x.IgeSoilType != IgeSoilType.Other && x.IgeSoilType != IgeSoilType.Filling)
+                .Where(x=> x.IgeSoilType != IgeSoilType.Other && x.IgeSoilType != IgeSoilType.Technogenic)
                 .OrderBy(variable => variable.LegendId)
                 .Cast<Ige>()
                 .Select(ige => new IgeInfo((ige), ++_columnNum))

@@ -1,7 +1,5 @@
 using Sybedor;
 using Sybedor.Probes;
-using Sybedor.Reports;
-using Sybedor.Reports.Tables;
 
 using JetBrains.Annotations;
 using System;
@@ -11,9 +9,6 @@ using Common;
 using Common.Data;
 using Common.Extensions;
 using Reports.Models.IgeReport;
-using Reports.Models.IgeReport.Common;
-using TestCategory = Common.Data.TestCategory;
-using TestKind = Common.Data.TestKind;
 
 
 namespace Reports.Models.Info;

@@ -1,7 +1,5 @@
 using Common.Data;
-using CommonModel.Functions.Assay;
 using Sybedor;
-using Sybedor.Models.Functions.Assay;
 using JetBrains.Annotations;
 using Reports.Models.IgeReport;
 

@@ -1,9 +1,7 @@
 using System;
 using Common.Data;
-using CommonModel.Geology;
 using JetBrains.Annotations;
 using Reports.Models.IgeReport;
-using Reports.Models.IgeReport.GeneralReports;
 
 namespace Reports.Models.Info
 {

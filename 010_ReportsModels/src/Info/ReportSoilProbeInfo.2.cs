@@ -54,7 +54,7 @@ namespace Reports.Models.Info
         /// The "as" cast gives null when CompressionFrozen is empty or holds another experiment
         /// type.
         /// </summary>
-        public double? CompressFrozenEf => (_soilProbe.CompressionFrozen as CompressionExperiment)?.Ef.Value;
+        public double? CompressFrozenEf => _soilProbe.CompressionFrozen?.Ef.Value;
 
         public double? EFrozen => _soilProbe.EFrozen;
         public double? SrFrozen => _soilProbe.SrFrozen;

@@ -2,7 +2,6 @@ using Sybedor.Experiments.Mechanical.Shift;
 using JetBrains.Annotations;
 using Sybedor.Probes;
 using Reports.Models.IgeReport;
-using Common.Utilites;
 using Common.Data;
 using Sybedor.Experiments; // <-- для ExperimentResult<T>
 

@@ -1,18 +1,7 @@
 using Common.Data;
-using Sybedor.DataBase;
-using Sybedor.DataBase.IgeDataBaseProvider;
-using Sybedor.Ige;
 using Sybedor.Probes;
-using Sybedor.Probes.AsDeviceProbe;
-using Sybedor.Probes.Temperature;
-using Sybedor.Probes.Resistivity;
-using Sybedor.Probes.Ice;
-using Sybedor.Probes.Shift;
-using Sybedor.Probes.Strain;
-using Sybedor.Server.Utils;
 using JetBrains.Annotations;
 using Reports.Models.IgeReport;
-using Reports.Models.Utils;
 using System;
 
 namespace Reports.Models.Info

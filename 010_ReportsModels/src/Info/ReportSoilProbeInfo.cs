@@ -13,8 +13,16 @@ using Reports.Models.IgeReport;
 namespace Reports.Models.Info
 {
     [UsedByReports]
-    public sealed class ReportSoilProbeInfo : IgeInfo
+    public sealed partial class ReportSoilProbeInfo : IgeInfo
     {
+        /// <summary>
+        /// Row of a probe shown without its layer's statistics.
+        /// </summary>
+        public ReportSoilProbeInfo(SoilProbe soilProbe, Func<SoilProbeParams, int> getSoilProbeParamPrecision)
+            : this(soilProbe, getSoilProbeParamPrecision, null, null)
+        {
+        }
+
         public ReportSoilProbeInfo(SoilProbe soilProbe, Func<SoilProbeParams, int> getSoilProbeParamPrecision, Ige ige, SchemeCount counter) : base(ige, counter)
         {
             // A null precision delegate is rejected here because it is only called later, during
@@ -59,7 +67,7 @@ namespace Reports.Models.Info
         public bool Frozen => _soilProbe.Frozen;
         public bool Broken => _soilProbe.Broken;
         public bool Peated => _soilProbe.IsPeated;
-        public bool IsRocky => _soilProbe.Type == SoilProbe.SoilType.Skeletal;
+        public bool IsRocky => _soilProbe.Type == SoilProbe.SoilType.Rocky;
         public string ProbeType => _soilProbe.TypeName;
         public string HoleName => _soilProbe.Hole?.Name;
         public double? DepthSelection => _soilProbe.Depth?.To;
@@ -159,10 +167,10 @@ namespace Reports.Models.Info
         public double? GaCu => _soilProbe.Gran?.Cu;
 
         /// <summary>
-        /// Any value other than Undefined prints "Да" ("yes"). A missing grain-size result also
-        /// prints "Да", because null never equals Undefined.
+        /// A particle type that is not set (or a missing grain-size result) prints "Нет" ("no"),
+        /// any set type prints "Да" ("yes").
         /// </summary>
-        public string ParticleType => _soilProbe.Gran?.LargeSoilParticlesType == Sybedor.Experiments.GranAnalysis.Ga.LargeSoilParticlesTypes.Undefined ? "Нет" : "Да";
+        public string ParticleType => _soilProbe.Gran?.LargeSoilParticlesType == null ? "Нет" : "Да";
 
         /// <summary>
         /// Returns the experiment's result through ExpResult; each member below that uses ExpResult

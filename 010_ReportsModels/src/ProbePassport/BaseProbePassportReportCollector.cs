@@ -7,10 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.Experiments.Mechanical.Fwastsm;
 using Sybedor.Experiments.Mechanical.Shift;
 using CommonModel;
-using Sybedor.LabDevices.Ring.RingTare;
 using Sybedor.Experiments.GranAnalysis.Ga;
 
 namespace Reports.Models.ProbePassport

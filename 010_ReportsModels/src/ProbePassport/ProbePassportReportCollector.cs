@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using CommonModel.Tests.CompressTest;
-using Sybedor.Experiments.Mechanical.Compress;
 using Sybedor.Experiments.Mechanical.Shift;
 using Sybedor.Models;
 using Sybedor.Probes;
-using Common.Test.Compress;
 using Sybedor.Experiments;
 
 namespace Reports.Models.ProbePassport

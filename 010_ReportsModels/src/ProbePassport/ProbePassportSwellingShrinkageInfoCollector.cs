@@ -217,9 +217,9 @@ namespace Reports.Models.ProbePassport
                 }
                 AddParam("GaLess0005", gaExp.DiameterLess0005);
                 AddParam("GaCu", gaExp.Cu);
-                double? d10 , d60;
-                // D10 and D60 come back through out parameters and may be null.
-                gaExp.Cu_Diameters(out d10, out d60);
+                double? d10 = null, d60 = null;
+                // D10 and D60 come back through ref parameters and may be null.
+                gaExp.Cu_Diameters(ref d10, ref d60);
                 AddParam("GaD10", d10);
                 AddParam("GaD60", d60);
             }
@@ -319,11 +319,11 @@ namespace Reports.Models.ProbePassport
 
                     info.P = item.P;
                     info.Eswo = item.Eswo;
-                    if (swellDataSet.Type == SwellWetType.Saved)
+                    if (swellDataSet.Type == SwellWetType.ByBuksa)
                     {
                         info.Wsw = item.WetResultManual;
                     }
-                    else if (swellDataSet.Type == SwellWetType.Usual)
+                    else if (swellDataSet.Type == SwellWetType.ByRing)
                     {
                        double? w = Probe.W;
                         // Without device data the device weight is unknown, so Wsw stays null for
@@ -334,7 +334,7 @@ namespace Reports.Models.ProbePassport
 
                         }
                     }
-                    else if (swellDataSet.Type == SwellWetType.Reverse)
+                    else if (swellDataSet.Type == SwellWetType.ByRingWithDrying)
                     {
                         if (item.DeviceData != null)
                         {

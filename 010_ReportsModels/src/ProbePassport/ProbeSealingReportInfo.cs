@@ -1,7 +1,4 @@
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.Experiments.Sealing.Base;
-using Sybedor.Experiments.Sealing.TestSediment;
-using Sybedor.Experiments.Sealing.WetSealing;
 using Sybedor.Probes;
 using Sybedor.Calculates;
 using Sybedor.Common;

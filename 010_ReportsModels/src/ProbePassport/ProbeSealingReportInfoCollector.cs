@@ -7,7 +7,6 @@ using Common.Data;
 using Common.EnumExtensions;
 
 using Sybedor.Probes;
-using Sybedor.Probes.SoilProbe;
 
 namespace Reports.Models.ProbePassport
 {

@@ -1,6 +1,5 @@
 using Common.Utils;
 using Sybedor.Models;
-using Sybedor.Stamp.Tests;
 using JetBrains.Annotations;
 
 namespace Reports.Models.Stamp

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonModel.Common.ReportHelpers;
-using CommonModel.Common.Utils;
 using Sybedor.Iges;
 using Sybedor.Models;
 using Sybedor.Probes;

@@ -134,13 +134,13 @@ namespace Reports.Models.StatZnd
 						if (point != null)
 						{
 							item.ZndPoint = point.Name +
-							                (calcPile.IsValueExcluded(r.ZndPointGuid, CarryingCapacityValues.Values) ? "*" : "");
+							                (calcPile.IsValueExcluded(r.ZndPointGuid, CarryingCapacityValues.Result) ? "*" : "");
 						}
 
 						// Excluding Values marks Q, F and Sum. Excluding Q or F alone also marks
 						// Sum, since the sum depends on them. Texts are rounded to two decimals
 						// with "*" appended.
-						if (calcPile.IsValueExcluded(r.ZndPointGuid, CarryingCapacityValues.Values))
+						if (calcPile.IsValueExcluded(r.ZndPointGuid, CarryingCapacityValues.Result))
 						{
 							item.ExludedQ = Math.Round(r.Q, 2).ToString("F2") + "*";
 							item.ExludedF = Math.Round(r.F, 2).ToString("F2") + "*";

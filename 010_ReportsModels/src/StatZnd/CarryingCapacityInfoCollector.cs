@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Data;
-using Common.Math;
 using Sybedor.Models;
 using Sybedor.StatZnd.Calculations.CarryingCapacity;
 using JetBrains.Annotations;
@@ -58,7 +57,7 @@ namespace Reports.Models.StatZnd
 						// set is excluded (Modules).
 						info.ZndPoint = statZznd.Name +
 						                (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid,
-							                CarryingCapacityValues.Modules)
+							                CarryingCapacityValues.Result)
 							                ? "*"
 							                : string.Empty);
 						var layers = statZznd.Layers;
@@ -80,7 +79,7 @@ namespace Reports.Models.StatZnd
 					}
 					// Whole-point exclusion is applied first; the per-value checks below can only
 					// add marks, never clear them.
-					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Modules))
+					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Result))
 					{
 						// Excluded values are copied into text columns as two decimals plus "*",
 						// e.g. 12.345 becomes "12.35*"; the numeric columns stay unchanged.
@@ -96,27 +95,27 @@ namespace Reports.Models.StatZnd
 						info.IsExludedSumW = true;
 					}
 					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid,
-						CarryingCapacityValues.FriccionSum))
+						CarryingCapacityValues.F))
 					{
 						info.ExludedF = Math.Round(carryingCapacityResult.F, 2).ToString("F2") + "*";
 						info.IsExludedF = true;
 					}
-					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.FriccionWet))
+					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Fw))
 					{
 						info.ExludedFw = Math.Round(carryingCapacityResult.FWet, 2).ToString("F2") + "*";
 						info.IsExludedFw = true;
 					}
-					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.QResult))
+					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Q))
 					{
 						info.ExludedQ = Math.Round(carryingCapacityResult.Q, 2).ToString("F2") + "*";
 						info.IsExludedQ = true;
 					}
-					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.ResultSum))
+					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Sum))
 					{
 						info.ExludedSum = Math.Round(carryingCapacityResult.Sum, 2).ToString("F2") + "*";
 						info.IsExludedSum = true;
 					}
-					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.ResultSumWet))
+					if (_calcVariant.IsValueExcluded(carryingCapacityResult.ZndPointGuid, CarryingCapacityValues.Sumw))
 					{
 						info.ExludedSumW = Math.Round(carryingCapacityResult.SumWet, 2).ToString("F2") + "*";
 						info.IsExludedSumW = true;
@@ -170,11 +169,11 @@ namespace Reports.Models.StatZnd
 		/// </summary>
 		private void AddParams(string name, NormParam p)
 		{
-			AddIfHasValue(name, "_F", CarryingCapacityValues.FriccionSum, p);
-			AddIfHasValue(name, "_FWet", CarryingCapacityValues.FriccionWet, p);
-			AddIfHasValue(name, "_Q", CarryingCapacityValues.QResult, p);
-			AddIfHasValue(name, "_Sum", CarryingCapacityValues.ResultSum, p);
-			AddIfHasValue(name, "_SumWet", CarryingCapacityValues.ResultSumWet, p);
+			AddIfHasValue(name, "_F", CarryingCapacityValues.F, p);
+			AddIfHasValue(name, "_FWet", CarryingCapacityValues.Fw, p);
+			AddIfHasValue(name, "_Q", CarryingCapacityValues.Q, p);
+			AddIfHasValue(name, "_Sum", CarryingCapacityValues.Sum, p);
+			AddIfHasValue(name, "_SumWet", CarryingCapacityValues.Sumw, p);
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Data;
-using Common.Globalization;
 using Sybedor.Iges;
 using Sybedor.Models;
 using Sybedor.StatZnd.Calculations.Modules;
@@ -76,7 +75,7 @@ namespace Reports.Models.StatZnd
 						RoSand = moduleResult.RhoSand,
 						ZndPointName = sPoint.Name +
 						               (Ige.ExcludedModuleIntervalsColl.IsValueExcluded(moduleResult,
-							               ModuleResultValues.All)
+							               ModuleResultValues.Interval)
 							               ? "*"
 							               : string.Empty),
 						IsExludedQ = false,
@@ -89,7 +88,7 @@ namespace Reports.Models.StatZnd
 
 					// Exclusion of the whole module row is checked first; later per-value checks
 					// only add marks.
-					if (Ige.ExcludedModuleIntervalsColl.IsValueExcluded(moduleResult, ModuleResultValues.All))
+					if (Ige.ExcludedModuleIntervalsColl.IsValueExcluded(moduleResult, ModuleResultValues.Interval))
 					{
 						// Qc and Fc use a fixed two-decimal rounding, while E, C, Phi and Il
 						// follow the configured precision of the matching soil parameter.

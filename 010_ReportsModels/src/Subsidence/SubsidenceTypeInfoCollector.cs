@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.CustomReports;
 using Common.EnumExtensions;
 using Common.Utils;
 using Sybedor.Common;
-using Sybedor.Common.DataTypes;
 using Sybedor.Holes;
 using Sybedor.Iges;
 using Sybedor.Models;
-using Sybedor.Probes.SoilProbe;
 using Sybedor.SubsidenceType;
 using JetBrains.Annotations;
 
@@ -121,7 +118,7 @@ namespace Reports.Models.Subsidence
 				var bottom = 0d;
 				// For ByElevation the top row starts at the start elevation. Otherwise it stays at
 				// 0.
-				if (_subsidenceType.Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByElevation)
+				if (_subsidenceType.Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithAbsElevationInterval)
 				{
 					calculation.GetStartAbsElevation(ref bottom);
 				}
@@ -271,7 +268,7 @@ namespace Reports.Models.Subsidence
 				var pressure = 0d;
 				// Stays null when the layer reports no start pressure, so the cell is left blank
 				// rather than showing 0.
-				if (calculationLayer.GetStartSubsidencePressure(ref pressure))
+				if (calculationLayer.GetStartSubsidencePressure(out pressure))
 				{
 					startSubsidencePressure = pressure;
 				}
@@ -329,7 +326,7 @@ namespace Reports.Models.Subsidence
 									result.SoilProbes = soilProbeInfo.Probe.Name;
 									result.Bottom = soilProbeInfo.Probe.Depth.To;
 									var relativeSubsidence = 0d;
-									if (soilProbeInfo.GetRelativeSubsidence(item, ref relativeSubsidence))
+									if (soilProbeInfo.GetRelativeSubsidence(item, out relativeSubsidence))
 									{
 										result.RelativeSubsidenceAtPressure = relativeSubsidence;
 									}
@@ -428,12 +425,12 @@ namespace Reports.Models.Subsidence
 
 			switch (_subsidenceType.Algorithm)
 			{
-				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByDepth:
-					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByDepth));
+				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithDepthProbe:
+					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithDepthProbe));
 					break;
 
-				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByElevation:
-					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByElevation));
+				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithAbsElevationInterval:
+					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithAbsElevationInterval));
 					calculation.GetStartAbsElevation(ref pStartElevation);
 					AddParam("AbsElevation", pStartElevation);
 
@@ -450,8 +447,8 @@ namespace Reports.Models.Subsidence
 					AddParam("OtmMax", pStartElevation);
 					break;
 
-				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHole:
-					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHole));
+				case SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval:
+					AddParam("Algorithm", nameof(SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval));
 					break;
 			}
 
@@ -520,7 +517,7 @@ namespace Reports.Models.Subsidence
 
 					// The return value is ignored. When no start pressure exists, 0 still goes
 					// into the range.
-					layer.GetStartSubsidencePressure(ref pressure);
+					layer.GetStartSubsidencePressure(out pressure);
 
 					pressureRange.Add(pressure);
 					pressureRange.Add(layer.HydrostaticPressure);

@@ -14,8 +14,7 @@ using Xunit;
 namespace Geolog.Tests.GeologVersion4Convertor
 {
     /// <summary>
-    /// The parts of the export that load no WPF type: an Ige holds a WPF Color, so the project
-    /// export (GeoLabModel), the IGE, sounding and module tables cannot run here.
+    /// Probe export into a file made from the template, and the files the exporter refuses.
     /// </summary>
     public sealed class ExportToGdTests : IDisposable
     {

@@ -87,6 +87,10 @@ namespace Sybedor.Iges.ParamNormResults
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A099);
                     case NormParam.SafetyRatio_0_99:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A099);
+                    case NormParam.R2:
+                    case NormParam.R2Bound:
+                        // A plain sample has no fitted line; the shift and triaxial fits copy these.
+                        return null;
                     default:
                         // Parameters such as NormativeValue are not served here and throw, unlike
                         // the derived and shift results which return null.

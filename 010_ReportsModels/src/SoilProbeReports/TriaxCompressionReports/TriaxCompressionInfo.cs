@@ -31,9 +31,9 @@ namespace Reports.Models.SoilProbeReports.TriaxCompressionReports
                 // leaves the cell empty.
                 switch(_triaxCompressionMeasure.Parent?.ExperimentScheme)
                 {
-                    case TriaxCompressionExperiment.Scheme.ConsolidatedDrained:return "Консолидированно-дренированное";
-                    case TriaxCompressionExperiment.Scheme.ConsolidatedUndrained: return  "Консолидированно-недренированное";
-                    case TriaxCompressionExperiment.Scheme.UnconsolidatedUndrained:return "Неконсолидированно-недренированное";
+                    case TriaxCompressionExperiment.Scheme.KdScheme:return "Консолидированно-дренированное";
+                    case TriaxCompressionExperiment.Scheme.KnScheme: return  "Консолидированно-недренированное";
+                    case TriaxCompressionExperiment.Scheme.NnScheme:return "Неконсолидированно-недренированное";
                     default: return null;
                 }
             }

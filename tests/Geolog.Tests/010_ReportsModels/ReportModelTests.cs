@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Reports;
+using Reports.Models.SoilProbeReports.DefinitionLogReports;
+using Sybedor;
+using Sybedor.Experiments.Physical.W;
+using Sybedor.Experiments.Physical.WBase;
+using Sybedor.LabDevices.Buksa;
+using Xunit;
+
+namespace Geolog.Tests.Reports
+{
+    public class ReportModelTests : IDisposable
+    {
+        private readonly string _dir = Directory.CreateTempSubdirectory("rdlc").FullName;
+
+        public void Dispose() => Directory.Delete(_dir, true);
+
+        private static WParallel Parallel(double buksa, double wet, double dry) =>
+            new WParallel { DeviceData = new BuksaTare.BuksaData { Name = "Б" + buksa, Weight = buksa }, WetGroundWeight = wet, DryGroundWeight = dry };
+
+        /// <summary>Builds the moisture log of a project and renders it through the report stand-in.</summary>
+        private XElement MoistureLog()
+        {
+            var data = new GeoLabModel().ProjectData;
+            var first = data.SoilProbeCol.Create();
+            first.Name = "1";
+            first.WExp = new WExperiment();
+            first.WExp.ParallelCollection.Clear();
+            first.WExp.ParallelCollection.Add(Parallel(20, 50, 45));
+            first.WExp.ParallelCollection.Add(Parallel(20, 46, 41));
+            first.WExp.Result.Value = 0.22;
+            data.SoilProbeCol.Create().Name = "без влажности";
+            var second = data.SoilProbeCol.Create();
+            second.Name = "2";
+            second.WExp = new WExperiment();
+            second.WExp.ParallelCollection[0] = Parallel(10, 40, 30);
+
+            var collector = new DefinitionLogWInfoCollector(data, TemplatesReports.DefinitionLogW, "Объект", "Описание", p => 2);
+            using var creator = new ReportCreator(collector);
+            creator.Init(_dir);
+            return XDocument.Load(new MemoryStream(creator.Render("EXCELOPENXML"))).Root;
+        }
+
+        private static string Field(XElement row, string name) =>
+            row.Elements("Field").Single(f => (string)f.Attribute("Name") == name).Value;
+
+        [Fact]
+        public void MoistureLog_OneRowPerParallelNumberedAcrossProbes()
+        {
+            var report = MoistureLog();
+
+            Assert.True(File.Exists(Path.Combine(_dir, "Журнал определения влажности.rdl")));
+            Assert.Equal("Объект", report.Elements("Parameter").Single(p => (string)p.Attribute("Name") == "ProjectName").Value);
+            var rows = report.Elements("DataSet").Single(d => (string)d.Attribute("Name") == "DefinitionLogWDataSet").Elements("Row").ToList();
+            Assert.Equal(new[] { "1", "2", "3" }, rows.Select(r => Field(r, "ColumnNum")));
+            Assert.Equal(new[] { "1", "1", "2" }, rows.Select(r => Field(r, "LabNum")));
+            Assert.Equal(new[] { 0.2, 5 / 21d, 0.5 }, rows.Select(r => double.Parse(Field(r, "W"), System.Globalization.CultureInfo.InvariantCulture)));
+            Assert.Equal("0.22", Field(rows[1], "MidW"));
+            Assert.Equal("Б20", Field(rows[0], "BuksaName"));
+        }
+
+        [Fact]
+        public void UserTemplateIsKeptAndParametersItLacksAreDropped()
+        {
+            File.WriteAllText(Path.Combine(_dir, "Журнал определения влажности.rdl"),
+                "<Report><ReportParameters><ReportParameter Name=\"ProjectDescription\" /></ReportParameters></Report>");
+
+            var parameters = MoistureLog().Elements("Parameter").ToList();
+
+            Assert.Equal("ProjectDescription", (string)parameters.Single().Attribute("Name"));
+            Assert.Equal("Описание", parameters.Single().Value);
+        }
+    }
+}
