@@ -25,10 +25,10 @@ namespace Geolog
     public sealed partial class App
     {
         /// <summary>
-        /// This is true by default, so a plain startup skips the splash, argument parsing and the
-        /// main window unless something sets it to false before OnStartup.
+        /// False by default, so a plain startup shows the splash, parses the arguments and opens
+        /// the main window; an external host sets it to true before OnStartup.
         /// </summary>
-        private static bool _externalRunMode  = true;
+        private static bool _externalRunMode;
         private static bool _externalQuitAppMode;
 
         /// <summary>

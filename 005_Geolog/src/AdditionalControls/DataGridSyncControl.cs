@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Management.Instrumentation;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
+using System.Management.Instrumentation;
 using Common.Utils;
 using Geolog.AdditionalControls.DataGridColumns;
 using Geolog.Helpers;

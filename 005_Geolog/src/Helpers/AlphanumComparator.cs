@@ -1,4 +1,3 @@
-using Common.ColorUtils;
 using Geolog.Helpers.Exceptions;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using Geolog.Helpers.WPFUtils.ViewHelpers;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -174,7 +174,7 @@ internal static class CommonHelpers
         path.PathParameters.Clear();
     }
 
-    internal static string GetPropertyPath(PropertyPath path)
+    internal static string GetPropertyPath(this PropertyPath path)
     {
         if (path.PathParameters.Count == 0)
         {

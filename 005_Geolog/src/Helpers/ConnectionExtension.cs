@@ -23,7 +23,7 @@ internal static class ConnectionExtension
     /// Returns false for a null connection. An invalid-connection failure is shown to the user and
     /// also gives false. Other exceptions propagate to the caller.
     /// </summary>
-    public static bool TestSqlServerConnection(Connection connection)
+    public static bool TestSqlServerConnection(this Connection connection)
     {
         try
         {

@@ -3,6 +3,7 @@ using Geolog.AdditionalControls.DataGridColumns;
 using Geolog.Helpers.Exceptions;
 using System;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows;
 using System.Windows.Data;
 
@@ -19,7 +20,7 @@ namespace Geolog.Helpers
         /// </summary>
         /// <param name="column"></param>
         /// <returns></returns>
-        public static string GetBoundPropertyPath(DataGridColumn column)
+        public static string GetBoundPropertyPath(this DataGridColumn column)
         {
             // An explicit sort path wins over the binding, so columns without a plain binding can
             // still name their property.
@@ -56,7 +57,7 @@ namespace Geolog.Helpers
         /// Builds the key under which column settings are stored. It may return null for columns
         /// with no binding or header, and it throws for unsupported column types.
         /// </summary>
-        public static string GetDataGridColumnKey(DataGridColumn col)
+        public static string GetDataGridColumnKey(this DataGridColumn col)
         {
             string settingsKey;
             // Extended columns supply their own key, which takes precedence over any binding.
@@ -103,7 +104,7 @@ namespace Geolog.Helpers
         /// Returns null for a missing grid or row, an index of -1, or an index past the last
         /// column.
         /// </summary>
-        public static DataGridCell GetCell(DataGrid dataGrid, DataGridRow row, int columnIdx)
+        public static DataGridCell GetCell(this DataGrid dataGrid, DataGridRow row, int columnIdx)
         {
             if (dataGrid == null || row == null || columnIdx == -1 || dataGrid.Columns.Count <= columnIdx)
                 return null;
@@ -131,13 +132,13 @@ namespace Geolog.Helpers
             return cell;
         }
 
-        public static DataGridCell GetCell(DataGrid dataGrid, int rowIdx, int columnIdx)
+        public static DataGridCell GetCell(this DataGrid dataGrid, int rowIdx, int columnIdx)
         {
             var row = GetRow(dataGrid, rowIdx);
             return row != null ? GetCell(dataGrid, row, columnIdx) : null;
         }
 
-        public static DataGridRow GetRow(DataGrid dataGrid, int index)
+        public static DataGridRow GetRow(this DataGrid dataGrid, int index)
         {
             // Returns null for an empty grid or an out-of-range index, but indexes below -1 are
             // not rejected.
@@ -156,7 +157,7 @@ namespace Geolog.Helpers
 
         #region IsReadOnlyCell
 
-        public static bool GetIsReadOnlyCell(DataGridCell cell)
+        public static bool GetIsReadOnlyCell(this DataGridCell cell)
         {
             return (bool)cell.GetValue(IsReadOnlyCellProperty);
         }

@@ -2,8 +2,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using Geolog.AdditionalControls;
-using Geolog.Reports;
-using Geolog.Settings;
 
 namespace Geolog.Helpers
 {

@@ -15,7 +15,7 @@ namespace Geolog.Helpers
         /// <summary>
         /// Ищет родителя который значит дальше в иерархии.
         /// </summary>
-        public static T FindVisualUiParent<T>(FrameworkElement relElt) where T : FrameworkElement
+        public static T FindVisualUiParent<T>(this FrameworkElement relElt) where T : FrameworkElement
         {
             if (relElt == null) return default(T);
             // The search starts at the parent, so the element itself is never returned even if it
@@ -54,7 +54,7 @@ namespace Geolog.Helpers
         /// <summary>
         /// Yields every match depth-first, and keeps descending below matches.
         /// </summary>
-        public static IEnumerable<T> FindVisualUiChildren<T>(DependencyObject obj) where T : class
+        public static IEnumerable<T> FindVisualUiChildren<T>(this DependencyObject obj) where T : class
         {
             int childrenCount = VisualTreeHelper.GetChildrenCount(obj);
             for (int i = 0; i < childrenCount; i++)
@@ -73,7 +73,7 @@ namespace Geolog.Helpers
         /// <summary>
         /// Returns the first depth-first match, or null.
         /// </summary>
-        public static T FindVisualUiChild<T>(DependencyObject obj) where T : class
+        public static T FindVisualUiChild<T>(this DependencyObject obj) where T : class
         {
             int childrenCount = VisualTreeHelper.GetChildrenCount(obj);
             for (int i = 0; i < childrenCount; i++)
@@ -96,7 +96,7 @@ namespace Geolog.Helpers
         /// <param name="childName">x:Name or Name of child. </param>
         /// <returns>The first parent item that matches the submitted type parameter. 
         /// If not matching item can be found, a null parent is being returned.</returns>
-        public static T FindVisualUiChild<T>(DependencyObject parent, string childName)
+        public static T FindVisualUiChild<T>(this DependencyObject parent, string childName)
            where T : DependencyObject
         {
             // Confirm parent and childName are valid. 
@@ -140,7 +140,7 @@ namespace Geolog.Helpers
             return foundChild;
         }
 
-        public static IEnumerable<T> FindLogicalUiChildren<T>(DependencyObject obj) where T : class
+        public static IEnumerable<T> FindLogicalUiChildren<T>(this DependencyObject obj) where T : class
         {
             // Logical children may include strings and other non-DependencyObject values, and
             // those are skipped.
@@ -162,7 +162,7 @@ namespace Geolog.Helpers
         /// Detaches the element from a Panel, ContentControl or Decorator parent; other parent
         /// types are left unchanged.
         /// </summary>
-        public static void RemoveChild(UIElement child)
+        public static void RemoveChild(this UIElement child)
         {
             var parentElement = VisualTreeHelper.GetParent(child);
             var panel = parentElement as Panel;

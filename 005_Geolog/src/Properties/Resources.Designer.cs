@@ -1517,5 +1517,59 @@ namespace Geolog.Properties {
                 return ResourceManager.GetString("XsdFileFilter", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to МПа.
+        /// </summary>
+        public static string PressureUnit {
+            get {
+                return ResourceManager.GetString("PressureUnit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Срез.
+        /// </summary>
+        public static string ShiftNormalLegend {
+            get {
+                return ResourceManager.GetString("ShiftNormalLegend", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Срез по подготовленной поверхности.
+        /// </summary>
+        public static string ShiftPreparedSurfaceLegend {
+            get {
+                return ResourceManager.GetString("ShiftPreparedSurfaceLegend", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Срез по подготовленной поверхности с замачиванием.
+        /// </summary>
+        public static string ShiftPreparedWettedSurfaceLegend {
+            get {
+                return ResourceManager.GetString("ShiftPreparedWettedSurfaceLegend", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Сопротивление срезу τ.
+        /// </summary>
+        public static string VAxisTitle {
+            get {
+                return ResourceManager.GetString("VAxisTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Нормальное давление σ.
+        /// </summary>
+        public static string WAxisTitle {
+            get {
+                return ResourceManager.GetString("WAxisTitle", resourceCulture);
+            }
+        }
     }
 }

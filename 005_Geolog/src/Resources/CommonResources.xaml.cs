@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using JetBrains.Annotations;
 
-namespace Geolog.Resources
+namespace Geolog.ResourceDictionaries
 {
     [UsedImplicitly]
     sealed partial class CommonResources

@@ -3,7 +3,6 @@ using System.Windows;
 using Options.Other.Connections;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.ViewModels.UITracking;
 using Sybedor;
 
 

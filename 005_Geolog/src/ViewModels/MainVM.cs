@@ -114,8 +114,15 @@ namespace Geolog.ViewModels
                    viewType == ViewType.UiOptionsView ||
                    NavigatorVM.IsSourceOpened && NavigatorVM.IsProjectOpened;
         }
-        public void OpenView(ViewType view, bool isSelected = true)
+        public event Action<ViewType> OnCloseView;
+
+        /// <summary>
+        /// With forceClose the view is closed first, so that it opens anew.
+        /// </summary>
+        public void OpenView(ViewType view, bool isSelected = true, bool forceClose = false)
         {
+            if (forceClose)
+                OnCloseView?.Invoke(view);
             OnOpenView?.Invoke(view, isSelected);
         }
 

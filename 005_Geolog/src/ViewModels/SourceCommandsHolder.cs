@@ -7,10 +7,8 @@ using System.Windows;
 using CommonModel;
 using Dal;
 using Dal.Helpers;
-using Dal.Xml;
 using Geolog.AdditionalControls;
 using Geolog.Helpers;
-using Geolog.Helpers.Extensions;
 using Geolog.Helpers.Messages;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.DynZnd;
@@ -26,7 +24,6 @@ using Geolog.Views;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.Helpers.Csv;
 using Geolog.Properties;
 using Geolog.ViewModels.Helpers;
 using Geolog.Views.DynZnd;
@@ -124,11 +121,10 @@ namespace Geolog.ViewModels
 		{
 			switch (startupOptions.Action)
 			{
-			case OpenAction.OpenFile:
+			case StartupActions.OpenLocalFile:
 				InternalOpenFile(startupOptions.LocalFileName);
 				break;
-			case OpenAction.None:
-			case OpenAction.CopyDependeces:
+			case StartupActions.None:
 			default:
 				break;
 			}

@@ -7,6 +7,7 @@ namespace Geolog.Views
     {
         Global,
         Shared,
-        Project
+        Project,
+        Local
     }
 }

@@ -37,12 +37,10 @@ using Geolog.ViewModels.GroupReport;
 using Geolog.Views.GroupReport;
 using Geolog.Views.FieldDevices.ImpellerDevice;
 using Geolog.Views.Codificator;
-using Geolog.Views.DrawdownType;
 using Geolog.Views.Impeller;
 using Geolog.Views.RockySoilsCatalog;
 using Geolog.Views.StatZnd;
 using Geolog.Views.SubsidenceType;
-using Geolog.Views.VaneTest;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.Locator;
 using Geolog.Views.DynZnd;
@@ -65,6 +63,7 @@ namespace Geolog.Views
             dockmanager.DocumentClosing += DockManager_OnDockItemClosing;
             ProjectManager.Instance.CloseSourceViews += CloseSourceViews;
             VMLocator.GlobalStatic.MainVM.OnOpenView += OpenView;
+            VMLocator.GlobalStatic.MainVM.OnCloseView += viewType => CloseViews(view => view.ViewType == viewType);
             CloseAllDocsCmd = new RelayCommand(CloseAllDocs_Execute, CloseAllDocs_CanExecute);
             CloseAllButThisCmd = new RelayCommand(CloseAllButThis_Execute, CloseAllButThis_CanExecute);
         }

@@ -50,6 +50,9 @@ namespace Geolog.Views
         DrawdownTypeView = 34,
         CarryingCapacityView = 35,
         ObjectPropertiesView = 36,
+        BlankView = 37,
+        Site = 38,
+        None = 39,
     }
 
 }

@@ -1,6 +1,5 @@
 using System.Windows;
 using Geolog.Helpers;
-using Geolog.Utils;
 using Geolog.ViewModels.Codificator;
 using Geolog.Windows.BaseCode;
 

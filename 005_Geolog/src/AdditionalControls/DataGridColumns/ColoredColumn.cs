@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Geolog.Helpers.ValueConverters;
 using Geolog.Helpers;
+using Geolog.Helpers.ValueConverters;
 
 namespace Geolog.AdditionalControls.DataGridColumns
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Common.Data;
 using Geolog.Helpers.Exceptions;
-using Geolog.ViewModels.Units;
 
 namespace Geolog.AdditionalControls.DataGridColumns
 {

@@ -7,7 +7,7 @@ using Geolog.AdditionalControls.TextBoxes;
 using Geolog.Helpers;
 using JetBrains.Annotations;
 
-namespace Geolog.Resources.ModernUI
+namespace Geolog.ResourceDictionaries.ModernUI
 {
     [UsedImplicitly]
     partial class TextBoxStylesDictionary

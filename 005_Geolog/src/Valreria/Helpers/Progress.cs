@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Valreria.Properties;
+using Geolog.Properties;
 
 // ReSharper disable once CheckNamespace
-namespace Valreria.Helpers
+namespace Geolog.Helpers
 {
     public class Progress
     {

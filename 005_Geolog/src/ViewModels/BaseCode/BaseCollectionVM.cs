@@ -6,18 +6,14 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Common.Controls.ControlsHelpers;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using Geolog.AdditionalControls;
 using Geolog.Helpers;
 using Geolog.Helpers.WeakEvents;
 using Geolog.Properties;
-using Geolog.Utils;
 using Geolog.ViewModels.Helpers;
-using Geolog.ViewModels.Helpers.ArrangedByDrag;
 using Geolog.ViewModels.Helpers.WarningsChecking;
-using Geolog.Views.Helpers;
 using CommonModel;
 using CommonModel.SyncCollection;
 using GeoDal;
@@ -185,12 +181,12 @@ namespace Geolog.ViewModels.BaseCode
         {
             return new ContextActionVM[]
             {
-                new ContextActionVM("Открыть", CustomRoutedCommands.OpenItemPropsInNewWindowCmd, Resources.CommonResources.GetImage("NewWindowImageKey"), "F6"),
+                new ContextActionVM("Открыть", CustomRoutedCommands.OpenItemPropsInNewWindowCmd, ResourceDictionaries.CommonResources.GetImage("NewWindowImageKey"), "F6"),
                 new ContextActionVM("", null, null),
-                new ContextActionVM("Создать", AddCommand, Resources.CommonResources.GetImage("NewObjectImageKey"), "Ins"),
+                new ContextActionVM("Создать", AddCommand, ResourceDictionaries.CommonResources.GetImage("NewObjectImageKey"), "Ins"),
                 new ContextActionVM("Дублировать объекты", CustomRoutedCommands.DuplicateElementsCmd),
-                new ContextActionVM("Добавить объекты в буфер", CustomRoutedCommands.ExportToTmpCmd,Resources.CommonResources.GetImage("CopyObjectImageKey")),
-                new ContextActionVM("Удалить", DeleteCommand, Resources.CommonResources.GetImage("DeleteObjectImageKey"), "Del"),
+                new ContextActionVM("Добавить объекты в буфер", CustomRoutedCommands.ExportToTmpCmd,ResourceDictionaries.CommonResources.GetImage("CopyObjectImageKey")),
+                new ContextActionVM("Удалить", DeleteCommand, ResourceDictionaries.CommonResources.GetImage("DeleteObjectImageKey"), "Del"),
                 new ContextActionVM("", null, null),
                 new ContextActionVM("Выделить все", ApplicationCommands.SelectAll, null, "Ctrl+A"),
             };

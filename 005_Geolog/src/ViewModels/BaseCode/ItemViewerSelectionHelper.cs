@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Geolog.Helpers;
-using SybedorGeoApi.Holes.Updater;
 
 namespace Geolog.ViewModels.BaseCode
 {

@@ -23,7 +23,7 @@ namespace Geolog.ViewModels.Classificator
         {
             // Defaults to non-frozen dispersive so the dialog opens on that branch when nothing is
             // restored.
-            get => _soilClass ?? (_soilClass = new SoilClass {Type = SoilClass.Types.Disperive});
+            get => _soilClass ?? (_soilClass = new SoilClass {Type = SoilClass.Types.DispersiveSoil});
             set => _soilClass = value;
         }
 
@@ -120,21 +120,12 @@ namespace Geolog.ViewModels.Classificator
         {
             get
             {
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.WithAdditive };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.Clayey };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.Sandy };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.SandyGravelsAndPebbles };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.GravelyAndPebble };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeCrushedRockWithClayeyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeBlockRockWithClayeyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeCrushedRockWithSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeBlockRockWithSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeCrushedRockWithCoarseSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeBlockRockWithCoarseSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeDetrituslWithClayeyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeDetrituslWithSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeDetrituslWithCoarseSandyAggregate };
-                yield return new DispersiveSoil { Type = DispersiveSoil.Types.LargeEluviallLeluvialWithClayeyAggregate };
+                // Every kind of dispersive soil the model knows is offered.
+                foreach (DispersiveSoil.Types type in Enum.GetValues(typeof(DispersiveSoil.Types)))
+                {
+                    if (type != DispersiveSoil.Types.None)
+                        yield return new DispersiveSoil { Type = type };
+                }
             }
         }
 
@@ -142,11 +133,9 @@ namespace Geolog.ViewModels.Classificator
         {
             get
             {
-                yield return new LargeSoilAggregate { Type = LargeSoilAggregate.Types.WithoutAggregate };
-                yield return new LargeSoilAggregate { Type = LargeSoilAggregate.Types.SlowConcreteTo20 };
-                yield return new LargeSoilAggregate { Type = LargeSoilAggregate.Types.Clayey };
-                yield return new LargeSoilAggregate { Type = LargeSoilAggregate.Types.FastConcreteTo20 };
-                yield return new LargeSoilAggregate { Type = LargeSoilAggregate.Types.FastConcreteTo70 };
+                // None ("нет") stands for a large soil without aggregate.
+                foreach (LargeSoilAggregate.Types type in Enum.GetValues(typeof(LargeSoilAggregate.Types)))
+                    yield return new LargeSoilAggregate { Type = type };
             }
         }
 
@@ -205,8 +194,8 @@ namespace Geolog.ViewModels.Classificator
                         {
                             // Must be set before the object is handed out, since the inclusion
                             // wording follows the grammatical gender of the dispersive subtype:
-                            // only Clayey gives false.
-                            LargeSoilInclusions.Feminine = DispersiveSoilType != DispersiveSoil.Types.Clayey;
+                            // only Loam (masculine) gives false.
+                            LargeSoilInclusions.Feminine = DispersiveSoilType != DispersiveSoil.Types.Loam;
                             dispersiveObj.SubType = new SoilClassificationObj { Data = LargeSoilInclusions, Properties = GetSelectedProperties(InclusionProperties) };
                         }
 
@@ -221,7 +210,7 @@ namespace Geolog.ViewModels.Classificator
         #region public properties
         public bool IsDispersiveSoil
         {
-            get => SoilClass.Type == SoilClass.Types.Disperive;
+            get => SoilClass.Type == SoilClass.Types.DispersiveSoil;
             set
             {
                 // Radio-button bindings also write false to the button being cleared; ignoring
@@ -231,7 +220,7 @@ namespace Geolog.ViewModels.Classificator
                     return;
                 }
 
-                SoilClass.Type = SoilClass.Types.Disperive;
+                SoilClass.Type = SoilClass.Types.DispersiveSoil;
                 // Groups are rebuilt because the frozen and regular property lists differ.
                 UpdateDispersiveSoilProperties();
                 UpdateLargeSoilAggregateProperties();
@@ -241,7 +230,7 @@ namespace Geolog.ViewModels.Classificator
 
         public bool IsRockySoil
         {
-            get => SoilClass.Type == SoilClass.Types.Rocky;
+            get => SoilClass.Type == SoilClass.Types.RockySoil;
             set
             {
                 if (!value)
@@ -249,7 +238,7 @@ namespace Geolog.ViewModels.Classificator
                     return;
                 }
 
-                SoilClass.Type = SoilClass.Types.Rocky;
+                SoilClass.Type = SoilClass.Types.RockySoil;
                 UpdateRockySoilProperties();
                 UpdateSoilType();
             }
@@ -257,7 +246,7 @@ namespace Geolog.ViewModels.Classificator
 
         public bool IsFrozenDispersiveSoil
         {
-            get => SoilClass.Type == SoilClass.Types.FrozenDisperive;
+            get => SoilClass.Type == SoilClass.Types.FrozenDispersiveSoil;
             set
             {
                 if (!value)
@@ -265,7 +254,7 @@ namespace Geolog.ViewModels.Classificator
                     return;
                 }
 
-                SoilClass.Type = SoilClass.Types.FrozenDisperive;
+                SoilClass.Type = SoilClass.Types.FrozenDispersiveSoil;
                 UpdateDispersiveSoilProperties();
                 UpdateLargeSoilAggregateProperties();
                 UpdateSoilType();
@@ -274,7 +263,7 @@ namespace Geolog.ViewModels.Classificator
 
         public bool IsFrozenRockySoil
         {
-            get => SoilClass.Type == SoilClass.Types.FrozenRocky;
+            get => SoilClass.Type == SoilClass.Types.FrozenRockySoil;
             set
             {
                 if (!value)
@@ -282,7 +271,7 @@ namespace Geolog.ViewModels.Classificator
                     return;
                 }
 
-                SoilClass.Type = SoilClass.Types.FrozenRocky;
+                SoilClass.Type = SoilClass.Types.FrozenRockySoil;
                 UpdateRockySoilProperties();
                 UpdateSoilType();
             }
@@ -608,22 +597,22 @@ namespace Geolog.ViewModels.Classificator
             rules.Add(new DelegateRule(GalaSoft.MvvmLight.ObservableObject.GetPropertyName(() => SoilClassificationObj),
                 "Обьект классификации грунта должен быть задан",
                 () => SoilClassificationObj != null));
-            // Applies only to SlowConcreteTo20; the value must lie in (0, 50], so 0 or an empty
+            // Applies only to a sand aggregate; the value must lie in (0, 50], so 0 or an empty
             // value fails and 50 passes.
             rules.Add(new DelegateRule(GalaSoft.MvvmLight.ObservableObject.GetPropertyName(() => LargeSoilAggregatePercentage),
                 "Процентное содержание заполнителя не должно превышать 50%",
-                () => LargeSoilAggregateType != LargeSoilAggregate.Types.SlowConcreteTo20 ||
+                () => LargeSoilAggregateType != LargeSoilAggregate.Types.Sand ||
                         LargeSoilAggregatePercentage != null && MathUtils.RangeLeftOpenedRightClosed(LargeSoilAggregatePercentage.Value, 0, 50)));
-            // Same (0, 50] range for the clayey and fast-concrete aggregate types; other types,
-            // including WithoutAggregate, accept any value.
+            // Same (0, 50] range for the clayey aggregates (sandy loam, loam, clay); None accepts
+            // any value.
             rules.Add(new DelegateRule(GalaSoft.MvvmLight.ObservableObject.GetPropertyName(() => LargeSoilAggregatePercentage),
                 "Процентное содержание глинистого заполнителя не должно превышать 50%",
                 () =>
                 {
                     var curAggregateType = LargeSoilAggregateType;
-                    return (curAggregateType != LargeSoilAggregate.Types.Clayey
-                            && curAggregateType != LargeSoilAggregate.Types.FastConcreteTo20
-                            && curAggregateType != LargeSoilAggregate.Types.FastConcreteTo70)
+                    return (curAggregateType != LargeSoilAggregate.Types.SandyLoam
+                            && curAggregateType != LargeSoilAggregate.Types.Loam
+                            && curAggregateType != LargeSoilAggregate.Types.Clay)
                             || (LargeSoilAggregatePercentage != null && MathUtils.RangeLeftOpenedRightClosed(LargeSoilAggregatePercentage.Value, 0, 50));
                 }));
 

@@ -154,7 +154,7 @@ namespace Geolog.ViewModels.Classificator
 
     SpSoilClass SoilClass
     {
-      get { return _soilClass ?? (_soilClass = new SpSoilClass { Type = SpSoilClass.Types.Dispersive }); }
+      get { return _soilClass ?? (_soilClass = new SpSoilClass { Type = SpSoilClass.Types.DispersiveSoil }); }
       set { _soilClass = value; }
     }
 
@@ -178,20 +178,12 @@ namespace Geolog.ViewModels.Classificator
     {
       get
       {
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.Soil };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayer };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerAndUnderlyingBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerAndUnderlyingGround };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedHummocks };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedIceAndLensboundIceAndUnderlyingBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedIceAndLensboundIceAndUnderlyingGround };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedIceAndUnderlyingBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedIceAndUnderlyingGround };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnBuriedIceUnderlyingBedrock };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnSnowOrRimeAndUnderlyingSoil };
-        yield return new SpDispersiveSoil { Type = SpDispersiveSoil.Types.SoilWithLayerOnSnowOrRimeAndUnderlyingGroundAndUnderlyingBedrock };
+        // Every kind of dispersive soil of the code of rules that the model knows is offered.
+        foreach (SpDispersiveSoil.Types type in Enum.GetValues(typeof(SpDispersiveSoil.Types)))
+        {
+          if (type != SpDispersiveSoil.Types.None)
+            yield return new SpDispersiveSoil { Type = type };
+        }
       }
     }
 
@@ -279,35 +271,35 @@ namespace Geolog.ViewModels.Classificator
 
     public bool IsDispersiveSoil
     {
-      get => SoilClass.Type == SpSoilClass.Types.Dispersive;
+      get => SoilClass.Type == SpSoilClass.Types.DispersiveSoil;
       set
       {
         // Bound to radio buttons, which also set false on the one being deselected; only the true
         // assignment changes the class.
         if (!value) return;
-        SoilClass.Type = SpSoilClass.Types.Dispersive;
+        SoilClass.Type = SpSoilClass.Types.DispersiveSoil;
         UpdateSoilType();
       }
     }
 
     public bool IsRockySoil
     {
-      get => SoilClass.Type == SpSoilClass.Types.Rocky;
+      get => SoilClass.Type == SpSoilClass.Types.RockySoil;
       set
       {
         if (!value) return;
-        SoilClass.Type = SpSoilClass.Types.Rocky;
+        SoilClass.Type = SpSoilClass.Types.RockySoil;
         UpdateSoilType();
       }
     }
 
     public bool IsFrozenSoil
     {
-      get => SoilClass.Type == SpSoilClass.Types.Frozen;
+      get => SoilClass.Type == SpSoilClass.Types.FrozenSoil;
       set
       {
         if (!value) return;
-        SoilClass.Type = SpSoilClass.Types.Frozen;
+        SoilClass.Type = SpSoilClass.Types.FrozenSoil;
         UpdateSoilType();
       }
     }
@@ -431,18 +423,18 @@ namespace Geolog.ViewModels.Classificator
       FrozenProperties.FrozenContinentalSaltedSoilByDsal continentalDsal = property as FrozenProperties.FrozenContinentalSaltedSoilByDsal;
       if (continentalDsal != null)
       {
-        // For continental salting only the 30–50 range conflicts; for marine salting every range
-        // from 30 up to 100 does.
-        if (continentalDsal.Type == FrozenProperties.FrozenContinentalSaltedSoilByDsal.Properties.SaltVolume30To50) UncheckProperty(propertyVM);
+        // A salted soil conflicts: continental salting has one salted value, marine salting three
+        // degrees.
+        if (continentalDsal.Type == FrozenProperties.FrozenContinentalSaltedSoilByDsal.Properties.Salted) UncheckProperty(propertyVM);
         return;
       }
 
       FrozenProperties.FrozenMarineSaltedSoilByDsal marinDsal = property as FrozenProperties.FrozenMarineSaltedSoilByDsal;
       if (marinDsal != null)
       {
-        if (marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.SaltVolume30To50 ||
-            marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.SaltVolume50To80 ||
-            marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.SaltVolume80To100) UncheckProperty(propertyVM);
+        if (marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.SlightlySalted ||
+            marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.MiddleSalted ||
+            marinDsal.Type == FrozenProperties.FrozenMarineSaltedSoilByDsal.Properties.HeavilySalted) UncheckProperty(propertyVM);
       }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows;
-using Common.Gui;
 using GalaSoft.MvvmLight.Command;
 using Geolog.Helpers;
 using Geolog.Helpers.Exceptions;
@@ -13,20 +12,8 @@ using Sybedor.Calculates.SoilClassification;
 using Sybedor.Codificator;
 using Sybedor.Iges;
 using Dal;
-using Dal.DbBrowser;
-using Dal.Ige;
-using Dal.Iges;
-using Dal.Migration;
 using Geolog.Helpers.Messages;
-using Geolog.Model.Iges;
-using Geolog.View.Iges;
-using Geolog.View.Iges.Filters;
-using Geolog.ViewModels.Filters;
-using Geolog.ViewModels.Iges.Observers;
-using Sybedor.Iges.Comparers;
 using Sybedor.Soils;
-using Sybedor.Codificator.Hashers;
-using Geolog.Helpers.TextDocs;
 
 namespace Geolog.ViewModels.Codificator
 {

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Common;
 using Common.EnumExtensions;
-using Common.Gui;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Geolog.Helpers;
@@ -335,9 +334,9 @@ namespace Geolog.ViewModels.Codificator
                return;
             var oldValue = DataObject.IgeSoilType;
             DataObject.IgeSoilType = value;
-            // A specific type fills in its enum description automatically. Undefined clears the
+            // A specific type fills in its enum description automatically. Main clears the
             // description.
-            if (value != Sybedor.Iges.IgeSoilType.Undefined)
+            if (value != Sybedor.Iges.IgeSoilType.Main)
             {
                DataObject.IgeSoilTypeDescription = IgeSoilTypes.Where(item => item.Key == value)
                   .Select(item => item.Value).FirstOrDefault();
@@ -415,7 +414,7 @@ namespace Geolog.ViewModels.Codificator
 
       public bool IsMainSoilType
       {
-         get { return DataObject.IgeSoilType == Sybedor.Iges.IgeSoilType.Undefined; }
+         get { return DataObject.IgeSoilType == Sybedor.Iges.IgeSoilType.Main; }
       }
 
       private static OtherOptionsVM OtherOptionsVM

@@ -38,13 +38,7 @@ namespace Geolog.ViewModels.Common
                 TextColor = OxyColors.Black,
                 StrokeThickness = 1,
                 FontSize = 12,
-                Padding = new OxyThickness
-                {
-                    Bottom = 0,
-                    Left = 1,
-                    Right = 1,
-                    Top = 0
-                }
+                Padding = new OxyThickness(1, 0, 1, 0)
             };
 
             return textAnnotation;

@@ -14,12 +14,12 @@ namespace Geolog.ViewModels.ConflictResolver
         {
             switch (savingConflictsTypes)
             {
-                case SavingConflictsTypes.UnknownObject:
-                case SavingConflictsTypes.Deleted:
+                case SavingConflictsTypes.ObjectIsDeleted:
+                case SavingConflictsTypes.DependentObjectIsDeleted:
                     return Resources.SavingConflictsMessage_ObjectIsDeleted;
-                case SavingConflictsTypes.Saved:
+                case SavingConflictsTypes.NewDependentObjectExists:
                     return Resources.SavingConflictsMessage_NewExperimentExists;
-                case SavingConflictsTypes.ProbGuidNotExists:
+                case SavingConflictsTypes.ParentObjectNotExists:
                     return Resources.SavingConflictsMessage_ExperimentProbeNotExists;
                 default:
                     return null;

@@ -42,7 +42,7 @@ namespace Geolog.ViewModels.DynZnd
         /// <summary>
         ///     Содержит слабо-ссылочный объект, отвечающий за событие <see cref="MeasureChanged" />.
         /// </summary>
-        private readonly WeakEvents.WeakEventImplAction<IEnumerable<DynZndImpactMeasure>> _measureChanged = new WeakEvents.WeakEventImplAction<IEnumerable<DynZndImpactMeasure>>();
+        private readonly Geolog.Helpers.WeakEvents.WeakEventImplAction<IEnumerable<DynZndImpactMeasure>> _measureChanged = new Geolog.Helpers.WeakEvents.WeakEventImplAction<IEnumerable<DynZndImpactMeasure>>();
 
         /// <summary>
         ///     Информация об изменениях.

@@ -10,7 +10,6 @@ using Geolog.ViewModels.Iges;
 using CommonModel;
 using GalaSoft.MvvmLight.Command;
 using Sybedor.DynZnd;
-using Sybedor.TabText;
 
 namespace Geolog.ViewModels.DynZnd {
 	/// <summary>

@@ -188,7 +188,7 @@ public sealed class DynZndPointVM : LayerObjectVM<DynZndPoint, DynZndPoint.DynZn
             string originalValue = DataObject.DeviceData.Serialize();
             // Assumes value deserializes to device data. DeviceName and measures are refreshed
             // from the result.
-            DataObject.DeviceData = value.DeSerialize<DynZndDeviceTare.DynZndDeviceData>();
+            DataObject.DeviceData = value.DeSerialize();
             string newValue = DataObject.DeviceData.Serialize();
             Modify(() => GeoApiDevice, originalValue, newValue);
 

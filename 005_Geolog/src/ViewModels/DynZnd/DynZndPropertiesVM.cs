@@ -26,7 +26,7 @@ namespace Geolog.ViewModels.DynZnd
             get { return From; }
             set
             {
-                if (Common.Utils.MathUtils.Equals(From, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(From, value, 1e-07))
                     return;
                 From = value;
 
@@ -54,7 +54,7 @@ namespace Geolog.ViewModels.DynZnd
             get { return To; }
             set
             {
-                if (Common.Utils.MathUtils.Equals(To, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(To, value, 1e-07))
                     return;
                 To = value;
 
@@ -78,7 +78,7 @@ namespace Geolog.ViewModels.DynZnd
             get { return Step; }
             set
             {
-                if (Common.Utils.MathUtils.Equals(Step, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(Step, value, 1e-07))
                     return;
                 Step = value;
                 RaisePropertyChanged(() => NumberOfMeasurements);
@@ -96,12 +96,12 @@ namespace Geolog.ViewModels.DynZnd
             {
                 // A zero step would divide by zero, so no count is reported until a step is
                 // entered.
-                if (Common.Utils.MathUtils.Equals(DepthStep, 0.0d, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(DepthStep, 0.0d, 1e-07))
                     return 0;
 
                 // A zero lower bound is allowed by the rules, but a zero upper bound means the
                 // range is not yet entered, so the count stays 0.
-                if (Common.Utils.MathUtils.Equals(DepthTo, 0.0d, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(DepthTo, 0.0d, 1e-07))
                     return 0;
 
                 // Rounding to two decimals before Floor absorbs floating error, so 0 to 1 with
@@ -126,7 +126,7 @@ namespace Geolog.ViewModels.DynZnd
             {
                 // The integer count goes through the same tolerant comparison as the doubles; with
                 // whole numbers it acts as plain equality.
-                if (Common.Utils.MathUtils.Equals(MeasurementInGage, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(MeasurementInGage, value, 1e-07))
                     return;
                 MeasurementInGage = value;
                 RaisePropertyChanged(BaseValidationVMPropertyNames.IsValid);
@@ -146,7 +146,7 @@ namespace Geolog.ViewModels.DynZnd
             get { return ImmersionForGage; }
             set
             {
-                if (Common.Utils.MathUtils.Equals(ImmersionForGage, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(ImmersionForGage, value, 1e-07))
                     return;
                 ImmersionForGage = value;
                 RaisePropertyChanged(BaseValidationVMPropertyNames.IsValid);
@@ -174,7 +174,7 @@ namespace Geolog.ViewModels.DynZnd
 
             // Zero immersion per stroke is accepted; only negative values fail.
             rules.Add(new DelegateRule(CommonHelpers.GetTypePropertyName<DynZndPropertiesVM>(i => i.DepthImmersionForGage), "Не задана глубина погружения за залог",
-                () => Common.Utils.MathUtils.GreaterEqual(DepthImmersionForGage, 0.0, 1e-07)));
+                () => global::Common.Utils.MathUtils.GreaterEqual(DepthImmersionForGage, 0.0, 1e-07)));
             return rules;
         }
     }

@@ -1,6 +1,6 @@
-using Sybedor.FieldDevices.DynZndDevice.DynZndDeviceTare;
 using System.IO;
 using System.Xml.Serialization;
+using static Sybedor.FieldDevices.DynZndDevice.DynZndDeviceTare;
 
 namespace Geolog.ViewModels.DynZnd
 {

@@ -16,7 +16,7 @@ namespace Geolog.ViewModels.Experiments
     /// delegates. A null result means no experiment, and every getter handles that case.
     /// </summary>
     public class BaseExperimentProps<T> :  BaseValidationVM,
-         IBaseExpVmProps
+         IBaseExpVmProps, IExpUndoProps, IExpUndoRedoFuncs, IExpChanged
         where T: SyncObject, IBaseExpProps, new()
     {
         private Action<T> _setFunc;

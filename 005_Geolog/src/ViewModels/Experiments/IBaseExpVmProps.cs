@@ -1,6 +1,5 @@
 using System;
 using Common.EnumExtensions;
-using Sybedor.Experiments.Water.BaseName;
 
 
 namespace Geolog.ViewModels.Experiments

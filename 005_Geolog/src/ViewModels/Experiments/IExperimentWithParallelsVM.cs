@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using Geolog.ViewModels.Experiments.BaseParallel;
-using Geolog.ViewModels.Experiments.Reactivity.Chemicals;
 using Geolog.ViewModels.Helpers;
 
 namespace Geolog.ViewModels.Experiments

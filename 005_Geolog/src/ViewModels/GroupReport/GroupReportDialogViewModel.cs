@@ -97,10 +97,10 @@ namespace Geolog.ViewModels.GroupReport
         /// Excel is only meaningful in RDL mode, so a stored Excel format does not count while in
         /// DOCX mode.
         /// </summary>
-        public bool IsExcelSelected => ReportFormat == ReportFormat.Excel && ReportMode == ReportMode.RDLMode;
+        public bool IsExcelSelected => ReportFormat == ReportFormat.ToExcel && ReportMode == ReportMode.Rdl;
 
-        public bool IsRdlMode => ReportMode == ReportMode.RDLMode;
-        public bool IsDocxMode => ReportMode == ReportMode.DOCXMode;
+        public bool IsRdlMode => ReportMode == ReportMode.Rdl;
+        public bool IsDocxMode => ReportMode == ReportMode.Docx;
 
         public ViewType Type { get; set; }
 
@@ -195,36 +195,36 @@ namespace Geolog.ViewModels.GroupReport
         }
 
         /// <summary>
-        /// Maps the hosting view to a collection type. Unlisted views and None fall back to Other,
+        /// Maps the hosting view to a collection type. Unlisted views and None fall back to All,
         /// which shows every template.
         /// </summary>
         private CollectionType GetColTypeName()
         {
             if (Type == ViewType.None)
-                return CollectionType.Other;
+                return CollectionType.All;
             if (Type == ViewType.HoleCollectionView)
-                return CollectionType.DrillHolesHorizon;
+                return CollectionType.Hole;
             if (Type == ViewType.StatZndView)
-                return CollectionType.StatIGE;
+                return CollectionType.StatZnd;
             if (Type == ViewType.DynZndView)
-                return CollectionType.DynIGE;
+                return CollectionType.DynZnd;
             if (Type == ViewType.StampsView)
-                return CollectionType.Stamps;
+                return CollectionType.Stamp;
             if (Type == ViewType.ImpellerView)
                 return CollectionType.Impeller;
             if (Type == ViewType.SoilProbesView)
-                return CollectionType.SoilProbes;
+                return CollectionType.SoilProbe;
             if (Type == ViewType.WaterProbesView)
-                return CollectionType.WaterProbes;
+                return CollectionType.WaterProbe;
             if (Type == ViewType.IgeCollectionView)
-                return CollectionType.IGE;
+                return CollectionType.Ige;
             if (Type == ViewType.WaterHorizonsView)
                 return CollectionType.WaterHorizon;
             if (Type == ViewType.DrawdownTypeView)
                 return CollectionType.DrawdownType;
             if (Type == ViewType.CarryingCapacityView)
                 return CollectionType.CarryingCapacity;
-            return CollectionType.Other;
+            return CollectionType.All;
         }
 
         private void ShowTemplateFolderDialog()
@@ -308,7 +308,7 @@ namespace Geolog.ViewModels.GroupReport
                 {
                     // With no specific collection, a template is added once regardless of how many
                     // types it lists. The break prevents duplicates.
-                    if (type == CollectionType.Other) 
+                    if (type == CollectionType.All) 
                     {
                         AddTemplateToNodeDocx(nodes, template);
                         break;
@@ -350,7 +350,7 @@ namespace Geolog.ViewModels.GroupReport
 
                 foreach (CollectionType eType in template.GetParamsInt())
                 {
-                    if (type == CollectionType.Other)
+                    if (type == CollectionType.All)
                     {
                         AddTemplateToNodeRdl(nodes, template);
                         break;

@@ -5,7 +5,6 @@ using Dal;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using GeologVersion4Convertor;
-using GeologVersion4Convertor.DataAdapters.MainAdapters;
 using GeoDal;
 using Geolog.Helpers;
 using Geolog.Helpers.Messages;

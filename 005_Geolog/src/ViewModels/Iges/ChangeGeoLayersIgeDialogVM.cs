@@ -8,13 +8,10 @@ using Geolog.Helpers;
 using Geolog.Helpers.Exceptions;
 using Geolog.Helpers.Messages;
 using Geolog.ViewModels.BaseCode;
-using Geolog.ViewModels.Dialogs;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.Holes;
-using Geolog.ViewModels.Geology;
 
 using Sybedor.Iges;
-using Sybedor.Geology;
 
 using Options;
 using Options.Other;

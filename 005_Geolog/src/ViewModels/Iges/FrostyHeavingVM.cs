@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Command;
 
 using Sybedor.Iges;
-using Shared.Wpf.LocalizeExtension;
 using Sybedor.Calculates.SoilClassification.Types;
 
 
@@ -29,11 +28,7 @@ namespace Geolog.ViewModels.Iges
         public bool IsCalcBySnipGuide => ParentIge.FrostyHeavingCalcType == FrostyHeaving.CalculationTypes.SnipGuide;
         public bool IsCalcByParticularValues => ((ParentIge.FrostyHeavingCalcType == FrostyHeaving.CalculationTypes.ParticularValues));
         public bool IsCalcByGost => ((ParentIge.FrostyHeavingCalcType == FrostyHeaving.CalculationTypes.Gost));
-        /// <summary>
-        /// The enum member name's first letter may not be Latin; write it as it stands or the
-        /// comparison will not compile.
-        /// </summary>
-        public bool IsCalcbySpGuide => ((ParentIge.FrostyHeavingCalcType == FrostyHeaving.CalculationTypes.СpGuide));
+        public bool IsCalcbySpGuide => ((ParentIge.FrostyHeavingCalcType == FrostyHeaving.CalculationTypes.SpGuide));
 
         /// <summary>
         /// Null-conditional chain turns a missing classification or a non-dispersive soil into

@@ -6,12 +6,10 @@ using GalaSoft.MvvmLight.Messaging;
 
 using Sybedor.Iges;
 using Geolog.Helpers;
-using Geolog.Helpers.Concrete;
 using Geolog.Helpers.Messages;
 using Geolog.Helpers.WeakEvents;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.Locator;
-using Geolog.ViewModels.Dialogs;
 using Geolog.ViewModels.Helpers;
 
 namespace Geolog.ViewModels.Iges

@@ -5,8 +5,6 @@ using System.Linq;
 using Sybedor.Iges;
 using Geolog.Helpers;
 using Geolog.Helpers.Exceptions;
-using Geolog.Helpers.Concrete;
-using Geolog.Queries;
 using Geolog.ViewModels.Holes;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.Probes;

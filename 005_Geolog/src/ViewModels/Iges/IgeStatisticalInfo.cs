@@ -3,7 +3,6 @@ using GalaSoft.MvvmLight.Messaging;
 
 using Geolog.Helpers;
 using Geolog.Helpers.Messages;
-using Geolog.Helpers.Extensions;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.Holes;
 using Geolog.ViewModels.Locator;

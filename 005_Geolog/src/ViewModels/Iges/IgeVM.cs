@@ -27,14 +27,13 @@ using Geolog.ViewModels.Holes;
 using Geolog.ViewModels.Holes.Layers;
 using Geolog.ViewModels.Probes;
 using Sybedor.Iges;
+using static Sybedor.Iges.FrostyHeaving;
 using Sybedor.Calculates.SoilClassification;
-using Sybedor.Iges.FrostyHeaving;
 using Sybedor.Soils;
 using Sybedor.Experiments.Chemistry.Calcs.Soil.Aggressiveness;
 using EnumUtils = Common.EnumExtensions.EnumUtils;
 using Geolog.ViewModels.DynZnd;
 using Geolog.ViewModels.Impeller;
-using Sybedor.Iges.Normatives;
 using Sybedor.Impeller;
 using Convert = System.Convert;
 
@@ -552,10 +551,10 @@ namespace Geolog.ViewModels.Iges
         {
             get
             {
-                var str1 = GeneticIndexRtf.RtfToPlainText();
+                var str1 = ConvertString2Rtf.RtfToPlainText(GeneticIndexRtf);
                 if (string.IsNullOrEmpty(str1))
                     str1 = GeneticIndexesString;
-                var str2 = GeoAgeRtf.RtfToPlainText();
+                var str2 = ConvertString2Rtf.RtfToPlainText(GeoAgeRtf);
                 if (string.IsNullOrEmpty(str2))
                     str2 = GeoAgeString;
                 

@@ -6,8 +6,6 @@ using Geolog.ViewModels.BaseCode;
 using Geolog.Helpers.WeakEvents;
 using Geolog.ViewModels.Iges;
 using Geolog.ViewModels.Holes;
-using Geolog.ViewModels.Helpers.Additional;
-using Geolog.ViewModels.Helpers.SupportWindows;
 using Geolog.ViewModels.Locator;
 using Sybedor.Impeller;
 using GalaSoft.MvvmLight.Command;

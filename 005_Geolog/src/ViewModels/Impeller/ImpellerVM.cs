@@ -87,7 +87,7 @@ namespace Geolog.ViewModels.Impeller
         }
         else
         {
-          DataObject.DeviceConstant = value.NAverage;
+          DataObject.DeviceConstant = value.NAverage ?? 0;
           // A device without a type gives an impeller constant of 0, not null.
           DataObject.ImpellerConstant = value.TypeVM == null ? 0 : value.TypeVM.ImpellerConstant;
           DataObject.DeviceName = value.Name;
@@ -124,7 +124,7 @@ namespace Geolog.ViewModels.Impeller
           return;
         }
         var oldConstant = DataObject.ImpellerConstant;
-        DataObject.ImpellerConstant = value;
+        DataObject.ImpellerConstant = value ?? 0;
         Modify(() => ImpellerConstant, oldConstant, value);
         _measuresCollection.NotifyImpellerChanged();
         RaiseExperimentChanged();
@@ -144,7 +144,7 @@ namespace Geolog.ViewModels.Impeller
           return;
         }
         var oldDeviceConstant = DataObject.DeviceConstant;
-        DataObject.DeviceConstant = value;
+        DataObject.DeviceConstant = value ?? 0;
         Modify(() => DeviceConstant, oldDeviceConstant, value);
         _measuresCollection.NotifyImpellerChanged();
         RaiseExperimentChanged();

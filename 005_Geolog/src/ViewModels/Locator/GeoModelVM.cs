@@ -5,6 +5,7 @@ namespace Geolog.ViewModels.Locator
     using System.Linq;
     using CommonModel;
     using Helpers;
+    using Geolog.Helpers;
     using Sybedor;
     using Sybedor.Projects;
     using Projects;

@@ -21,6 +21,6 @@ namespace Geolog.ViewModels.Probes
 
         #endregion
 
-        Sybedor.Probes.ProbeTypes ProbeType { get; }
+        ProbeTypes ProbeType { get; }
     }
 }

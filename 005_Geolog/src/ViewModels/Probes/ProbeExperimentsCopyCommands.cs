@@ -6,6 +6,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Geolog.ViewModels.Locator;
 using Sybedor.Probes;
+using ExperimentsHelper = Sybedor.Probes.ExperimentsHelper;
 using Sybedor.Common;
 using CommonModel;
 

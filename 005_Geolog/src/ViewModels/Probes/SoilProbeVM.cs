@@ -37,7 +37,7 @@ using Geolog.ViewModels.Iges;
 using Geolog.ViewModels.OptionsVm;
 using Geolog.ViewModels.RockySoilsCatalog;
 using Sybedor.Experiments.Chemistry;
-using Sybedor.Experiments.Chemistry.ChemistryResult;
+using static Sybedor.Experiments.Chemistry.ChemistryResult;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Mechanical.CompressionFrozen;
 using Sybedor.Experiments.Organical.Das;
@@ -57,17 +57,12 @@ using Sybedor.Experiments.PhysicalFrozen.Lv;
 using Sybedor.Experiments.PhysicalFrozen.Pfr;
 using Sybedor.Experiments.PhysicalFrozen.Pm;
 using Sybedor.Experiments.PhysicalFrozen.Tb;
-using Sybedor.Experiments.PhysicalFrozen.Wl;
 using Sybedor.Experiments.PhysicalFrozen.Wm;
-using Sybedor.Experiments.PhysicalFrozen.Wmw;
-using Sybedor.Experiments.PhysicalFrozen.Wmwc;
-using Sybedor.Experiments.PhysicalFrozen.Wp;
 using Sybedor.Experiments.RockySoil.CoefficientWeathering;
 using Sybedor.Experiments.RockySoil.DegreeDissolution;
 using Sybedor.Experiments.RockySoil.R;
 using Sybedor.Experiments.RockySoil.Rc;
 using Sybedor.Probes;
-using Sybedor.Soils.Genesis;
 using JetBrains.Annotations;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.Compression;
@@ -80,16 +75,13 @@ using Geolog.ViewModels.Experiments.MechanicalExperiment.Shrink;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.Thaw;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression;
 using Sybedor.Experiments.Mechanical.TriaxCompression;
-using Geolog.ViewModels.Experiments.Swelling.WDependCharacteristic;
 using Sybedor.Experiments.GranAnalysis.Kfmax;
 using Sybedor.Experiments.GranAnalysis.Kfmin;
 using Sybedor.Experiments.Physical.Ps;
-using Sybedor.Experiments.Swelling.WDependCharacteristic;
 using Common.Utils;
 using static Common.EnumExtensions.EnumUtils;
 using Sybedor.Experiments.GranAnalysis.Pmax;
 using Sybedor.Experiments.GranAnalysis.Pmin;
-using Geolog.ViewModels.Holes.HolesReports;
 using Geolog.ViewModels.Locator;
 using Sybedor.Experiments.GranAnalysis.Ad;
 using Sybedor.Experiments.GranAnalysis.Aw;
@@ -97,7 +89,6 @@ using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Freezing;
 using Sybedor.Experiments.Mechanical.Shift;
-using AdditionalSoilParams = Common.Data.AdditionalSoilParams;
 using CryogenicTextureProperties = Sybedor.Calculates.SoilClassification.Properties.FrozenSoils.FrozenSoilByCryogenicTexture.Properties;
 
 namespace Geolog.ViewModels.Probes
@@ -492,10 +483,10 @@ namespace Geolog.ViewModels.Probes
 
             #region GranAnalysis
 
-            Pmin = new PminMaxExperimentVM<PminExperiment>(() => Probe.Pmin, exp => Probe.Pmin = exp, RestoreExperiment, modifyProbeVmOnly,
+            Pmin = new PrExperimentWithParallelProps<PminExperiment>(() => Probe.Pmin, exp => Probe.Pmin = exp, RestoreExperiment, modifyProbeVmOnly,
                 SoilProbeParams.PdMin, processExperimentParams);
 
-            Pmax = new PminMaxExperimentVM<PmaxExperiment>(() => Probe.Pmax, exp => Probe.Pmax = exp, RestoreExperiment, modifyProbeVmOnly,
+            Pmax = new PrExperimentWithParallelProps<PmaxExperiment>(() => Probe.Pmax, exp => Probe.Pmax = exp, RestoreExperiment, modifyProbeVmOnly,
                 SoilProbeParams.PdMax, processExperimentParams);
 
             Kfr = new KfrExperimentVM(() => Probe.Kfr, exp => Probe.Kfr = exp, RestoreExperiment, modifyProbeVmOnly,
@@ -924,15 +915,15 @@ namespace Geolog.ViewModels.Probes
 
         public bool IsRocky
         {
-            get { return Probe.Type == SoilProbe.SoilType.Rock; }
+            get { return Probe.Type == SoilProbe.SoilType.Rocky; }
             set
             {
 
                 // The old value is taken before the type is overwritten. Unlike the other setters,
                 // this one records an undo entry even when the value does not change. False maps
-                // to Disperse.
-                var old = Probe.Type == SoilProbe.SoilType.Rock;
-                Probe.Type = value ? SoilProbe.SoilType.Rock : SoilProbe.SoilType.Disperse;
+                // to Dispersive.
+                var old = Probe.Type == SoilProbe.SoilType.Rocky;
+                Probe.Type = value ? SoilProbe.SoilType.Rocky : SoilProbe.SoilType.Dispersive;
                 Modify(PropertyNames.IsRocky, old, value);
                 RaisePropertyChanged(() => ProbeType);
                 RaisePropertyChanged(() => AreAllRockyProbesSelected);
@@ -1116,7 +1107,7 @@ namespace Geolog.ViewModels.Probes
             {
                 return
                     from val in ((CryogenicTextureProperties[])Enum.GetValues(typeof(CryogenicTextureProperties))).Cast<CryogenicTextureProperties>()
-                    select new KeyValuePair<CryogenicTextureProperties, string>(val, GetDescriptionPair(val).Item1);
+                    select new KeyValuePair<CryogenicTextureProperties, string>(val, global::Common.EnumExtensions.EnumUtils.GetDescriptionPair(val).Item1);
             }
         }
 
@@ -1143,11 +1134,11 @@ namespace Geolog.ViewModels.Probes
         //доступные тип пробы (мерзлая генетико-возрастна е которая и тд)
         public override ProbeTypes ProbeType
         {
-            // The probe type is derived from three flags: Disperse or Rock type, Broken and
+            // The probe type is derived from three flags: Dispersive or Rocky type, Broken and
             // Frozen. Every combination maps to one of the eight ProbeTypes.
             get
             {
-                if (Probe.Type == SoilProbe.SoilType.Disperse)
+                if (Probe.Type == SoilProbe.SoilType.Dispersive)
                 {
                     if (!Broken)
                     {
@@ -1371,7 +1362,7 @@ namespace Geolog.ViewModels.Probes
                 {
                     DataUpdateManager.Instance.IgePropsManager.UpdateIgeStatistics(parentIgeGuid.Value);
                 }
-                VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged();
+                VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged(GeoHoleVM);
                 // Reset before raising IgeVM and the collection notifications, so later edits
                 // refresh statistics again.
                 _supressUpdateIgeOnModify = false;
@@ -2166,9 +2157,9 @@ namespace Geolog.ViewModels.Probes
 
         public GaExperimentViewModel Gran { get; set; }
 
-        public PminMaxExperimentVM<PminExperiment> Pmin { get; private set; }
+        public PrExperimentWithParallelProps<PminExperiment> Pmin { get; private set; }
 
-        public PminMaxExperimentVM<PmaxExperiment> Pmax { get; private set; }
+        public PrExperimentWithParallelProps<PmaxExperiment> Pmax { get; private set; }
 
         public KfrExperimentVM Kfr { get; private set; }
 
@@ -2506,7 +2497,7 @@ namespace Geolog.ViewModels.Probes
                 }
                 // The int is narrowed through byte before the enum cast. Values above 255 wrap,
                 // for example 257 becomes 1.
-                Probe.GenesisType = (Types)(byte)value;
+                Probe.GenesisType = (Sybedor.Soils.Genesis.Types)(byte)value;
                 // Undo is recorded under GeoApiGenesisType as int values. The two boolean genesis
                 // setters below record under the same name, so all three share one undo path.
                 Modify(() => GeoApiGenesisType, oldValue, value);
@@ -2522,7 +2513,7 @@ namespace Geolog.ViewModels.Probes
         /// </summary>
         public bool IsMagmaticAndMetaphorSoil
         {
-            get { return Probe.GenesisType == Types.MagmaticAndMetaphor; }
+            get { return Probe.GenesisType == Sybedor.Soils.Genesis.Types.MagmaticAndMetaphorSoil; }
             set
             {
                 if (IsMagmaticAndMetaphorSoil == value)
@@ -2530,7 +2521,7 @@ namespace Geolog.ViewModels.Probes
                     return;
                 }
                 var oldValue = (int)Probe.GenesisType;
-                Probe.GenesisType = Types.MagmaticAndMetaphor;
+                Probe.GenesisType = Sybedor.Soils.Genesis.Types.MagmaticAndMetaphorSoil;
                 Modify(() => GeoApiGenesisType, oldValue, (int)Probe.GenesisType);
                 ParamsHelper.ExpParamChanged((AdditionalSoilParams.Genesis));
                 RaisePropertyChanged(() => IsSedimentaryAndVulcanianSoil);
@@ -2543,7 +2534,7 @@ namespace Geolog.ViewModels.Probes
         /// </summary>
         public bool IsSedimentaryAndVulcanianSoil
         {
-            get { return Probe.GenesisType == Types.SedimentaryAndVulcanian; }
+            get { return Probe.GenesisType == Sybedor.Soils.Genesis.Types.SedimentaryAndVulcanianSoil; }
             set
             {
                 if (IsSedimentaryAndVulcanianSoil == value)
@@ -2551,7 +2542,7 @@ namespace Geolog.ViewModels.Probes
                     return;
                 }
                 var oldValue = (int)Probe.GenesisType;
-                Probe.GenesisType = Types.SedimentaryAndVulcanian;
+                Probe.GenesisType = Sybedor.Soils.Genesis.Types.SedimentaryAndVulcanianSoil;
                 Modify(() => GeoApiGenesisType, oldValue, (int)Probe.GenesisType);
                 ParamsHelper.ExpParamChanged((AdditionalSoilParams.Genesis));
                 RaisePropertyChanged(() => IsMagmaticAndMetaphorSoil);
@@ -2644,7 +2635,7 @@ namespace Geolog.ViewModels.Probes
 
             if (notifyCollectionAboutChange)
             {
-                VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged();
+                VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged(GeoHoleVM);
                 ((SoilProbeCollectionVM)CollectionViewModel).ShiftParamsChanged();
                 ((SoilProbeCollectionVM)CollectionViewModel).ShiftDalniisChanged();
             }
@@ -3408,11 +3399,11 @@ namespace Geolog.ViewModels.Probes
             }
 
             /// <summary>
-            /// True only for an existing, non-manual Ps experiment whose method is PsMethodType.HI.
+            /// True only for an existing, non-manual Ps experiment whose method is PsMethodType.Wet.
             /// </summary>
             public bool CanUpdatePsByWh()
             {
-                return _probeVm.PsExp.IsExist && !_probeVm.PsExp.IsManual && _probeVm.PsExp.Method == PsMethodType.HI;
+                return _probeVm.PsExp.IsExist && !_probeVm.PsExp.IsManual && _probeVm.PsExp.Method == PsMethodType.Wet;
             }
 
             /// <summary>

@@ -36,7 +36,7 @@ namespace Geolog.ViewModels.Probes
         private bool CanUpdateGranW(SoilProbeParams param)
         {
             // A null condition means GaW is never recomputed from moisture. Only W_WL under
-            // SandWeakFrozen, or Ws under SandWeakSoil, returns true. Every other param returns
+            // Natural, or Ws under AirDry, returns true. Every other param returns
             // false.
             var conditions = _probeUpdater.GetGranCompositeProbeConditions();
             if (conditions == null)
@@ -47,10 +47,10 @@ namespace Geolog.ViewModels.Probes
             switch (param)
             {
                 case SoilProbeParams.W_WL:
-                    return conditions == Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.SandWeakFrozen;
+                    return conditions == Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.Natural;
 
                 case SoilProbeParams.Ws:
-                    return conditions == Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.SandWeakSoil;
+                    return conditions == Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.AirDry;
 
                 default:
                     return false;

@@ -18,7 +18,7 @@ namespace Geolog.ViewModels.Probes
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             // One-way only: a parameter tuple cannot be split back into binding sources.
-            throw new Helpers.Exceptions.OneWayValueConverterException();
+            throw new Geolog.Helpers.Exceptions.OneWayValueConverterException();
         }
     }
 }

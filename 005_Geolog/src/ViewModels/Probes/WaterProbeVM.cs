@@ -9,8 +9,6 @@ using Geolog.Helpers.WeakEvents;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.Experiments;
 using Geolog.ViewModels.Experiments.Chemistry;
-using Geolog.ViewModels.Experiments.Chemistry.ExpPropComponents;
-using Geolog.ViewModels.Experiments.View;
 using Geolog.ViewModels.Helpers;
 using Geolog.ViewModels.Holes;
 using Geolog.ViewModels.Holes.Layers;
@@ -22,8 +20,6 @@ using GeologVersion4Convertor;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Chemistry;
 using Sybedor.Probes;
-using Sybedor.References;
-using Sybedor.Units;
 
 using Options.Other;
 
@@ -332,13 +328,13 @@ namespace Geolog.ViewModels.Probes
 
         public IExpUndoRedoFuncs FindExistingExpProperty(ExpUndoProps undoInfo)
         {
-            var prop = ExpProperties.FirstOrDefault(item => item.Type == undoInfo.Type && item.Guid == undoInfo.Guid);
+            var prop = ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type && ((IExpUndoProps)item).Guid == undoInfo.Guid);
             return prop;
         }
 
         public IExpUndoRedoFuncs FindDeletedExpProperty(ExpUndoProps undoInfo)
         {
-            var prop = ExpProperties.FirstOrDefault(item => item.Type == undoInfo.Type);
+            var prop = ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type);
             return prop;
         }
 

@@ -127,10 +127,10 @@ namespace Geolog.ViewModels.Projects
                 {
                     case LastServerOperation.None:
                         return null;
-                    case LastServerOperation.Update:
+                    case LastServerOperation.Save:
                         operationName = "Сохранение изменений на сервер";
                         break;
-                    case LastServerOperation.Refresh:
+                    case LastServerOperation.Load:
                         operationName = "Обновление файла проекта данными с сервера";
                         break;
                     case LastServerOperation.Delete:

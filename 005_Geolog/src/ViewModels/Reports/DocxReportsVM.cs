@@ -42,16 +42,16 @@ namespace Geolog.ViewModels.Reports
         {
             switch (template)
             {
-                case TemplatesReports.LaboratoryPassport:
-                case TemplatesReports.LaboratoryPassport_OneCurve:
+                case TemplatesReports.LabPassportTwoCurveDocX:
+                case TemplatesReports.LabPassportOneCurveDocX:
                     return SoilProbesSelected();
-                case TemplatesReports.Igge:
+                case TemplatesReports.SummarySoilReportDocX:
                     // Checks the selection directly rather than IgeList, so the flag for the whole
                     // collection does not make this true.
                     return IsProjectOpened() && ProjectDataVM.IgeCollectionVM.SelectionData.HasSelection;
-                case TemplatesReports.SoilPassport:
+                case TemplatesReports.LabPassportGroundChemistryDocX:
                     return SoilProbesSelected();
-                case TemplatesReports.WaterPassport:
+                case TemplatesReports.LabPassportWaterChemistryDocX:
                     return WaterProbesSelected();
             }
             return false;
@@ -129,20 +129,20 @@ namespace Geolog.ViewModels.Reports
 
             switch (template)
             {
-                case TemplatesReports.LaboratoryPassport_OneCurve:
+                case TemplatesReports.LabPassportOneCurveDocX:
                     CreateLaboratoryPassport(templateName, reportPath, true);
                     break;
-                case TemplatesReports.LaboratoryPassport:
+                case TemplatesReports.LabPassportTwoCurveDocX:
                     CreateLaboratoryPassport(templateName, reportPath);
                     break;
-                case TemplatesReports.Igge:
+                case TemplatesReports.SummarySoilReportDocX:
                     CreateIgesReport(templateName, reportPath);
                     break;
-                case TemplatesReports.SoilPassport:
+                case TemplatesReports.LabPassportGroundChemistryDocX:
                     CreateSoilPassport(templateName, reportPath, AreaHumidity);
                     break;
 
-                case TemplatesReports.WaterPassport:
+                case TemplatesReports.LabPassportWaterChemistryDocX:
                     CreateWaterPassport(templateName, reportPath, ProjectData.WaterHorizonCol);
                     break;
                 // Any template without a builder throws; CanCreateReport must stay in step with

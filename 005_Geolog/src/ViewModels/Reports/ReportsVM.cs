@@ -187,10 +187,10 @@ namespace Geolog.ViewModels.Reports {
 	                
 					//Отчеты с расчетными характеристиками грунтов
 					#region Водно-теплофизические и динамические параметры
-					if (curTemplate == TemplatesReports.HoleCatalogThermometry) {
-						Build(new ThermometryInfoAllCollector(ProjectData, TemplatesReports.HoleCatalogThermometry, ProjectName, ProjectDescription));
+					if (curTemplate == TemplatesReports.HoleCatalogThermometryAllHoleReport) {
+						Build(new ThermometryInfoAllCollector(ProjectData, TemplatesReports.HoleCatalogThermometryAllHoleReport, ProjectName, ProjectDescription));
 					}
-					if (curTemplate == TemplatesReports.HCThermomIndividual) {
+					if (curTemplate == TemplatesReports.HoleCatalogThermometryOneHoleReport) {
 						// In merge mode, each hole's part goes to temp, and all parts are combined
 						// into the destination path returned by the last call. With no holes,
 						// destFilePath stays null and the list is empty when they are passed to
@@ -200,102 +200,102 @@ namespace Geolog.ViewModels.Reports {
 							string destFilePath = null;
 							foreach (var hole in HoleList) {
 								string filePath;
-								BuildAndOutPath(new ThermometryInfoHoleCollector(ProjectData, TemplatesReports.HCThermomIndividual, ProjectName, ProjectDescription, hole), out filePath, out destFilePath);
+								BuildAndOutPath(new ThermometryInfoHoleCollector(ProjectData, TemplatesReports.HoleCatalogThermometryOneHoleReport, ProjectName, ProjectDescription, hole), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var hole in HoleList) {
-								Build(new ThermometryInfoHoleCollector(ProjectData, TemplatesReports.HCThermomIndividual, ProjectName, ProjectDescription, hole));
+								Build(new ThermometryInfoHoleCollector(ProjectData, TemplatesReports.HoleCatalogThermometryOneHoleReport, ProjectName, ProjectDescription, hole));
 							}
 						}
 					}
 					#endregion Водно-теплофизические и динамические параметры
 					#region Каталог скважин
-					if (curTemplate == TemplatesReports.HoleCatalog) {
-						Build(new HoleCatalogInfoCollector(ProjectData, TemplatesReports.HoleCatalog, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.HoleCatalogHoleCatalogReport) {
+						Build(new HoleCatalogInfoCollector(ProjectData, TemplatesReports.HoleCatalogHoleCatalogReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
 					//Координаты скважин
-					if (curTemplate == TemplatesReports.HCoordinates) {
-						Build(new HoleCoordinatesInfoCollector(ProjectData, TemplatesReports.HCoordinates, ProjectName, ProjectDescription));
+					if (curTemplate == TemplatesReports.HoleCoordinatesReport) {
+						Build(new HoleCoordinatesInfoCollector(ProjectData, TemplatesReports.HoleCoordinatesReport, ProjectName, ProjectDescription));
 					}
-					if (curTemplate == TemplatesReports.HIgeSpread) {
-						Build(new IgeSpreadInfoCollector(ProjectData, TemplatesReports.HIgeSpread, ProjectName, ProjectDescription));
+					if (curTemplate == TemplatesReports.IgeSpreadReport) {
+						Build(new IgeSpreadInfoCollector(ProjectData, TemplatesReports.IgeSpreadReport, ProjectName, ProjectDescription));
 					}
-					if (curTemplate == TemplatesReports.HHydroGeology) {
-						Build(new HydroGeologyInfoCollector(ProjectData, TemplatesReports.HHydroGeology, ProjectName, ProjectDescription));
+					if (curTemplate == TemplatesReports.HydroGeologyReport) {
+						Build(new HydroGeologyInfoCollector(ProjectData, TemplatesReports.HydroGeologyReport, ProjectName, ProjectDescription));
 					}
 					#endregion Каталог скважин
 					#region Классификационные показатели
-					if (curTemplate == TemplatesReports.ClassificationDepth) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.ClassificationDepth, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIgeReport) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIgeReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.ClassificationForce) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.ClassificationForce, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIge2Report) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIge2Report, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.ClassificationDepthGeol) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.ClassificationDepthGeol, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummarySoilFmsByIgeReport) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummarySoilFmsByIgeReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.ClassificationForceGeol) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.ClassificationForceGeol, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIge3Report) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIge3Report, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
 					#endregion Классификационные показатели
 					#region Ведомости грунтов
-					if (curTemplate == TemplatesReports.SoilProbes) {
-						Build(new SoilInfoCollector(ProjectData, TemplatesReports.SoilProbes, ProjectName, ProjectDescription, GetProbeSortingType(), null, null, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummarySoilReport) {
+						Build(new SoilInfoCollector(ProjectData, TemplatesReports.SummarySoilReport, ProjectName, ProjectDescription, GetProbeSortingType(), null, null, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.SoilProbesFull) {
-						Build(new SoilInfoCollector(ProjectData, TemplatesReports.SoilProbesFull, ProjectName, ProjectDescription, GetProbeSortingType(), null, null, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummarySoilReportV2) {
+						Build(new SoilInfoCollector(ProjectData, TemplatesReports.SummarySoilReportV2, ProjectName, ProjectDescription, GetProbeSortingType(), null, null, GetSoilProbePrecision));
 					}
 					// Скальные грунты
-					if (curTemplate == TemplatesReports.SoilProbesRocky) {
+					if (curTemplate == TemplatesReports.RockySoilReport) {
 						// The same collector type is reused for rocky, organic and frozen soils;
 						// only the filter argument selects the probe subset.
-						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.SoilProbesRocky, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.RockyFilter, GetSoilProbePrecision));
+						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.RockySoilReport, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.RockyFilter, GetSoilProbePrecision));
 					}
 					// Органические грунты
-					if (curTemplate == TemplatesReports.SoilProbesOrganic) {
-						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.SoilProbesOrganic, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.OrganicFilter, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.OrganicSoilReport) {
+						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.OrganicSoilReport, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.OrganicFilter, GetSoilProbePrecision));
 					}
 					// Мерзлые грунты
-					if (curTemplate == TemplatesReports.SoilProbesFrozen) {
-						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.SoilProbesFrozen, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.FrozenFilter, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryFrozenSoilReport) {
+						Build(new CalculatedSoilInfoCollector(ProjectData, TemplatesReports.SummaryFrozenSoilReport, ProjectName, ProjectDescription, GetProbeSortingType(), null, ReportHelper.FrozenFilter, GetSoilProbePrecision));
 					}
 					#endregion Ведомости грунтов
 					#region Аналитические расчеты: Определение нормативных и расчетных значений характеристик грунтов
 					//Итоговые значения характеристик для каждого ИГЭ
-					if (curTemplate == TemplatesReports.AnalCalcSoilResult) {
-						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.AnalCalcSoilResult, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilByIgeReport) {
+						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.CalculatedSummarySoilByIgeReport, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcSummary) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilByIgeReportV2) {
 						// These summaries take the whole IGE list in one collector, so they always
 						// give a single file and ignore oneWorkbook.
-						Build(CreateFewIgeInfoCollector(TemplatesReports.AnalCalcSummary, IgeList));
+						Build(CreateFewIgeInfoCollector(TemplatesReports.CalculatedSummarySoilByIgeReportV2, IgeList));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcSummaryGeol) {
-						Build(CreateFewIgeInfoCollector(TemplatesReports.AnalCalcSummaryGeol, IgeList));
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilByIgeReportV3) {
+						Build(CreateFewIgeInfoCollector(TemplatesReports.CalculatedSummarySoilByIgeReportV3, IgeList));
 					}
 					//Физико-механические и производные характеристики
-					if (curTemplate == TemplatesReports.AnalCalcBase) {
-						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.AnalCalcBase, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.DalniisReport) {
+						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.DalniisReport, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcPiezocone) {
-						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.AnalCalcPiezocone, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.CalculatedSummaryFrozenSoilByIgeReport) {
+						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.CalculatedSummaryFrozenSoilByIgeReport, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcPressure) {
-						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.AnalCalcPressure, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV2) {
+						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV2, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcFriction) {
-						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.AnalCalcFriction, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV3) {
+						Build(new CalculatedProbeInfoCollector(ProjectData, TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV3, ProjectName, ProjectDescription, IgeList, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.AnalCalcPiezoconeAndLimitState) {
-						Build(CreateFewIgeInfoCollector(TemplatesReports.AnalCalcPiezoconeAndLimitState, IgeList));
+					if (curTemplate == TemplatesReports.CalculatedSummaryRockySoilByIgeReport) {
+						Build(CreateFewIgeInfoCollector(TemplatesReports.CalculatedSummaryRockySoilByIgeReport, IgeList));
 					}
 					#endregion Аналитические расчеты: Определение нормативных и расчетных значений характеристик грунтов
 					//Отчеты Statanaliz
 					#region Статобработка
-					if (curTemplate == TemplatesReports.StatAnalFriction) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilReportV4) {
 						// The StatAnal* branches below all follow one pattern: one report per IGE
 						// in IgeList, with the collector chosen by CreateIgeInfoCollector. That
 						// factory must have a case for each template used here.
@@ -304,208 +304,208 @@ namespace Geolog.ViewModels.Reports {
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalFriction, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV4, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalFriction, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV4, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalPressure) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilReportV5) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalPressure, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV5, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalPressure, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV5, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalA) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilReportV2) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalA, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV2, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalA, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV2, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalB) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilReportV3) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalB, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV3, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalB, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReportV3, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnal) {
+					if (curTemplate == TemplatesReports.CalculatedSummarySoilReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnal, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnal, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedSummarySoilReport, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalGranSoil) {
+					if (curTemplate == TemplatesReports.CalculatedRockySoilReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalGranSoil, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedRockySoilReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalGranSoil, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedRockySoilReport, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalClay) {
+					if (curTemplate == TemplatesReports.CalculatedOrganicSoilReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalClay, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedOrganicSoilReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalClay, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedOrganicSoilReport, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalSand) {
+					if (curTemplate == TemplatesReports.CalculatedFrozenSoilReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalSand, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.CalculatedFrozenSoilReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalSand, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.CalculatedFrozenSoilReport, ige));
 							}
 						}
 					}
-					if ( curTemplate == TemplatesReports.StatAnalIces ) {
+					if ( curTemplate == TemplatesReports.StatZndStatZndModuleReport ) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalIces, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatZndStatZndModuleReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalIces, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.StatZndStatZndModuleReport, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalModuls) {
+					if (curTemplate == TemplatesReports.DynZndDynZndSandReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalModuls, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.DynZndDynZndSandReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalModuls, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.DynZndDynZndSandReport, ige));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.StatAnalImpeller) {
+					if (curTemplate == TemplatesReports.ImpellerStatReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var ige in IgeList) {
 								string filePath;
-								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.StatAnalImpeller, ige), out filePath, out destFilePath);
+								BuildAndOutPath(CreateIgeInfoCollector(TemplatesReports.ImpellerStatReport, ige), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in IgeList) {
-								Build(CreateIgeInfoCollector(TemplatesReports.StatAnalImpeller, ige));
+								Build(CreateIgeInfoCollector(TemplatesReports.ImpellerStatReport, ige));
 							}
 						}
 					}
 					// These StatAnal templates cover the whole project in one file, unlike the
 					// per-IGE ones above.
-					if (curTemplate == TemplatesReports.StatAnalPen) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.StatAnalPen, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIge4Report) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIge4Report, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.StatAnalUnx) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.StatAnalUnx, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIgeGsoReport) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIgeGsoReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.StatAnalFrost) {
-						Build(new IgeInfoCollector(ProjectData, TemplatesReports.StatAnalFrost, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SummaryIgeGspReport) {
+						Build(new IgeInfoCollector(ProjectData, TemplatesReports.SummaryIgeGspReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.StatAnalEfh) {
-						Build(new EfhInfoCollector(ProjectData, TemplatesReports.StatAnalEfh, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.EfhAllIgeReport) {
+						Build(new EfhInfoCollector(ProjectData, TemplatesReports.EfhAllIgeReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.SoilAggression) {
-						Build(new SoilAggressionInfoCollector(ProjectData, TemplatesReports.SoilAggression, ProjectName, ProjectDescription, AreaHumidity, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.ChemistrySoilAggressionReport) {
+						Build(new SoilAggressionInfoCollector(ProjectData, TemplatesReports.ChemistrySoilAggressionReport, ProjectName, ProjectDescription, AreaHumidity, GetSoilProbePrecision));
 					}
 					#endregion Статобработка
 					#region Динамическое зондирование и крыльчатки
 					// Крыльчатки
-					if (curTemplate == TemplatesReports.Impeller) {
+					if (curTemplate == TemplatesReports.ImpellerReport) {
 						// The loop variable is named ige but iterates ImpellerList, so there is
 						// one report per impeller test.
 						if (oneWorkbook) {
@@ -513,19 +513,19 @@ namespace Geolog.ViewModels.Reports {
 							string destFilePath = null;
 							foreach (var ige in ImpellerList) {
 								string filePath;
-								BuildAndOutPath(new ImpellerInfoCollector(ProjectData, TemplatesReports.Impeller, ProjectName, ProjectDescription, ige, SharedData, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ImpellerInfoCollector(ProjectData, TemplatesReports.ImpellerReport, ProjectName, ProjectDescription, ige, SharedData, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in ImpellerList) {
-								Build(new ImpellerInfoCollector(ProjectData, TemplatesReports.Impeller, ProjectName, ProjectDescription, ige, SharedData, GetSoilProbePrecision));
+								Build(new ImpellerInfoCollector(ProjectData, TemplatesReports.ImpellerReport, ProjectName, ProjectDescription, ige, SharedData, GetSoilProbePrecision));
 							}
 						}
 					}
 					// Штамповые испытания
-					if (curTemplate == TemplatesReports.Stamp) {
+					if (curTemplate == TemplatesReports.StampReport) {
 						// Each stamp always gets the report built with true. A second report built
 						// with false is added only when CanCreateStampWetReport allows it, and it
 						// is placed right after the first, so pairs stay adjacent in the merged
@@ -535,10 +535,10 @@ namespace Geolog.ViewModels.Reports {
 							string destFilePath = null;
 							foreach (var ige in StampList) {
 								string filePath;
-								BuildAndOutPath(new StampInfoCollector(ProjectData, TemplatesReports.Stamp, ProjectName, ProjectDescription, ige, true , GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new StampInfoCollector(ProjectData, TemplatesReports.StampReport, ProjectName, ProjectDescription, ige, true , GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
                                 if (CanCreateStampWetReport(ige)) {
-                                	BuildAndOutPath(new StampInfoCollector(ProjectData, TemplatesReports.Stamp, ProjectName, ProjectDescription, ige, false , GetSoilProbePrecision), out filePath, out destFilePath);
+                                	BuildAndOutPath(new StampInfoCollector(ProjectData, TemplatesReports.StampReport, ProjectName, ProjectDescription, ige, false , GetSoilProbePrecision), out filePath, out destFilePath);
                                 	filePathList.Add(filePath);
                                 }
 							}
@@ -546,15 +546,15 @@ namespace Geolog.ViewModels.Reports {
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var ige in StampList) {
-								Build(new StampInfoCollector(ProjectData, TemplatesReports.Stamp, ProjectName, ProjectDescription, ige, true, GetSoilProbePrecision));
+								Build(new StampInfoCollector(ProjectData, TemplatesReports.StampReport, ProjectName, ProjectDescription, ige, true, GetSoilProbePrecision));
                                 if (CanCreateStampWetReport(ige)) {
-                                	Build(new StampInfoCollector(ProjectData, TemplatesReports.Stamp, ProjectName, ProjectDescription, ige, false, GetSoilProbePrecision));
+                                	Build(new StampInfoCollector(ProjectData, TemplatesReports.StampReport, ProjectName, ProjectDescription, ige, false, GetSoilProbePrecision));
                                 }
 							}
 						}
 					}
 					// Статическое зондирование
-					if (curTemplate == TemplatesReports.StatZnd) {
+					if (curTemplate == TemplatesReports.StatZndPassportReport) {
 						// Static sounding passports bypass Build. They are always .xlsx, whatever
 						// ReportFormat is set to, and never get an _(n) suffix. This template also
 						// ignores oneWorkbook.
@@ -567,7 +567,7 @@ namespace Geolog.ViewModels.Reports {
                         }
 					}
 					// Вычисление несущей способности свай
-					if (curTemplate == TemplatesReports.LCapacity) {
+					if (curTemplate == TemplatesReports.StatZndCarryingCapacityReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
@@ -575,86 +575,86 @@ namespace Geolog.ViewModels.Reports {
 							foreach (var point in StatZndPointList) {
 								string filePath;
 								// The collector takes the point's DataObject, not the view model.
-								BuildAndOutPath(new CarryingCapacityStatZndInfoCollector(ProjectData, TemplatesReports.LCapacity, ProjectName, ProjectDescription, point.DataObject), out filePath, out destFilePath);
+								BuildAndOutPath(new CarryingCapacityStatZndInfoCollector(ProjectData, TemplatesReports.StatZndCarryingCapacityReport, ProjectName, ProjectDescription, point.DataObject), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var point in StatZndPointList) {
-								Build(new CarryingCapacityStatZndInfoCollector(ProjectData, TemplatesReports.LCapacity, ProjectName, ProjectDescription, point.DataObject));
+								Build(new CarryingCapacityStatZndInfoCollector(ProjectData, TemplatesReports.StatZndCarryingCapacityReport, ProjectName, ProjectDescription, point.DataObject));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.TableLCapacityCalcVariant) {
+					if (curTemplate == TemplatesReports.StatZndCarryingCapacityCalc) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							// Накапливаем в одну книгу
 							foreach (var calcVariant in CarryingCapacityCalcVarList) {
 								string filePath;
-								BuildAndOutPath(new CarryingCapacityInfoCollector(ProjectData, TemplatesReports.TableLCapacityCalcVariant, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
+								BuildAndOutPath(new CarryingCapacityInfoCollector(ProjectData, TemplatesReports.StatZndCarryingCapacityCalc, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var calcVariant in CarryingCapacityCalcVarList) {
-								Build(new CarryingCapacityInfoCollector(ProjectData, TemplatesReports.TableLCapacityCalcVariant, ProjectName, ProjectDescription, calcVariant));
+								Build(new CarryingCapacityInfoCollector(ProjectData, TemplatesReports.StatZndCarryingCapacityCalc, ProjectName, ProjectDescription, calcVariant));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.TableLCapacityResult) {
-						Build(new CarryingCapacityInfoAllCollector(ProjectData, TemplatesReports.TableLCapacityResult, ProjectName, ProjectDescription));
+					if (curTemplate == TemplatesReports.StatZndCarryingCapacityAll) {
+						Build(new CarryingCapacityInfoAllCollector(ProjectData, TemplatesReports.StatZndCarryingCapacityAll, ProjectName, ProjectDescription));
 					}
 					// Климат
-					if (curTemplate == TemplatesReports.Climate) {
+					if (curTemplate == TemplatesReports.ClimateParametersReport) {
 						// The climate report also needs the project's climate settings besides the
 						// shared project data.
-						Build(new ClimateInfoCollector(ProjectData, Project.ClimateSettings, TemplatesReports.Climate, ProjectName, ProjectDescription));
+						Build(new ClimateInfoCollector(ProjectData, Project.ClimateSettings, TemplatesReports.ClimateParametersReport, ProjectName, ProjectDescription));
 					}
 					// Таблицы
-                    if (curTemplate == TemplatesReports.TableSubsidenceType) {
+                    if (curTemplate == TemplatesReports.SubsidenceReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							// Накапливаем в одну книгу
 							foreach (var calcVariant in SubsidenceTypeList) {
 								string filePath;
-								BuildAndOutPath(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.TableSubsidenceType, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
+								BuildAndOutPath(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.SubsidenceReport, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var calcVariant in SubsidenceTypeList) {
-								Build(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.TableSubsidenceType, ProjectName, ProjectDescription, calcVariant));
+								Build(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.SubsidenceReport, ProjectName, ProjectDescription, calcVariant));
 							}
 						}
                     }
 					#endregion Динамическое зондирование и крыльчатки
 					#region Химия
-					if (curTemplate == TemplatesReports.ChemistryWaterWater) {
-						Build(new ChemistryWaterWaterInfoCollector(ProjectData, TemplatesReports.ChemistryWaterWater, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
+					if (curTemplate == TemplatesReports.ChemistryChemistryWaterWaterReport) {
+						Build(new ChemistryWaterWaterInfoCollector(ProjectData, TemplatesReports.ChemistryChemistryWaterWaterReport, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
 					}
-					if (curTemplate == TemplatesReports.ChemistryWaterWaterAg) {
-						Build(new ChemistryWaterWaterInfoCollector(ProjectData, TemplatesReports.ChemistryWaterWaterAg, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
+					if (curTemplate == TemplatesReports.ChemistryChemistryWaterWaterReportV2) {
+						Build(new ChemistryWaterWaterInfoCollector(ProjectData, TemplatesReports.ChemistryChemistryWaterWaterReportV2, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
 					}
-					if (curTemplate == TemplatesReports.WaterCorrosion) {
-						Build(new WaterCorrosionInfoCollector(ProjectData, TemplatesReports.WaterCorrosion, ProjectName, ProjectDescription, GetWaterProbeParamPrecision, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.WaterCorrosionWaterCorrosionTemplate) {
+						Build(new WaterCorrosionInfoCollector(ProjectData, TemplatesReports.WaterCorrosionWaterCorrosionTemplate, ProjectName, ProjectDescription, GetWaterProbeParamPrecision, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.WaterAggression) {
-						Build(new WaterAggressionInfoCollector(ProjectData, TemplatesReports.WaterAggression, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
+					if (curTemplate == TemplatesReports.ChemistryWaterAggressionReport) {
+						Build(new WaterAggressionInfoCollector(ProjectData, TemplatesReports.ChemistryWaterAggressionReport, ProjectName, ProjectDescription, GetWaterProbeParamPrecision));
 					}
-					if (curTemplate == TemplatesReports.ChemistrySoilWater) {
-						Build(new ChemistrySoilWaterInfoCollector(ProjectData, TemplatesReports.ChemistrySoilWater, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.ChemistryChemistryWaterReport) {
+						Build(new ChemistrySoilWaterInfoCollector(ProjectData, TemplatesReports.ChemistryChemistryWaterReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.ChemistrySoilWaterAg) {
-						Build(new ChemistrySoilWaterInfoCollector(ProjectData, TemplatesReports.ChemistrySoilWaterAg, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.ChemistryChemistryWaterReportV2) {
+						Build(new ChemistrySoilWaterInfoCollector(ProjectData, TemplatesReports.ChemistryChemistryWaterReportV2, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.SoilCorrosion) {
-						Build(new SoilCorrosionInfoCollector(ProjectData, TemplatesReports.SoilCorrosion, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.SoilCorrosionSoilCorrosionReport) {
+						Build(new SoilCorrosionInfoCollector(ProjectData, TemplatesReports.SoilCorrosionSoilCorrosionReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
 					#endregion Химия
 					#region Паспорта лабораторных исследований
-					if (curTemplate == TemplatesReports.PassportLaboratoryWells) {
+					if (curTemplate == TemplatesReports.LabPassportOneCurveCompres) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
@@ -663,69 +663,69 @@ namespace Geolog.ViewModels.Reports {
 								// The compression chart data is recomputed from the whole
 								// SoilProbeList for every probe. Each passport therefore uses
 								// chart data drawn from all probes, not only its own.
-								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWells, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWells, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportOneCurveCompres, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportOneCurveCompres, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWells, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWells, GetSoilProbePrecision));
+								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportOneCurveCompres, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportOneCurveCompres, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportLaboratoryWellsKn) {
+					if (curTemplate == TemplatesReports.LabPassportTwoCurveCompres) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKn, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKn, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveCompres, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveCompres, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKn, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKn, GetSoilProbePrecision));
+								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveCompres, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveCompres, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportLaboratoryWellsKNkd) {
+					if (curTemplate == TemplatesReports.LabPassportOneCurveCompresReloading) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKNkd, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKNkd, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportOneCurveCompresReloading, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportOneCurveCompresReloading, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKNkd, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKNkd, GetSoilProbePrecision));
+								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportOneCurveCompresReloading, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportOneCurveCompresReloading, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportLaboratoryWellsKNkdMarked) {
+					if (curTemplate == TemplatesReports.LabPassportTwoCurveCompresReloading) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKNkdMarked, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKNkdMarked, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveCompresReloading, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveCompresReloading, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.PassportLaboratoryWellsKNkdMarked, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportLaboratoryWellsKNkdMarked, GetSoilProbePrecision));
+								Build(new ProbePassportReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveCompresReloading, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveCompresReloading, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportSwellingShrinkage) {
+					if (curTemplate == TemplatesReports.LabPassportSwellingAndShrinkage) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
@@ -733,68 +733,68 @@ namespace Geolog.ViewModels.Reports {
 								string filePath;
 								// The swell/shrink chart data is likewise searched across all
 								// probes on each iteration.
-								BuildAndOutPath(new ProbePassportSwellingShrinkageInfoCollector(ProjectData, TemplatesReports.PassportSwellingShrinkage, ProjectName, ProjectDescription, probe, ReportHelper.FindDataSwellShrinkChart(SoilProbeList), GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportSwellingShrinkageInfoCollector(ProjectData, TemplatesReports.LabPassportSwellingAndShrinkage, ProjectName, ProjectDescription, probe, ReportHelper.FindDataSwellShrinkChart(SoilProbeList), GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportSwellingShrinkageInfoCollector(ProjectData, TemplatesReports.PassportSwellingShrinkage, ProjectName, ProjectDescription, probe, ReportHelper.FindDataSwellShrinkChart(SoilProbeList), GetSoilProbePrecision));
+								Build(new ProbePassportSwellingShrinkageInfoCollector(ProjectData, TemplatesReports.LabPassportSwellingAndShrinkage, ProjectName, ProjectDescription, probe, ReportHelper.FindDataSwellShrinkChart(SoilProbeList), GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportThawingCompressionBoreholes) {
+					if (curTemplate == TemplatesReports.LabPassportTwoCurveSubsidence) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ProbePassportSubsidenceReportCollector(ProjectData, TemplatesReports.PassportThawingCompressionBoreholes, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportThawingCompressionBoreholes, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbePassportSubsidenceReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveSubsidence, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveSubsidence, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbePassportSubsidenceReportCollector(ProjectData, TemplatesReports.PassportThawingCompressionBoreholes, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.PassportThawingCompressionBoreholes, GetSoilProbePrecision));
+								Build(new ProbePassportSubsidenceReportCollector(ProjectData, TemplatesReports.LabPassportTwoCurveSubsidence, ProjectName, ProjectDescription, probe, ReportHelper.FindDataLabPassportCompressChart(SoilProbeList), TemplatesReports.LabPassportTwoCurveSubsidence, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.PassportSealing) {
+					if (curTemplate == TemplatesReports.ProbeSealingReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ProbeSealingReportInfoCollector(ProjectData, TemplatesReports.PassportSealing, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ProbeSealingReportInfoCollector(ProjectData, TemplatesReports.ProbeSealingReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ProbeSealingReportInfoCollector(ProjectData, TemplatesReports.PassportSealing, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
+								Build(new ProbeSealingReportInfoCollector(ProjectData, TemplatesReports.ProbeSealingReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.TableSubsidenceType) {
+					if (curTemplate == TemplatesReports.SubsidenceReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var calcVariant in SubsidenceTypeList) {
 								string filePath;
-								BuildAndOutPath(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.TableSubsidenceType, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
+								BuildAndOutPath(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.SubsidenceReport, ProjectName, ProjectDescription, calcVariant), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var calcVariant in SubsidenceTypeList) {
-								Build(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.TableSubsidenceType, ProjectName, ProjectDescription, calcVariant));
+								Build(new SubsidenceTypeInfoCollector(ProjectData, TemplatesReports.SubsidenceReport, ProjectName, ProjectDescription, calcVariant));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.Thawing) {
+					if (curTemplate == TemplatesReports.ThawSoilReport) {
 						// Here the chart data is computed once before the loop and shared by every
 						// probe's report.
 						var thawCompressChartData = ReportHelper.FindDataThawExpCompressChart(SoilProbeList);
@@ -803,67 +803,67 @@ namespace Geolog.ViewModels.Reports {
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-                                BuildAndOutPath(new ThawSoilInfoCollector(ProjectData, TemplatesReports.Thawing, ProjectName, ProjectDescription, probe, thawCompressChartData, GetSoilProbePrecision), out filePath, out destFilePath);
+                                BuildAndOutPath(new ThawSoilInfoCollector(ProjectData, TemplatesReports.ThawSoilReport, ProjectName, ProjectDescription, probe, thawCompressChartData, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ThawSoilInfoCollector(ProjectData, TemplatesReports.Thawing, ProjectName, ProjectDescription, probe, thawCompressChartData, GetSoilProbePrecision));
+								Build(new ThawSoilInfoCollector(ProjectData, TemplatesReports.ThawSoilReport, ProjectName, ProjectDescription, probe, thawCompressChartData, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.MetalBall) {
+					if (curTemplate == TemplatesReports.BallStampReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new BallStampInfoCollector(ProjectData, TemplatesReports.MetalBall, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new BallStampInfoCollector(ProjectData, TemplatesReports.BallStampReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new BallStampInfoCollector(ProjectData, TemplatesReports.MetalBall, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
+								Build(new BallStampInfoCollector(ProjectData, TemplatesReports.BallStampReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
 							}
 						}
 					}
 					#endregion Паспорта лабораторных исследований
 					#region Лабораторные исследования
-					if (curTemplate == TemplatesReports.LaboratoryConsolidationSummary) {
+					if (curTemplate == TemplatesReports.ConsolidationLogReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.LaboratoryConsolidationSummary, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.ConsolidationLogReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.LaboratoryConsolidationSummary, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
+								Build(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.ConsolidationLogReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.LaboratoryConsolidationSummaryCalculated) {
+					if (curTemplate == TemplatesReports.ConsolidationSqrtReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.LaboratoryConsolidationSummaryCalculated, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.ConsolidationSqrtReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.LaboratoryConsolidationSummaryCalculated, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
+								Build(new ConsolidationSummaryInfoCollector(ProjectData, TemplatesReports.ConsolidationSqrtReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
 							}
 						}
 					}
@@ -871,7 +871,7 @@ namespace Geolog.ViewModels.Reports {
 					// One report is produced per measure of each triaxial experiment that is
 					// present, in the order Kd, Kn, Nn. A probe with no experiments contributes
 					// nothing.
-					if ( curTemplate == TemplatesReports.LaboratoryTriaxCompressionStrain ) {
+					if ( curTemplate == TemplatesReports.TriaxCompressionDeformationReport ) {
 						if ( oneWorkbook ) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
@@ -882,21 +882,21 @@ namespace Geolog.ViewModels.Reports {
 									// InvalidCastException and aborts the run.
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd ).Measures ) {
 										string filePath;
-										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
+										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
 										filePathList.Add(filePath);
 									}
 								}
 								if (probe.TriaxCompressExperimentKn != null ) {
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn ).Measures ) {
 										string filePath;
-										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
+										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
 										filePathList.Add(filePath);
 									}
 								}
 								if (probe.TriaxCompressExperimentNn != null ) {
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn ).Measures ) {
 										string filePath;
-										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
+										BuildAndOutPath(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision), out filePath, out destFilePath);
 										filePathList.Add(filePath);
 									}
 								}
@@ -907,17 +907,17 @@ namespace Geolog.ViewModels.Reports {
 							foreach ( var probe in SoilProbeList ) {
 								if ( probe.TriaxCompressExperimentKd != null ) {
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd ).Measures ) {
-										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
+										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
 									}
 								}
 								if (probe.TriaxCompressExperimentKn != null ) {
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn ).Measures ) {
-										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
+										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
 									}
 								}
 								if (probe.TriaxCompressExperimentNn != null ) {
 									foreach ( var measure in ( (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn ).Measures ) {
-										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrain, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
+										Build(new TriaxCompressionDeformationInfoCollector(ProjectData, TemplatesReports.TriaxCompressionDeformationReport, ProjectName, ProjectDescription, probe, measure, GetSoilProbePrecision));
 									}
 								}
 							}
@@ -925,24 +925,24 @@ namespace Geolog.ViewModels.Reports {
 					}
 					// Strength reports are one per experiment rather than per measure, with the
 					// same Kd, Kn, Nn order and null skipping.
-					if ( curTemplate == TemplatesReports.LaboratoryTriaxCompressionStrength ) {
+					if ( curTemplate == TemplatesReports.TriaxCompressionStrengthReport ) {
 						if ( oneWorkbook ) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach ( var probe in SoilProbeList ) {
 								if ( probe.TriaxCompressExperimentKd != null ) {
 									string filePath;
-									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 								if ( probe.TriaxCompressExperimentKn != null ) {
 									string filePath;
-									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 								if ( probe.TriaxCompressExperimentNn != null ) {
 									string filePath;
-									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 							}
@@ -951,54 +951,54 @@ namespace Geolog.ViewModels.Reports {
 						} else {
 							foreach ( var probe in SoilProbeList ) {
 								if ( probe.TriaxCompressExperimentKd != null ) {
-									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd, GetSoilProbePrecision));
+									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKd, GetSoilProbePrecision));
 								}
 								if ( probe.TriaxCompressExperimentKn != null ) {
-									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn, GetSoilProbePrecision));
+									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentKn, GetSoilProbePrecision));
 								}
 								if ( probe.TriaxCompressExperimentNn != null ) {
-									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.LaboratoryTriaxCompressionStrength, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn, GetSoilProbePrecision));
+									Build(new TriaxCompressionStrengthInfoCollector(ProjectData, TemplatesReports.TriaxCompressionStrengthReport, ProjectName, ProjectDescription, probe, (TriaxCompressionExperiment)probe.TriaxCompressExperimentNn, GetSoilProbePrecision));
 								}
 							}
 						}
 					}
-					if (curTemplate == TemplatesReports.LaboratoryFrozenCompression) {
+					if (curTemplate == TemplatesReports.CompressionFrozenReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								string filePath;
-								BuildAndOutPath(new CompressionFrozenInfoCollector(ProjectData, TemplatesReports.LaboratoryFrozenCompression, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
+								BuildAndOutPath(new CompressionFrozenInfoCollector(ProjectData, TemplatesReports.CompressionFrozenReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision), out filePath, out destFilePath);
 								filePathList.Add(filePath);
 							}
 							// Накапливаем в одну книгу
 							ExcelReportProvider.MergeWorkbooks(destFilePath, filePathList.ToArray());
 						} else {
 							foreach (var probe in SoilProbeList) {
-								Build(new CompressionFrozenInfoCollector(ProjectData, TemplatesReports.LaboratoryFrozenCompression, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
+								Build(new CompressionFrozenInfoCollector(ProjectData, TemplatesReports.CompressionFrozenReport, ProjectName, ProjectDescription, probe, GetSoilProbePrecision));
 							}
 						}
 					}
 					// Up to three freezing reports per probe, in the order Sm, Sc, Ss. Absent
 					// experiments are skipped, and each one is cast to FreezingExperiment.
-					if (curTemplate == TemplatesReports.LaboratoryFreezing) {
+					if (curTemplate == TemplatesReports.FreezingReport) {
 						if (oneWorkbook) {
 							var filePathList = new List<string>();
 							string destFilePath = null;
 							foreach (var probe in SoilProbeList) {
 								if (probe.FreezingSm != null) {
 									string filePath;
-									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSm, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSm, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 								if (probe.FreezingSc != null) {
 									string filePath;
-									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSc, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSc, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 								if (probe.FreezingSs != null) {
 									string filePath;
-									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSs, GetSoilProbePrecision), out filePath, out destFilePath);
+									BuildAndOutPath(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSs, GetSoilProbePrecision), out filePath, out destFilePath);
 									filePathList.Add(filePath);
 								}
 							}
@@ -1007,19 +1007,19 @@ namespace Geolog.ViewModels.Reports {
 						} else {
 							foreach (var probe in SoilProbeList) {
 								if (probe.FreezingSm != null) {
-									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSm, GetSoilProbePrecision));
+									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSm, GetSoilProbePrecision));
 								}
 								if (probe.FreezingSc != null) {
-									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSc, GetSoilProbePrecision));
+									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSc, GetSoilProbePrecision));
 								}
 								if (probe.FreezingSs != null) {
-									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.LaboratoryFreezing, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSs, GetSoilProbePrecision));
+									Build(new FreezingInfoCollector(ProjectData, TemplatesReports.FreezingReport, ProjectName, ProjectDescription, probe, (FreezingExperiment)probe.FreezingSs, GetSoilProbePrecision));
 								}
 							}
 						}
 					}
-                    if (curTemplate == TemplatesReports.LaboratoryShiftCompress) {
-                        Build(new ShiftCompressSummaryInfoCollector(ProjectData, TemplatesReports.LaboratoryShiftCompress, ProjectName, ProjectDescription, GetSoilProbePrecision));
+                    if (curTemplate == TemplatesReports.SummaryShiftCompressReport) {
+                        Build(new ShiftCompressSummaryInfoCollector(ProjectData, TemplatesReports.SummaryShiftCompressReport, ProjectName, ProjectDescription, GetSoilProbePrecision));
                     }
                     #endregion Лабораторные исследования	
 
@@ -1033,8 +1033,8 @@ namespace Geolog.ViewModels.Reports {
 					if (curTemplate == TemplatesReports.DefinitionLogPs) {
 						Build(new DefinitionLogPsInfoCollector(ProjectData, TemplatesReports.DefinitionLogPs, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
-					if (curTemplate == TemplatesReports.DefinitionLogWpWl) {
-						Build(new DefinitionLogWpWlInfoCollector(ProjectData, TemplatesReports.DefinitionLogWpWl, ProjectName, ProjectDescription, GetSoilProbePrecision));
+					if (curTemplate == TemplatesReports.DefinitionLogWlWp) {
+						Build(new DefinitionLogWpWlInfoCollector(ProjectData, TemplatesReports.DefinitionLogWlWp, ProjectName, ProjectDescription, GetSoilProbePrecision));
 					}
 					#endregion
 
@@ -1065,29 +1065,29 @@ namespace Geolog.ViewModels.Reports {
         /// </summary>
         private BaseIgeCollector CreateIgeInfoCollector(TemplatesReports template, Ige ige) {
 			switch (template) {
-                case TemplatesReports.StatAnalFriction: 
+                case TemplatesReports.CalculatedSummarySoilReportV4: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalPressure: 
+                case TemplatesReports.CalculatedSummarySoilReportV5: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalA: 
+                case TemplatesReports.CalculatedSummarySoilReportV2: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalB: 
+                case TemplatesReports.CalculatedSummarySoilReportV3: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnal: 
+                case TemplatesReports.CalculatedSummarySoilReport: 
                     // StatAnal alone uses CalcedIgeInfoCollector; its neighbours use
                     // CalculatedSoilInfoCollector with the same arguments.
                     return new CalcedIgeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalSand: 
+                case TemplatesReports.CalculatedFrozenSoilReport: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalGranSoil: 
+                case TemplatesReports.CalculatedRockySoilReport: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalClay: 
+                case TemplatesReports.CalculatedOrganicSoilReport: 
                     return new CalculatedSoilInfoCollector(ProjectData, template, ProjectName, ProjectDescription, GetProbeSortingType(), ige, null, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalIces: 
+                case TemplatesReports.StatZndStatZndModuleReport: 
                     return new StatZndModuleCollector(ProjectData, template, ProjectName, ProjectDescription, ige, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalModuls: 
+                case TemplatesReports.DynZndDynZndSandReport: 
                     return new DynZndSandInfoCollector(ProjectData, template, ProjectName, ProjectDescription, ige, GetSoilProbePrecision);
-                case TemplatesReports.StatAnalImpeller:
+                case TemplatesReports.ImpellerStatReport:
                     return new ImpellerStatInfoCollector(ProjectData, template, ProjectName, ProjectDescription, ige, GetSoilProbePrecision);
             }
 			return null;
@@ -1099,19 +1099,19 @@ namespace Geolog.ViewModels.Reports {
 		/// </summary>
 		private BaseFewIgeCollector CreateFewIgeInfoCollector(TemplatesReports template, List<Ige> igeList) {
 			switch (template) {
-				case TemplatesReports.AnalCalcSummary:
+				case TemplatesReports.CalculatedSummarySoilByIgeReportV2:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-				case TemplatesReports.AnalCalcSummaryGeol:
+				case TemplatesReports.CalculatedSummarySoilByIgeReportV3:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-                case TemplatesReports.AnalCalcSoilResult:
+                case TemplatesReports.CalculatedSummarySoilByIgeReport:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-				case TemplatesReports.AnalCalcPiezocone:
+				case TemplatesReports.CalculatedSummaryFrozenSoilByIgeReport:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-				case TemplatesReports.AnalCalcPressure:
+				case TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV2:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-				case TemplatesReports.AnalCalcFriction:
+				case TemplatesReports.CalculatedSummaryFrozenSoilByIgeReportV3:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
-                case TemplatesReports.AnalCalcPiezoconeAndLimitState:
+                case TemplatesReports.CalculatedSummaryRockySoilByIgeReport:
                     return new CalculatedProbeInfoCollector(ProjectData, template, ProjectName, ProjectDescription, igeList, GetSoilProbePrecision);
 			}
 			return null;
@@ -1179,19 +1179,19 @@ namespace Geolog.ViewModels.Reports {
                 // The option is read on every call, so a format change applies to the next report
                 // built.
                 switch (GlobalStatic.Options.App.ReportFormat) {
-                    case ReportFormat.Excel:
+                    case ReportFormat.ToExcel:
                         return new ReportFormatProps {
                             Format = "EXCELOPENXML",
                             Extension = "xlsx",
                             Filter = Resources.XlsxFileFilter
                         };
-                    case ReportFormat.Word:
+                    case ReportFormat.ToWord:
                         return new ReportFormatProps {
                             Format = "WORDOPENXML",
                             Extension = "docx",
                             Filter = "Word documents (.docx)|*.docx"
                         };
-                    case ReportFormat.Pdf:
+                    case ReportFormat.ToPdf:
                         return new ReportFormatProps {
                             Format = "PDF",
                             Extension = "pdf",

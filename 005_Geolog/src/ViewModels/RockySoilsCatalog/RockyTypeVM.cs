@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using Geolog.ViewModels.BaseCode;
 using Sybedor.RockySoilsCatalog;
+using static Sybedor.Soils.Genesis;
 using Geolog.Helpers.Rules;
 using GalaSoft.MvvmLight;
-using Sybedor.Soils.Genesis;
 using Common.Utils;
 
 namespace Geolog.ViewModels.RockySoilsCatalog
@@ -65,7 +65,7 @@ namespace Geolog.ViewModels.RockySoilsCatalog
 
         public bool IsMagmaticAndMetaphorSoil
         {
-            get { return DataObject.GenesisType == Types.MagmaticAndMetaphorPhysiological; }
+            get { return DataObject.GenesisType == Types.MagmaticAndMetaphorSoil; }
             // Setting this to false changes nothing; only true switches the type, as with a radio
             // button.
             set
@@ -73,7 +73,7 @@ namespace Geolog.ViewModels.RockySoilsCatalog
                 if (IsMagmaticAndMetaphorSoil == value) return;
 
                 var oldGenesisType = (int)DataObject.GenesisType;
-                DataObject.GenesisType = Types.MagmaticAndMetaphorPhysiological;
+                DataObject.GenesisType = Types.MagmaticAndMetaphorSoil;
                 Modify(() => GeoApiGenesisType, oldGenesisType, (int)DataObject.GenesisType);
                 RaisePropertyChanged(() => IsSedimentaryAndVulcanianSoil);
             }
@@ -81,13 +81,13 @@ namespace Geolog.ViewModels.RockySoilsCatalog
 
         public bool IsSedimentaryAndVulcanianSoil
         {
-            get { return DataObject.GenesisType == Types.SedimentaryAndVolcanicPhysiological; }
+            get { return DataObject.GenesisType == Types.SedimentaryAndVulcanianSoil; }
             set
             {
                 if (IsSedimentaryAndVulcanianSoil == value) return;
 
                 var oldGenesisType = (int)DataObject.GenesisType;
-                DataObject.GenesisType = Types.SedimentaryAndVolcanicPhysiological;
+                DataObject.GenesisType = Types.SedimentaryAndVulcanianSoil;
                 Modify(() => GeoApiGenesisType, oldGenesisType, (int)DataObject.GenesisType);
                 RaisePropertyChanged(() => IsMagmaticAndMetaphorSoil);
             }

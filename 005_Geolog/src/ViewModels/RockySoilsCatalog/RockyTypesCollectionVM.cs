@@ -2,7 +2,6 @@ using Geolog.Helpers;
 using Geolog.ViewModels.BaseCode;
 using CommonModel.SyncCollection;
 using GalaSoft.MvvmLight.CommandWpf;
-using Geolog.ViewModels.SpecificVMs;
 using Sybedor.RockySoilsCatalog;
 using System.Linq;
 using Geolog.Properties;

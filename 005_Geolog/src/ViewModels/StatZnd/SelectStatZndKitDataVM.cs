@@ -3,8 +3,8 @@ namespace Geolog.ViewModels.StatZnd
     using BaseCode;
     using global::Common.Utils;
     using FieldDevices.StatZndKit;
-    using Helpers;
-    using Helpers.Rules;
+    using Geolog.Helpers;
+    using Geolog.Helpers.Rules;
     using System.Collections.Generic;
     using System.Linq.Expressions;
 

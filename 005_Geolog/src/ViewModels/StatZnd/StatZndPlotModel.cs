@@ -4,8 +4,8 @@ namespace Geolog.ViewModels.StatZnd
     using BaseCode;
     using Common;
     using global::Common.Utils;
-    using Helpers;
-    using Helpers.Messages;
+    using Geolog.Helpers;
+    using Geolog.Helpers.Messages;
     using Holes.Layers;
     using Measurements;
     using Points;

@@ -81,7 +81,7 @@ namespace Geolog.ViewModels.SubsidenceType
             // -1 with an elevation of 0 turns "absElevation - oY_Direct * depth" into plain depth.
             // With a start elevation, +1 subtracts depth from it, e.g. 150 - 1 * 12 = 138.
             var oY_Direct = -1.0;
-            if(calculationResult.GetStartAbsElevation(out absElevation))
+            if(calculationResult.GetStartAbsElevation(ref absElevation))
             {
                 oY_Direct = 1.0;
 

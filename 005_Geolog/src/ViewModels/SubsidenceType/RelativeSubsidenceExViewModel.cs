@@ -120,7 +120,7 @@ namespace Geolog.ViewModels.SubsidenceType
             // -1 with an elevation of 0 makes the vertical value plain depth; +1 subtracts depth
             // from the start elevation.
             var oY_Direct = -1.0;
-            if (calculationResult.GetStartAbsElevation(out absElevation))
+            if (calculationResult.GetStartAbsElevation(ref absElevation))
             {
                 oY_Direct = 1.0;
 
@@ -227,11 +227,7 @@ namespace Geolog.ViewModels.SubsidenceType
                 // vertically instead of drawing a slant from zero.
                 if (points.Count() > 1)
                 {
-                    points[0] = new OX.DataPoint()
-                    {
-                        X = points[1].X,
-                        Y = points[0].Y
-                    };
+                    points[0] = new OX.DataPoint(points[1].X, points[0].Y);
                 }
             }
             catch (Exception ex)

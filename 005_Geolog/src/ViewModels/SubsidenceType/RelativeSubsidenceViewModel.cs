@@ -89,7 +89,7 @@ namespace Geolog.ViewModels.SubsidenceType
       var isElevation = -1.0;
       // When no start elevation is reported the plot switches to depth mode, with startSubsidence
       // as the origin.
-      if (calculationResult.GetStartAbsElevation(out startSubsidence))
+      if (calculationResult.GetStartAbsElevation(ref startSubsidence))
       {
         isElevation = 1;
         _absElevationAxis.Title = "Абс. отметка";

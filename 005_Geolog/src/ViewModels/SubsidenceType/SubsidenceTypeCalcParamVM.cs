@@ -70,7 +70,7 @@ namespace Geolog.ViewModels.SubsidenceType
 			var allHolesVM = VMLocator.ModelStatic.ProjectData.HoleCollectionVM.ViewModelCollection;
 			// For non-Base algorithms an empty selection means every hole in the project; for Base
 			// an empty selection yields no holes.
-			if (algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base && holes.Count == 0)
+			if (algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval && holes.Count == 0)
 			{
 				return allHolesVM;
 			}
@@ -134,7 +134,7 @@ namespace Geolog.ViewModels.SubsidenceType
 						// Base keeps a separate hole list from the other algorithms, so switching
 						// back and forth restores each mode's own selection instead of sharing one
 						// list.
-						Holes = value == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base ? _singleHoleCache : _multiHoleCache;
+						Holes = value == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval ? _singleHoleCache : _multiHoleCache;
 						RaisePropertyChanged(PropertyNames.IsStepManually);
 
 						// Step's visible value depends on IsStepManually, which depends on
@@ -186,7 +186,7 @@ namespace Geolog.ViewModels.SubsidenceType
 			get
 			{
 				var noHole = Holes == null || !Holes.Any();
-				if (Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base)
+				if (Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval)
 				{
 					// Base needs exactly one non-empty hole; anything else shows nothing rather
 					// than a partial list.
@@ -338,7 +338,7 @@ namespace Geolog.ViewModels.SubsidenceType
 		{
 			get
 			{
-				return Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.EachHole;
+				return Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByProjectWithDepthProbe;
 			}
 		}
 
@@ -434,7 +434,7 @@ namespace Geolog.ViewModels.SubsidenceType
 		private void SendSelectHolesMessage(object commandParameter)
 		{
 			var message = new ModalDialogMessage<SelectHolesViewModel>(
-				new SelectHolesViewModel(Holes, Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base),
+				new SelectHolesViewModel(Holes, Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval),
 				HandleResultSelectHolesMessage, commandParameter);
 
 			Messenger.Default.Send(message);
@@ -524,7 +524,7 @@ namespace Geolog.ViewModels.SubsidenceType
 				new DelegateRule(
 					PropertyNames.Holes,
 					"Не указаны выработки, принимающие участие в расчете",
-					() => Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base || Holes.Any()));
+					() => Algorithm != SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval || Holes.Any()));
 
 			var message = string.Format("Значение выходит за пределы допустимого диапазона {0}...{1}.", 0.85, 1.0);
 			list.Add(
@@ -548,7 +548,7 @@ namespace Geolog.ViewModels.SubsidenceType
 		{
 			// The given list is stored in the cache for the current algorithm only; the other
 			// cache keeps its last value.
-			if (Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.Base)
+			if (Algorithm == SubsidenceTypeCalcParam.ChoiceProbeAlgorithm.ByHoleWithDepthInterval)
 			{
 				_singleHoleCache = cachedHoles;
 			}
@@ -784,7 +784,7 @@ namespace Geolog.ViewModels.SubsidenceType
 				if (!_calcLayer.IsEmpty)
 				{
 					double pressure = 0;
-					if (_calcLayer.GetStartSubsidencePressure(ref pressure))
+					if (_calcLayer.GetStartSubsidencePressure(out pressure))
 					{
 						return pressure;
 					}
@@ -846,7 +846,7 @@ namespace Geolog.ViewModels.SubsidenceType
 				double relativeSubsidence = 0;
 				// The index selects a pressure from the calculation owner's list, so it must lie
 				// within that list's bounds.
-				if (_calcLayer.GetRelativeSubsidenceAt(_calcLayer.Owner.SubsidencePressures[index], ref relativeSubsidence))
+				if (_calcLayer.GetRelativeSubsidenceAt(_calcLayer.Owner.SubsidencePressures[index], out relativeSubsidence))
 				{
 					return relativeSubsidence;
 				}

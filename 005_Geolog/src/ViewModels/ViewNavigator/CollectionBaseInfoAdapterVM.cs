@@ -59,7 +59,7 @@ namespace Geolog.ViewModels.ViewNavigator
         {
             get
             {
-                if (Helpers.CommonHelpers.IsInDesignMode)    return "(-1)";
+                if (Geolog.Helpers.CommonHelpers.IsInDesignMode)    return "(-1)";
                 if (_collectionVM == null)                   return "[модель вида коллекции не задана!]";
                 if (!_showCount || (_collectionVM.Count == 0)) return string.Empty;     
         

@@ -15,7 +15,7 @@ namespace Geolog.ViewModels.ViewNavigator
                 // The type check comes before the design-mode check, unlike the base class, so an
                 // unset or non-hole collection shows the error text even in the designer.
                 if (hcvm == null) return "[модель вида коллекции не задана!]";
-                if (Helpers.CommonHelpers.IsInDesignMode) return "(-1)";
+                if (Geolog.Helpers.CommonHelpers.IsInDesignMode) return "(-1)";
 
                 if (!_showCount || (hcvm.Count == 0)) return string.Empty;     
         

@@ -23,16 +23,16 @@ namespace Geolog.ViewModels.WaterHorizons
 
         public WaterHorizonStatisticsVM(WaterHorizonVM parentWh)
         {
-            // One row per reference statistic; Fe uses precision 0, so its zero values stay blank,
-            // and Cl and As are always shown with 3 decimals.
+            // One row per reference statistic; Count uses precision 0, so its zero values stay
+            // blank, and Deviation and Variation are always shown with 3 decimals.
             NormativesCollection = new ObservableCollection<NormativeCalculationsVM>
                                    {
-                                       new NormativeCalculationsVM(WaterNormParams.C, null),
-                                       new NormativeCalculationsVM(WaterNormParams.Mg, null),
-                                       new NormativeCalculationsVM(WaterNormParams.No3, null),
-                                       new NormativeCalculationsVM(WaterNormParams.Fe, 0),
-                                       new NormativeCalculationsVM(WaterNormParams.Cl, 3),
-                                       new NormativeCalculationsVM(WaterNormParams.As, 3)
+                                       new NormativeCalculationsVM(WaterNormParams.NormativeValue, null),
+                                       new NormativeCalculationsVM(WaterNormParams.Max, null),
+                                       new NormativeCalculationsVM(WaterNormParams.Min, null),
+                                       new NormativeCalculationsVM(WaterNormParams.Count, 0),
+                                       new NormativeCalculationsVM(WaterNormParams.Deviation, 3),
+                                       new NormativeCalculationsVM(WaterNormParams.Variation, 3)
                                    };
             _normativesView = new ExtendedListCollectionView<NormativeCalculationsVM>(NormativesCollection);
             // Subscriptions are made to the project-wide probe collection, so each handler must

@@ -8,7 +8,6 @@ using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.Compression;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.Compression.ImportAsis;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.Windows.ImportAsis;
 using OxyPlot.Wpf;
 
 namespace Geolog.Views.Experiments

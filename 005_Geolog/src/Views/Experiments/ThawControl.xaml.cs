@@ -2,7 +2,6 @@ namespace Geolog.Views.Experiments
 {
     using System.Windows.Controls;
     using AdditionalControls;
-    using AdditionalControls.OxyPlot.Series;
     using OxyPlot;
     using OxyPlot.Series;
     using ViewModels.BaseCode;

@@ -17,7 +17,6 @@ using Geolog.ViewModels.Helpers;
 using Geolog.ViewModels.Iges;
 using Options.UI.ParamsGroups;
 using final = Options.UI.ParamsInfo.IgeParamsInfo;
-using res = Geolog.GlobalResource.Resources;
 
 namespace Geolog.Views.Ige
 {
@@ -136,7 +135,9 @@ namespace Geolog.Views.Ige
                     ColunmIdComparer,
                     IsColumnFixed,
                     final.IsParamFixed,
-                    groupVM.GroupParamsList.Select(it => it.ParamId).ToList());
+                    groupVM.GroupParamsList.Select(it => it.ParamId).ToList(),
+                    // Only the first column (the IGE number) is fixed.
+                    0);
                 // Saved so the next grid opens with this group.
                 VMLocator.GlobalStatic.Options.UI.SelectedIgesGroupKey = groupVM.Guid;
             }

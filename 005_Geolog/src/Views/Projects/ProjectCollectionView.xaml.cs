@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Geolog.AdditionalControls;
 using Geolog.AdditionalControls.DataGridColumns;
-using Geolog.Exceptions;
 using Geolog.Helpers;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.Projects;

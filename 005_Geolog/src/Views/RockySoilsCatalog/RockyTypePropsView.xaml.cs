@@ -7,6 +7,11 @@ namespace Geolog.Views.RockySoilsCatalog
     /// </summary>
     internal sealed partial class RockyTypePropsView
     {
+        public RockyTypePropsView()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Focus is only moved when the name box is visible, since a hidden box cannot take it.
         /// </summary>

@@ -1,4 +1,3 @@
-using GeoDal.DAL;
 
 namespace Geolog.Views.Stamp
 {
@@ -7,5 +6,9 @@ namespace Geolog.Views.Stamp
     /// </summary>
     internal partial class StampStatistics
     {
+        public StampStatistics()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Geolog.AdditionalControls;
 using Geolog.AdditionalControls.DataGridColumns;
-using Geolog.Exceptions;
 using Geolog.Helpers;
 using Geolog.ViewModels.StatZnd.Modules;
 using GalaSoft.MvvmLight.CommandWpf;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Geolog.AdditionalControls;
-using Geolog.Exceptions;
 using Geolog.Helpers;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.StatZnd;

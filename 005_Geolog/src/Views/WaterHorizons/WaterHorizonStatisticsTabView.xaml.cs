@@ -8,9 +8,7 @@ using Geolog.AdditionalControls;
 using Geolog.AdditionalControls.Probes;
 using Geolog.Helpers;
 using Geolog.Helpers.Exceptions;
-using Geolog.Helpers.ValueConverters;
 using Geolog.Helpers.WaterProbeParamGroups;
-using Geolog.AdditionalControls.Probes.ChooseProbes;
 using Geolog.ViewModels.Locator;
 
 namespace Geolog.Views.WaterHorizons
@@ -20,6 +18,11 @@ namespace Geolog.Views.WaterHorizons
     /// </summary>
     internal sealed partial class WaterHorizonStatisticsTabView : ISupportCleanUp
     {
+        public WaterHorizonStatisticsTabView()
+        {
+            InitializeComponent();
+        }
+
         private static WaterProbeParamGroup SelectedWaterProbeParamGroup =>
             VMLocator.GlobalStatic.Options.UI.WaterParamGroupsOptions.SelectedGroup;
 
@@ -50,8 +53,8 @@ namespace Geolog.Views.WaterHorizons
                 // their value columns in the same order.
                 var waterCol = _waterGrid.Columns[i];
                 var normCol = NormsDataGrid.Columns[i];
-                var colId = ProbesBaseDataGrid<Common.Data.WaterProbeParams, Probes.WaterProbeVM>.GetColumnId(waterCol);
-                ProbesBaseDataGrid<Common.Data.WaterProbeParams, Probes.WaterProbeVM>.SetColumnId(normCol, colId);
+                var colId = ProbesBaseDataGrid<Common.Data.WaterProbeParams, ViewModels.Probes.WaterProbeVM>.GetColumnId(waterCol);
+                ProbesBaseDataGrid<Common.Data.WaterProbeParams, ViewModels.Probes.WaterProbeVM>.SetColumnId(normCol, colId);
                 // Each norm cell binds to the entry point and passes the water column id to the
                 // converter, which picks that column's normative value.
                 Binding bindingToProbeValue = new Binding(normBindingHook) { Converter = new WhNormativesConverter(), ConverterParameter = colId };

@@ -255,6 +255,12 @@ namespace Sybedor.Experiments.Chemistry
             Mg100G = Mg100Gr,
             MgEq = MgEqvLitr,
             MgEqPercent = EqvPerc,
+            MgOn100Gram = Mg100Gr,
+            MgOnKg = MgKg,
+            MgEqv100Gram = MgEqvLitr,
+            MgDmCubic = MgLitr,
+            MgEqvDmCubic = MgEqvLitr,
+            EqvPercent = EqvPerc,
         }
 
         #endregion

@@ -15,7 +15,8 @@ namespace Sybedor.Experiments.Chemistry
     /// ChemistrySoilData and are created lazily on first access, so a freshly deserialized document
     /// may hold nulls for any of them.
     /// </summary>
-    public sealed class ChemistrySoilExperiment : ChemistryBaseExperiment<ChemistrySoilExperiment.ChemistrySoilData>, IChemSoilCalcsInputs
+    public sealed class ChemistrySoilExperiment : ChemistryBaseExperiment<ChemistrySoilExperiment.ChemistrySoilData>, IChemSoilCalcsInputs,
+                                                  Calcs.Soil.Aggressiveness.ISoilAggrCalcHolder
     {
         /// <summary>
         /// CurrentUnits is static, so every new instance starts in the units last chosen by any

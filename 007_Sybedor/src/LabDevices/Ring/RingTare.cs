@@ -68,6 +68,17 @@ namespace Sybedor.LabDevices.Ring
             {
                 get { return MathUtils.AreaOfCircle(Diameter) * Height; }
             }
+
+            /// <summary>
+            /// Takes the chosen ring's name, weight and size into the experiment's copy.
+            /// </summary>
+            public void CopyData(RingTare tare)
+            {
+                Name = tare.Name;
+                Weight = tare.Weight;
+                Diameter = tare.Diameter;
+                Height = tare.Height;
+            }
         }
 
         [XmlType("RingData")]

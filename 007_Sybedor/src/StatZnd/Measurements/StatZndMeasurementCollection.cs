@@ -104,6 +104,65 @@ namespace Sybedor.StatZnd.Measurements
             return true;
         }
 
+        /// <summary>
+        /// Replaces the readings by copies of the source's readings.
+        /// </summary>
+        public void DeepInsideCopy(IEnumerable<StatZndMeasurement> source)
+        {
+            ReplaceMeasures(source);
+        }
+
+        /// <summary>
+        /// Replaces the readings by copies of the given ones (a reading belongs to one collection).
+        /// </summary>
+        public void ReplaceMeasures(IEnumerable<StatZndMeasurement> measures)
+        {
+            var copies = (measures ?? Enumerable.Empty<StatZndMeasurement>())
+                .Select(m => StatZndMeasurement.CreateAndInitValues(m.Depth, m.Front, m.Side)).ToList();
+            _measurements.Clear();
+            foreach (var copy in copies.Where(c => _measurements.All(m => Math.Abs(m.Depth - c.Depth) >= DepthEpsilon)))
+            {
+                copy.SetParentCollection(this);
+                _measurements.Insert(_measurements.Count(m => m.Depth < copy.Depth), copy);
+            }
+            MeasuresChanged?.Invoke();
+        }
+
+        public bool CanAddAfter(StatZndMeasurement current)
+        {
+            return GetDepthAfter(current).HasValue;
+        }
+
+        /// <summary>
+        /// Adds an empty reading below the current one: halfway to the next reading, or one step
+        /// (the last step, else 0.1 m) below the deepest.
+        /// </summary>
+        public bool AddAfter(StatZndMeasurement current, out StatZndMeasurement newMeasurement, out int index)
+        {
+            newMeasurement = null;
+            index = -1;
+            var depth = GetDepthAfter(current);
+            if (!depth.HasValue)
+                return false;
+            var measurement = StatZndMeasurement.CreateAndInitValues(depth.Value, 0, 0);
+            if (!Add(measurement))
+                return false;
+            newMeasurement = measurement;
+            index = _measurements.IndexOf(measurement);
+            return true;
+        }
+
+        private double? GetDepthAfter(StatZndMeasurement current)
+        {
+            var i = current == null ? -1 : _measurements.IndexOf(current);
+            if (i < 0)
+                return null;
+            var depth = i < _measurements.Count - 1
+                ? (current.Depth + _measurements[i + 1].Depth) / 2
+                : current.Depth + (i > 0 ? current.Depth - _measurements[i - 1].Depth : 0.1);
+            return depth - current.Depth < DepthEpsilon ? (double?)null : Math.Round(depth, 6);
+        }
+
         public IEnumerator<StatZndMeasurement> GetEnumerator() => _measurements.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.Helpers.Extensions;
 using Geolog.Helpers.Messages;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.OptionsVm.Other.ImportAsis;
@@ -59,7 +58,7 @@ namespace Geolog.ViewModels.Common.ImportAsis
 
             // AutoFilter is off, so the building-site filter is applied only when
             // SelectedBuildingSite calls Refresh, not on every change to the list.
-            this.ProjectValues = new Helpers.ExtendedListCollectionView<TValueVM>(this._projectValues)
+            this.ProjectValues = new Geolog.Helpers.ExtendedListCollectionView<TValueVM>(this._projectValues)
             {
                 AutoFilter = false,
                 Filter = this.FilterValuesByBuildingSite
@@ -106,9 +105,9 @@ namespace Geolog.ViewModels.Common.ImportAsis
 
                 if (projectValues == null || !projectValues.Any())
                 {
-                    using (new Helpers.BusyStateHelper(false))
+                    using (new Geolog.Helpers.BusyStateHelper(false))
                     {
-                        Helpers.MsgSender.Warning(Properties.Resources.SelectedProjectHasNoDataToImport);
+                        Geolog.Helpers.MsgSender.Warning(Properties.Resources.SelectedProjectHasNoDataToImport);
                     }
 
                     return null;
@@ -116,9 +115,9 @@ namespace Geolog.ViewModels.Common.ImportAsis
             }
             catch (ImportAsisException e)
             {
-                using (new Helpers.BusyStateHelper(false))
+                using (new Geolog.Helpers.BusyStateHelper(false))
                 {
-                    Helpers.MsgSender.ExceptionListMsgBox(e);
+                    Geolog.Helpers.MsgSender.ExceptionListMsgBox(e);
                 }
             }
 
@@ -140,7 +139,7 @@ namespace Geolog.ViewModels.Common.ImportAsis
 
         private bool Load(string selectFolder)
         {
-            using (new Helpers.BusyStateHelper(true))
+            using (new Geolog.Helpers.BusyStateHelper(true))
             {
                 var projectValues = this.ReadProjectValues(selectFolder);
                 if (projectValues == null)
@@ -274,7 +273,7 @@ namespace Geolog.ViewModels.Common.ImportAsis
                 this.ProjectValues.Refresh();
             }
         }
-        public Helpers.ExtendedListCollectionView<TValueVM> ProjectValues { get; private set; }
+        public Geolog.Helpers.ExtendedListCollectionView<TValueVM> ProjectValues { get; private set; }
         /// <summary>
         /// Выбранный проект
         /// </summary>

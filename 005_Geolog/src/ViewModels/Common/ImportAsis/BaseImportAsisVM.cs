@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.Helpers.Extensions;
 using Geolog.Helpers.Messages;
 using Geolog.ViewModels.BaseCode;
 using Geolog.ViewModels.OptionsVm.Other.ImportAsis;

@@ -101,12 +101,12 @@ namespace Geolog.ViewModels.Common.ImportAsis
 
                 if (data == null)
                 {
-                    Helpers.MsgSender.Warning(Properties.Resources.SelectedFileHasNoDataToImport);
+                    Geolog.Helpers.MsgSender.Warning(Properties.Resources.SelectedFileHasNoDataToImport);
                 }
             }
             catch (ImportAsisException e)
             {
-                Helpers.MsgSender.ExceptionListMsgBox(e);
+                Geolog.Helpers.MsgSender.ExceptionListMsgBox(e);
             }
 
             return data;

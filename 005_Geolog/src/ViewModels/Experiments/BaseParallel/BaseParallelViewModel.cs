@@ -1,7 +1,7 @@
 namespace Geolog.ViewModels.Experiments.BaseParallel
 {
     using System.Linq.Expressions;
-    using Common.Utils;
+    using global::Common.Utils;
     using GalaSoft.MvvmLight;
     using Sybedor.Experiments;
 

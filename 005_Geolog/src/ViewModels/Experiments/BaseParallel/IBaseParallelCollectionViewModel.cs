@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Sybedor.Experiments;
-using Geolog.ViewModels.Experiments.Reactivity.Chemicals;
 
 namespace Geolog.ViewModels.Experiments.BaseParallel
 {

@@ -1,5 +1,4 @@
 using Sybedor.Experiments;
-using Geolog.ViewModels.Experiments.Reactivity.Chemicals;
 
 namespace Geolog.ViewModels.Experiments.BaseParallel
 {

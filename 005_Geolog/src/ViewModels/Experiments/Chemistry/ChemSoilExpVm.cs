@@ -128,7 +128,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             get
             {
                 var exp = GetFunc();
-                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgEqvPerLitr);
+                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgEqvLitr);
             }
         }
 
@@ -164,7 +164,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             get
             {
                 var exp = GetFunc();
-                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgEqvPerLitr);
+                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgEqvLitr);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using Geolog.ViewModels.Experiments.Chemistry.CalcsVm;
 using Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Water;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.OptionsVm;
@@ -82,7 +83,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgOnLitr);
+                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgLitr);
             }
         }
         public double? KationSumInMgEqvLitr
@@ -91,7 +92,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgEqvOnLitr);
+                return exp?.CalcKatSumInUnit(ChemistryResult.Units.MgEqvLitr);
             }
         }
         public double? KationSumInEqvPerc
@@ -100,7 +101,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcKatSumInUnit(ChemistryResult.Units.EqvPercent);
+                return exp?.CalcKatSumInUnit(ChemistryResult.Units.EqvPerc);
             }
         }
 
@@ -111,7 +112,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgOnLitr);
+                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgLitr);
             }
         }
         public double? AnionSumInMgEqvLitr
@@ -120,7 +121,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgEqvOnLitr);
+                return exp?.CalcAnSumInUnit(ChemistryResult.Units.MgEqvLitr);
             }
         }
         public double? AnionSumInEqvPerc
@@ -129,7 +130,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcAnSumInUnit(ChemistryResult.Units.EqvPercent);
+                return exp?.CalcAnSumInUnit(ChemistryResult.Units.EqvPerc);
             }
         }
 
@@ -140,7 +141,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             {
                 var exp = GetFunc();
 
-                return exp?.CalcIonSumInUnit(ChemistryResult.Units.MgOnLitr);
+                return exp?.CalcIonSumInUnit(ChemistryResult.Units.MgLitr);
             }
         }
 

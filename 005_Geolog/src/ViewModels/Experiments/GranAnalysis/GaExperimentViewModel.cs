@@ -10,7 +10,6 @@ using Geolog.ViewModels.LabDevices.Areometer;
 using Geolog.ViewModels.Probes;
 using Sybedor.Experiments;
 using Sybedor.Experiments.GranAnalysis.Ga;
-using Sybedor.LabDevices.Areometer.AreometerTare;
 
 namespace Geolog.ViewModels.Experiments.GranAnalysis
 {
@@ -598,8 +597,8 @@ namespace Geolog.ViewModels.Experiments.GranAnalysis
             }
         }
         /// <summary>
-        /// Humidity fed into the sub-1 mm calculations: the probe's W for a dry composite probe,
-        /// the Wh result for a wet one, and null for a natural one.
+        /// Humidity fed into the sub-1 mm calculations: the probe's W for a composite probe of
+        /// natural moisture, the Wh result for an air-dry one, and null for an absolutely dry one.
         /// </summary>
         private double? Humidity
         {
@@ -607,9 +606,9 @@ namespace Geolog.ViewModels.Experiments.GranAnalysis
             {
                 switch (CompositeProbeCondition)
                 {
-                    case Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.Dry:
+                    case Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.Natural:
                         return _probeVm.W;
-                    case Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.Wet:
+                    case Sybedor.Experiments.GranAnalysis.Ga.CompositeProbeConditions.AirDry:
                         return _probeVm.Wh.Result;
                     default:
                         return null;
@@ -627,7 +626,7 @@ namespace Geolog.ViewModels.Experiments.GranAnalysis
             get
             {
                 var gaExp = GetFunc.Invoke();
-                return gaExp != null && gaExp.DiameterLess005Method == DiameterLess005Methods.AreometerMethod;
+                return gaExp != null && gaExp.DiameterLess005Method == DiameterLess005Methods.Areometer;
             }
             // This property acts as a radio button: setting false is ignored, and setting true
             // switches the method and raises all three flags so the other two clear. The same
@@ -635,10 +634,10 @@ namespace Geolog.ViewModels.Experiments.GranAnalysis
             set
             {
                 var gaExp = GetFunc.Invoke();
-                if (gaExp == null || value == false || gaExp.DiameterLess005Method == DiameterLess005Methods.AreometerMethod)
+                if (gaExp == null || value == false || gaExp.DiameterLess005Method == DiameterLess005Methods.Areometer)
                     return;
                 CopyObjStateBeforeEdit();
-                gaExp.DiameterLess005Method = DiameterLess005Methods.AreometerMethod;
+                gaExp.DiameterLess005Method = DiameterLess005Methods.Areometer;
                 RecalcRelatedDiamLess005MethodParams();
                 ExperimentResultChanged();
             }

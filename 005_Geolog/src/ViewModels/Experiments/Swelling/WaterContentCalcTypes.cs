@@ -19,8 +19,8 @@ namespace Geolog.ViewModels.Experiments.Swelling
 
         private readonly Tuple<string, SwellWetType>[] _calcTypes =
         {
-            Tuple.Create(ByRingWithDryingCalc, SwellWetType.RweWithDrying),
-            Tuple.Create(ByRingWithoutDryingCalc, SwellWetType.RweWithoutDrying),
+            Tuple.Create(ByRingWithDryingCalc, SwellWetType.ByRingWithDrying),
+            Tuple.Create(ByRingWithoutDryingCalc, SwellWetType.ByRing),
             Tuple.Create(ByBuksaCalc, SwellWetType.ByBuksa)
         };
 
@@ -35,8 +35,8 @@ namespace Geolog.ViewModels.Experiments.Swelling
         /// <summary>
         /// Both ring methods count as ring calculation; the container method does not.
         /// </summary>
-        public bool IsSelectedRingCalc() => SelectedWaterContentCalc == SwellWetType.RweWithoutDrying ||
-                                            SelectedWaterContentCalc == SwellWetType.RweWithDrying;
+        public bool IsSelectedRingCalc() => SelectedWaterContentCalc == SwellWetType.ByRing ||
+                                            SelectedWaterContentCalc == SwellWetType.ByRingWithDrying;
 
         public SwellWetType SelectedWaterContentCalc
         {

@@ -1,4 +1,3 @@
-using Common.UndoRedo;
 using CommonModel.SyncCollection;
 using GalaSoft.MvvmLight.CommandWpf;
 using Geolog.Helpers;

@@ -1,4 +1,3 @@
-using CommonModel.ValueInfo;
 using Geolog.Helpers;
 using Geolog.Helpers.Rules;
 using Geolog.ViewModels.BaseCode;
@@ -202,7 +201,7 @@ namespace Geolog.ViewModels.FieldDevices.DynZndDevice
         {
             // Only the type flag changes; IsStdDevice reads it directly, so it is notified by
             // hand.
-            DataObject.DevType = DynZndDeviceTare.DeviceType.NoStandart;
+            DataObject.DevType = DynZndDeviceTare.DeviceType.NoStdDevice;
 
             RaisePropertyChanged(() => IsStdDevice);
         }

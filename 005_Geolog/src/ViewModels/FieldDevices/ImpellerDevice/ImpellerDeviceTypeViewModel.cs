@@ -84,9 +84,9 @@ namespace Geolog.ViewModels.FieldDevices.ImpellerDevice
         {
             static PropertyNames()
             {
-                Height = Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Height);
-                Width = Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Width);
-                Thickness = Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Thickness);
+                Height = Geolog.Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Height);
+                Width = Geolog.Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Width);
+                Thickness = Geolog.Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceTypeViewModel>(i => i.Thickness);
             }
             public static string Height { get; private set; }
             public static string Width { get; private set; }

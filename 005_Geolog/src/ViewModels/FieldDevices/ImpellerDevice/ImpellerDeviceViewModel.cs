@@ -177,8 +177,8 @@ namespace Geolog.ViewModels.FieldDevices.ImpellerDevice
 
         static class PropertyNames
         {
-            public static readonly string Type = Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceViewModel>(i => i.Type);
-            public static readonly string ArmLenght = Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceViewModel>(i => i.ArmLenght);
+            public static readonly string Type = Geolog.Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceViewModel>(i => i.Type);
+            public static readonly string ArmLenght = Geolog.Helpers.CommonHelpers.GetTypePropertyName<ImpellerDeviceViewModel>(i => i.ArmLenght);
         }
 
         protected override string NameFieldTitle

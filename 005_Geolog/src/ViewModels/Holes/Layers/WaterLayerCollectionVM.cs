@@ -9,10 +9,8 @@ using Geolog.Helpers.WeakEvents;
 using Sybedor.Holes.Layers;
 using GalaSoft.MvvmLight.CommandWpf;
 using JetBrains.Annotations;
-using Geolog.Helpers.AppLoggers;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.Probes;
-using Geolog.ViewModels.Log;
 using MathUtils = Common.Utils.MathUtils;
 
 namespace Geolog.ViewModels.Holes.Layers

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Gui.Behaviors;
 using GalaSoft.MvvmLight;
 using Geolog.Helpers;
-using Geolog.Helpers.AppLoggers;
 using Geolog.Helpers.WeakEvents;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.WaterHorizons;

@@ -144,7 +144,7 @@ namespace Geolog.ViewModels.LabDevices.Colorimeter
                 IsPanEnabled = false
             });
 
-            var trackFormat = OxyPlotHelpers.Create2DTrackerFormatString(@"мг/дм³");
+            var trackFormat = OxyPlotHelpers.Create2DTrackerFormatString(@"мг/дм³", null);
 
             _mainLine = new LineSeries
             {

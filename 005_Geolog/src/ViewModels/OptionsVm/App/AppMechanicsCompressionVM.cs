@@ -11,7 +11,7 @@ namespace Geolog.ViewModels.OptionsVm.App
 
     using JetBrains.Annotations;
 
-    using Common.Utils;
+    using global::Common.Utils;
 
     using Geolog.Helpers;
 

@@ -1,6 +1,6 @@
 namespace Geolog.ViewModels.OptionsVm.App
 {
-    using Common.Utils;
+    using global::Common.Utils;
 
     using Geolog.Helpers;
     using Geolog.ViewModels.BaseCode;

@@ -5,17 +5,12 @@ using Geolog.Helpers.Rules;
 using Geolog.Helpers.WeakEvents;
 using Geolog.Properties;
 using Geolog.ViewModels.BaseCode;
-using Geolog.ViewModels.Changeable;
 using Geolog.ViewModels.Holes.Layers;
 using Geolog.ViewModels.Iges;
-using Geolog.ViewModels.Iges.DroppingLayers;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.StatZnd.Points;
 using Geolog.Views.StatZnd;
 using GalaSoft.MvvmLight.CommandWpf;
-using Sybedor.Calculations.Modules;
-using Sybedor.DroppingLayer;
-using Sybedor.ErrorLogger;
 
 namespace Geolog.ViewModels.StatZnd.CarryingCapacity
 {

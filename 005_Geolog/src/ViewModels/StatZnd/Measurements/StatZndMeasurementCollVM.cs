@@ -8,7 +8,6 @@ using Geolog.Helpers;
 using Geolog.Helpers.Exceptions;
 using Geolog.Helpers.WeakEvents;
 using Geolog.ViewModels.StatZnd.Points;
-using CommonModel.StatZndMeasurements;
 using Common.Extensions;
 using Common.Utils;
 using Sybedor.StatZnd.Measurements;

@@ -10,7 +10,6 @@ using Geolog.ViewModels.Iges;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.StatZnd.Points;
 using Sybedor.StatZnd.Measurements;
-using CommonModel.StatZndMeasurements;
 using Geolog.Helpers.WeakEvents;
 using static System.Math;
 using Geolog.Helpers.Exceptions;

@@ -9,7 +9,6 @@ using GalaSoft.MvvmLight.Messaging;
 using Sybedor.Exceptions;
 using Sybedor.StatZnd.Importers;
 using Sybedor.StatZnd.Points;
-using CommonModel.StatZndMeasurements;
 using System.Collections.Generic;
 using Geolog.ViewModels.Helpers;
 

@@ -13,7 +13,6 @@ using Geolog.ViewModels.Locator;
 using Sybedor.StatZnd.Points;
 using CommonModel;
 using CommonModel.SyncCollection;
-using CommonModel.Utils;
 
 namespace Geolog.ViewModels.StatZnd.Points
 {

@@ -19,7 +19,6 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Geolog.Helpers;
 using Geolog.ViewModels.Locator;
-using Sybedor.Calculations.Modules;
 
 namespace Geolog.ViewModels.StatZnd.Points
 {
@@ -305,7 +304,7 @@ namespace Geolog.ViewModels.StatZnd.Points
 				var oldValue = DataObject.SubsidenceType;
 				DataObject.SubsidenceType = value;
 
-				if (value == Sybedor.StatZnd.Points.SubsidenceTypes.NotDefined)
+				if (value == Sybedor.StatZnd.Points.SubsidenceTypes.NoSubsidence)
 					Subsidence = 0;
 
 				Modify(() => SubsidenceType, oldValue, value);
@@ -335,7 +334,7 @@ namespace Geolog.ViewModels.StatZnd.Points
 	
 		public double Subsidence
 		{
-			get { return DataObject.Subsidence; }
+			get { return DataObject.Subsidence.GetValueOrDefault(); }
 			set
 			{
 				if (MathUtils.Equals(DataObject.Subsidence, value))

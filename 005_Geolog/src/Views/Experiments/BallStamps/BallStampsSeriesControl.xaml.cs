@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Geolog.ViewModels.Experiments.BallStamps;
-using GeologVer4Calculation.BallStamps;
-using Kefir.DictionaryAccess;
 
 namespace Geolog.Views.Experiments.BallStamps
 {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Geolog.ViewModels.Experiments.TriaxCompression;
-using GeologVer4Calculation.BallStamps;
 
 namespace Geolog.Views.Experiments.TriaxCompression
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Geolog.AdditionalControls;
 using Geolog.ViewModels;
-using Geolog.ViewModels.Grd;
 using Geolog.ViewModels.LabDevices;
 using Geolog.ViewModels.LabDevices.Cb;
 

@@ -33,6 +33,13 @@ public sealed class CompressionFrozenExperiment : BaseExperiment<CompressionFroz
     }
 
     /// <summary>
+    /// The probe the test belongs to, set by the view model as for the compression test.
+    /// </summary>
+    public Sybedor.Probes.SoilProbe Probe { get; private set; }
+
+    public void SetProbeLink(Sybedor.Probes.SoilProbe parentProbe) => Probe = parentProbe;
+
+    /// <summary>
     /// After Data is replaced, the loaded result must point back to this experiment as its flag
     /// holder.
     /// </summary>

@@ -22,6 +22,12 @@ namespace Sybedor.Experiments.Mechanical.Consolidation
         [XmlElement(ElementName = "Time")]
         public long Time { get; set; }
 
+        /// <summary>
+        /// Time since the start in minutes.
+        /// </summary>
+        [XmlIgnore]
+        public double TimeM => TimeSpan.FromTicks(Time).TotalMinutes;
+
         [XmlElement(ElementName = "N1")]
         public double? N1 { get; set; }
 

@@ -15,5 +15,16 @@ namespace Sybedor.StatZnd.Calculations.CarryingCapacity
         Sum = 1 << 3,
         Sumw = 1 << 4,
         Result = 1 << 5,
+
+        // Names the program's views use for the same values; the index and depth columns hold
+        // no excludable value.
+        Undefined = None,
+        StatZndIndex = None,
+        Depth = None,
+        AverageResistance = Q,
+        SideResistance = F,
+        SideResistanceWater = Fw,
+        SumWet = Sumw,
+        PileIsActive = Result,
     }
 }

@@ -16,5 +16,16 @@ namespace Sybedor.StatZnd.Calculations.Modules
         Phi = 1 << 4,
         Il = 1 << 5,
         Interval = 1 << 6,
+
+        // Names the program's views use for the same values.
+        Undefined = None,
+        ModuleValue_E = E,
+        ModuleValue_C = C,
+        ModuleValue_F = Fc,
+        ModuleValue_Q = Qc,
+        ModuleValue_Phi = Phi,
+        ModuleValue_IL = Il,
+        ModuleValue_Interval = Interval,
+        ExcludedAll = Interval,
     }
 }

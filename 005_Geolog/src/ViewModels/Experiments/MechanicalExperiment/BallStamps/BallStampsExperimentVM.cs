@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Utils;
-using Geolog.Helpers.Extentions;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps.Data;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps.Result;
 using Sybedor.Experiments.Mechanical.BallStamps;

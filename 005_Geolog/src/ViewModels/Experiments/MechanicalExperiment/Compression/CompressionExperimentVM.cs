@@ -1,21 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonModel.WrapperProps;
 using GalaSoft.MvvmLight.CommandWpf;
 using Geolog.Helpers;
 using Geolog.Properties;
 using Geolog.ViewModels.Experiments.PhysicalExperiment.WBase;
-using Geolog.ViewModels.Experiments.SoilExperimentVm.PropVM;
 using Geolog.ViewModels.LabDevices.Compress;
 using Geolog.ViewModels.LabDevices.Ring;
 using Geolog.ViewModels.Locator;
 using Geolog.ViewModels.Probes;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.LabDevices.Compress.CompressTare;
 using Sybedor.LabDevices.DeformationCorrection;
-using Sybedor.LabDevices.Ring.RingTare;
 using Common.Data;
 using Common.EnumExtensions;
 using Common.Utils;
@@ -1542,7 +1538,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
             // on a melted sample, only the water-saturated results are filled. With two curves,
             // the dry and water-saturated values of Ek each come from their own curve; the Epovt
             // results are not touched in that case.
-            if (IsSecondCurveNotExist && StartingState != ProbeStartingStateNames.Melted) {
+            if (IsSecondCurveNotExist && StartingState != ProbeStartingStateNames.Water) {
                 if (IsEkDry)
                     CompressEkMk.Result = EkMkModule;
                 else
@@ -1553,7 +1549,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
                 else
                     CompressEpovtMkW.Result = EpovtMkModule;
             }
-            else if (IsSecondCurveNotExist && StartingState == ProbeStartingStateNames.Melted) {
+            else if (IsSecondCurveNotExist && StartingState == ProbeStartingStateNames.Water) {
                 CompressEkMkW.Result = EkMkModule;
                 CompressEpovtMkW.Result = EpovtMkModule;
             }
@@ -1567,7 +1563,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
             // This uses the same three-way split as CalcMkModules, and it also writes Eupr in the
             // single-curve cases. With two curves, only Ek and EkW are assigned, so the Epovt and
             // Eupr results keep whatever value they had before.
-            if (IsSecondCurveNotExist && StartingState != ProbeStartingStateNames.Melted) {
+            if (IsSecondCurveNotExist && StartingState != ProbeStartingStateNames.Water) {
                 if (IsEkDry)
                     CompressEk.Result = EkModule;
                 else
@@ -1583,7 +1579,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
                 else
                     CompressEuprW.Result = EuprModule;
             }
-            else if (IsSecondCurveNotExist && StartingState == ProbeStartingStateNames.Melted) {
+            else if (IsSecondCurveNotExist && StartingState == ProbeStartingStateNames.Water) {
                 CompressEkW.Result = EkModule;
                 CompressEpovtW.Result = EpovtModule;
                 CompressEuprW.Result = EuprModule;

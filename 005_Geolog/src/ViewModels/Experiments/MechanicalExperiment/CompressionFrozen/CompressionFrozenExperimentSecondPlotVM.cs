@@ -51,7 +51,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                             if (item.Shrinkage != null)
                             {
                                 copiedItems.Add(new Point2D() { X = (double)item.P.Value, Y = (double)item.Shrinkage.Value });
-                                _itPointsSeries.Points.Add(new DataPoint { X = (double)item.P.Value, Y = (double)item.Shrinkage.Value });
+                                _itPointsSeries.Points.Add(new DataPoint((double)item.P.Value, (double)item.Shrinkage.Value));
                             }
                 }
                 // The fit gets only the collected points; when it returns null, for example on too
@@ -61,7 +61,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                 if (trend != null)
                     foreach(var point in copiedItems)
                     {
-                        _itLineSeries.Points.Add( new DataPoint { X = point.X, Y = trend.Predict(point.X) });
+                        _itLineSeries.Points.Add( new DataPoint(point.X, trend.Predict(point.X)));
                     }
             }
             // Passing true makes OxyPlot re-read the series points; without it the chart keeps the

@@ -12,8 +12,6 @@ using Geolog.ViewModels.OptionsVm.App;
 using Geolog.ViewModels.Probes;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Mechanical.CompressionFrozen;
-using Sybedor.LabDevices.Compress.CompressTare;
-using Sybedor.LabDevices.Ring.RingTare;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.Generic;

@@ -56,7 +56,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 				MajorGridlineStyle = LineStyle.Dot,
 				Key = "L"
 			});
-			var formatString = OxyPlotHelpers.Create2DConsolTrackerFormatString();
+			var formatString = OxyPlotHelpers.Create2DConsolTrackerFormatString(null, null);
 			_plotDataLineSeries1 = new LineSeries
 			{
 				Title = "Кривая консолидации",
@@ -168,12 +168,12 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 					// Rows missing either value are skipped instead of being plotted at zero.
 					if (vm.Shrinkage != null && vm.SqrtTime != null)
 					{
-						_plotDataLineSeries1.Points.Add(new DataPoint { X = vm.SqrtTime.Value, Y = vm.Shrinkage.Value});
+						_plotDataLineSeries1.Points.Add(new DataPoint(vm.SqrtTime.Value, vm.Shrinkage.Value));
 					}
 				}
 				
 				
-				_plotDataLineSeries1.Smooth = true;
+				_plotDataLineSeries1.InterpolationAlgorithm = InterpolationAlgorithms.CanonicalSpline;
 			}
 			Model.InvalidatePlot(true);
 		}
@@ -190,28 +190,13 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			// guaranteeing that all of them are set.
 			if (exp.SqrtCalcIsValid)
 			{
-				_plotDataLineSeriesTangent.Points.Add(new DataPoint
-				{
-					X = exp.SqrtTangentStartX.Value, Y = exp.SqrtTangentStartY.Value
-				});
-				_plotDataLineSeriesTangent.Points.Add(new DataPoint
-				{
-					X = exp.SqrtTangentEndX.Value, Y = exp.SqrtTangentEndY.Value
-				});
-				_plotDataLineSeriesTangent015.Points.Add(new DataPoint
-				{
-					X = exp.SqrtTangent015StartX.Value, Y = exp.SqrtTangent015StartY.Value
-				});
-				_plotDataLineSeriesTangent015.Points.Add(new DataPoint
-				{
-					X = exp.SqrtTangent015EndX.Value, Y = exp.SqrtTangent015EndY.Value
-				});
+				_plotDataLineSeriesTangent.Points.Add(new DataPoint(exp.SqrtTangentStartX.Value, exp.SqrtTangentStartY.Value));
+				_plotDataLineSeriesTangent.Points.Add(new DataPoint(exp.SqrtTangentEndX.Value, exp.SqrtTangentEndY.Value));
+				_plotDataLineSeriesTangent015.Points.Add(new DataPoint(exp.SqrtTangent015StartX.Value, exp.SqrtTangent015StartY.Value));
+				_plotDataLineSeriesTangent015.Points.Add(new DataPoint(exp.SqrtTangent015EndX.Value, exp.SqrtTangent015EndY.Value));
 				// t90 is held as plain time while the X axis is its square root, so it is
 				// converted here; for example, t90 = 16 plots at X = 4.
-				_plotDataLineSeriesIntersect.Points.Add(new DataPoint
-				{
-					X = Math.Sqrt(exp.ConsolSqrtTimet90.Value), Y = exp.ConsolSqrtTimeEpsilon90.Value
-				});
+				_plotDataLineSeriesIntersect.Points.Add(new DataPoint(Math.Sqrt(exp.ConsolSqrtTimet90.Value), exp.ConsolSqrtTimeEpsilon90.Value));
 
 			}
 			Model.InvalidatePlot(true);

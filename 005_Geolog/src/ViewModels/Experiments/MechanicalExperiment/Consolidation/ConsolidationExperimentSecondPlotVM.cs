@@ -60,7 +60,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 				MajorGridlineStyle = LineStyle.Dot,
 				Key = "L"
 			});
-			var formatString = OxyPlotHelpers.Create2DConsolTrackerFormatString("мин");
+			var formatString = OxyPlotHelpers.Create2DConsolTrackerFormatString("мин", null);
 			_plotDataLineSeries1 = new LineSeries
 			{
 				Title = "Кривая консолидации",
@@ -215,7 +215,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 					// either value are skipped as well.
 					if (vm.TimeM != 0)
 					{
-						_plotDataLineSeries1.Points.Add(new DataPoint { X = vm.TimeM.Value, Y = vm.Shrinkage.Value });
+						_plotDataLineSeries1.Points.Add(new DataPoint(vm.TimeM.Value, vm.Shrinkage.Value));
 					}
 				}
 			}
@@ -225,8 +225,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 				{
 					// X = 1 to 1.5 places the D0 segment at one minute, the left end of the log
 					// axis once zero times are dropped.
-					_plotDataPointD0.Points.Add(new DataPoint{X = 1, Y = NewItemVm.DataObject.ConsolLgD0.Value});
-					_plotDataPointD0.Points.Add(new DataPoint{X = 1.5, Y = NewItemVm.DataObject.ConsolLgD0.Value});
+					_plotDataPointD0.Points.Add(new DataPoint(1, NewItemVm.DataObject.ConsolLgD0.Value));
+					_plotDataPointD0.Points.Add(new DataPoint(1.5, NewItemVm.DataObject.ConsolLgD0.Value));
 				}
 			}
 			Model.InvalidatePlot(true);
@@ -242,8 +242,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			if (exp == null) return;
 			if (exp.LogIsValid1Tangent)
 			{
-				_plotDataLineTangent.Points.Add(new DataPoint{X = exp.LogTangentStartX.Value, Y = exp.LogTangentStartY.Value});
-				_plotDataLineTangent.Points.Add(new DataPoint{X = exp.LogTangentEndX.Value, Y = exp.LogTangentEndY.Value});
+				_plotDataLineTangent.Points.Add(new DataPoint(exp.LogTangentStartX.Value, exp.LogTangentStartY.Value));
+				_plotDataLineTangent.Points.Add(new DataPoint(exp.LogTangentEndX.Value, exp.LogTangentEndY.Value));
 			}
 			Model.InvalidatePlot(true);
 		}
@@ -261,8 +261,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			if (exp == null) return;
 			if (exp.LogIsValid2Tangent)
 			{
-				_plotDataLineTangent2.Points.Add(new DataPoint{X = exp.LogTangent2StartX.Value, Y = exp.LogTangent2StartY.Value});
-				_plotDataLineTangent2.Points.Add(new DataPoint{X = exp.LogTangent2EndX.Value, Y = exp.LogTangent2EndY.Value});
+				_plotDataLineTangent2.Points.Add(new DataPoint(exp.LogTangent2StartX.Value, exp.LogTangent2StartY.Value));
+				_plotDataLineTangent2.Points.Add(new DataPoint(exp.LogTangent2EndX.Value, exp.LogTangent2EndY.Value));
 			}
 			Model.InvalidatePlot(true);
 		}
@@ -278,7 +278,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			if(exp.ConsolLgD0.HasValue) exp.LogCalc.CalcIntersection(exp.ConsolLgD0.Value);
 			if (exp.LogIsValidIntersect)
 			{
-				_plotDataPoint100.Points.Add(new DataPoint{X = exp.ConsolLgt100.Value, Y = exp.ConsolLgEpsilon100.Value});
+				_plotDataPoint100.Points.Add(new DataPoint(exp.ConsolLgt100.Value, exp.ConsolLgEpsilon100.Value));
 			}
 			Model.InvalidatePlot(true);
 		}

@@ -11,9 +11,7 @@ using Geolog.ViewModels.LabDevices.Ring;
 using Geolog.ViewModels.Probes;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Compression;
-using Sybedor.LabDevices.Compress.CompressTare;
 using Sybedor.LabDevices.DeformationCorrection;
-using Sybedor.LabDevices.Ring.RingTare;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +20,6 @@ using Common.EnumExtensions;
 using Common.Utils;
 using Sybedor.Experiments;
 using XmlInteroperation;
-using XmlInteroperation.ExperimentParsers.Mechanical.Compression;
 using XmlInteroperation.ImportErrors;
 
 // ReSharper disable ExplicitCallerInfoArgument

@@ -1,9 +1,9 @@
 using System;
 namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Efh
 {
-	using Common.Data;
+	using global::Common.Data;
 	using Helpers;
-	using Common.Utils;
+	using global::Common.Utils;
 	using Sybedor.Experiments;
 	using Sybedor.Experiments.Mechanical.Efh;
 	using System.Linq;

@@ -113,11 +113,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Freezing
 						if (item.LnTau != null)
 							if (item.Lnl != null)
 							{
-								_startPointsSeries.Points.Add(new DataPoint
-									{
-										X = (double)item.LnTau,
-										Y = (double)item.Lnl,
-									});
+								_startPointsSeries.Points.Add(new DataPoint((double)item.LnTau, (double)item.Lnl));
 
 								if (cutPoint == false)
 								{
@@ -150,14 +146,14 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Freezing
 				if (trend != null)
 					foreach (var point in src1)
 					{
-						_lnlLntauLineSeries.Points.Add(new DataPoint{X = point.X, Y = trend.Predict(point.X)});
+						_lnlLntauLineSeries.Points.Add(new DataPoint(point.X, trend.Predict(point.X)));
 					}
 
 				trend = (src2).SquareRegression();
 				if (trend != null)
 					foreach (var point in src2)
 					{
-						_lnlLntau2LineSeries.Points.Add(new DataPoint{X = point.X, Y = trend.Predict(point.X)});
+						_lnlLntau2LineSeries.Points.Add(new DataPoint(point.X, trend.Predict(point.X)));
 					}
 			}
 			Model.InvalidatePlot(true);

@@ -12,7 +12,6 @@ using Geolog.Helpers.Messages;
 using Geolog.ViewModels.ImportHelpers;
 using Geolog.ViewModels.Locator;
 using Sybedor.Experiments.Mechanical.Freezing;
-using Sybedor.LabDevices.Ring.RingTare;
 using XmlInteroperation;
 using XmlInteroperation.Exceptions;
 

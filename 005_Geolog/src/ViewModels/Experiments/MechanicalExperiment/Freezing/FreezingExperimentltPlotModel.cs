@@ -106,16 +106,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Freezing
 					if(item.T != null)
 						if (item.l != null)
 						{
-							_itLineSeries.Points.Add(new DataPoint
-								{
-									X = (double)item.T,
-									Y = (double)item.l,
-								});
-							_itPointsSeries.Points.Add(new DataPoint
-								{
-									X = (double)item.T,
-									Y = (double)item.l,
-								});
+							_itLineSeries.Points.Add(new DataPoint((double)item.T, (double)item.l));
+							_itPointsSeries.Points.Add(new DataPoint((double)item.T, (double)item.l));
 						}
 				}
 			Model.InvalidatePlot(true);

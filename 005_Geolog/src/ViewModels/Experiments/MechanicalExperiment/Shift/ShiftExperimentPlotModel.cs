@@ -88,15 +88,15 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
             switch (shiftType)
             {
                 case ShiftType.Normal:
-                    RedrawLine(values.C1, vm => vm.T1, values.NormalLine,
+                    RedrawLine(values.C1?.Result, vm => vm.T1, values.NormalLine,
                         _normalLineSeries.Points, _normalPointsSeries.Points, values.CollectionVM);
                     break;
                 case ShiftType.PreparedSurface:
-                    RedrawLine(values.C2, vm => vm.T2, values.PreparedSurfaceLine,
+                    RedrawLine(values.C2?.Result, vm => vm.T2, values.PreparedSurfaceLine,
                         _preparedSurfaceLineSeries.Points, _preparedSurfacePointsSeries.Points, values.CollectionVM);
                     break;
                 case ShiftType.PreparedSurfaceWithWet:
-                    RedrawLine(values.C3, vm => vm.T3, values.PreparedWettedSurfaceLine,
+                    RedrawLine(values.C3?.Result, vm => vm.T3, values.PreparedWettedSurfaceLine,
                         _preparedWettedSurfaceLineSeries.Points, _preparedWettedSurfacePointsSeries.Points, values.CollectionVM);
                     break;
             }

@@ -25,23 +25,23 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
 
 		#region Public Properties
 
-		public double? T0025 => _getTValue(ConstantPressForT._0025, _type);
+		public double? T0025 => _getTValue(ConstantPressForT.T0025, _type);
 
-		public double? T005 => _getTValue(ConstantPressForT._005, _type);
+		public double? T005 => _getTValue(ConstantPressForT.T005, _type);
 
-		public double? T0075 => _getTValue(ConstantPressForT._0075, _type);
+		public double? T0075 => _getTValue(ConstantPressForT.T0075, _type);
 
-		public double? T01 => _getTValue(ConstantPressForT._01, _type);
+		public double? T01 => _getTValue(ConstantPressForT.T01, _type);
 
-		public double? T0125 => _getTValue(ConstantPressForT._0125, _type);
+		public double? T0125 => _getTValue(ConstantPressForT.T0125, _type);
 
-		public double? T015 => _getTValue(ConstantPressForT._015, _type);
+		public double? T015 => _getTValue(ConstantPressForT.T015, _type);
 
-		public double? T02 => _getTValue(ConstantPressForT._02, _type);
+		public double? T02 => _getTValue(ConstantPressForT.T02, _type);
 
-		public double? T03 => _getTValue(ConstantPressForT._03, _type);
+		public double? T03 => _getTValue(ConstantPressForT.T03, _type);
 
-		public double? T05 => _getTValue(ConstantPressForT._05, _type);
+		public double? T05 => _getTValue(ConstantPressForT.T05, _type);
 
 		#endregion
 	}

@@ -6,9 +6,7 @@ using System.Windows.Input;
 using System.Collections;
 using Geolog.Helpers;
 using Geolog.Helpers.Messages;
-using Geolog.Helpers.ObjPropAccessors;
 using Geolog.Helpers.WeakEvents;
-using Geolog.Helpers.WrapModelHelpers;
 using Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis;
 using Common.Data;
 using Common.Utils;
@@ -201,15 +199,15 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
         /// <summary>
         /// Необходимо перерисовать результаты каждого из процессов.
         /// </summary>
-        private void OnShiftRes1ExpChanged() => _shiftResultsChanged(ShiftType.NormalSurface, this);
+        private void OnShiftRes1ExpChanged() => _shiftResultsChanged.Invoke(ShiftType.NormalSurface, this);
         /// <summary>
         /// Необходимо перерисовать результаты каждого из процессов.
         /// </summary>
-        private void OnShiftRes2ExpChanged() => _shiftResultsChanged(ShiftType.PreparedSurface, this);
+        private void OnShiftRes2ExpChanged() => _shiftResultsChanged.Invoke(ShiftType.PreparedSurface, this);
         /// <summary>
         /// Необходимо перерисовать результаты каждого из процессов.
         /// </summary>
-        private void OnShiftRes3ExpChanged() => _shiftResultsChanged(ShiftType.PreparedAndWettedSurface, this);
+        private void OnShiftRes3ExpChanged() => _shiftResultsChanged.Invoke(ShiftType.PreparedAndWettedSurface, this);
 
         /// <summary>
         /// Сигнализирует об изменении значений C1Phi1.
@@ -335,22 +333,22 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
             EditItemCmd = new RelayCommand<object>(EditItem, CanEditItem);
             //Необходимые расчётные параметры.
             Phi1 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().Fi1, owner: this);
+                getRes: () => GetFunc().Fi1, expChanged: this);
             // TanFi1 is read from the model, so it gets a change notice whenever Phi1's result
             // changes.
             Phi1.ResultChanged += () => RaisePropertyChanged(() => TanFi1);
             C1 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().C1, owner: this);
+                getRes: () => GetFunc().C1, expChanged: this);
             Phi2 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().Fi2, owner: this);
+                getRes: () => GetFunc().Fi2, expChanged: this);
             Phi2.ResultChanged += () => RaisePropertyChanged(() => TanFi2);
             C2 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().C2, owner: this);
+                getRes: () => GetFunc().C2, expChanged: this);
             Phi3 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().Fi3, owner: this);
+                getRes: () => GetFunc().Fi3, expChanged: this);
             Phi3.ResultChanged += () => RaisePropertyChanged(() => TanFi3);
             C3 = new ExpResVmProp<T>(getFunc, modifyExpVmFunc,
-                getResultFunc: () => GetFunc().C3, owner: this);
+                getRes: () => GetFunc().C3, expChanged: this);
 
             TauNormalSurface = new ShiftExperimentTauValues(GetTValue, ShiftType.NormalSurface);
             TauPreparedSurface = new ShiftExperimentTauValues(GetTValue, ShiftType.PreparedSurface);
@@ -411,10 +409,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
                 if (exp.GetTanFiValue(type) != null)
                yield return _params.GetTanFi(type);
 
-                // Walks every ConstantPressForT value from P100 through P600 by incrementing the
+                // Walks every ConstantPressForT value from T0025 through T05 by incrementing the
                 // enum, so any value declared between them is visited and any value outside that
                 // range is never reported.
-                for (var i = ConstantPressForT.P100; i <= ConstantPressForT.P600; i++)
+                for (var i = ConstantPressForT.T0025; i <= ConstantPressForT.T05; i++)
                 {
                     if (exp.GetTValue(i, type) != null)
                         yield return (SoilProbeParams)((int)_params.GetT0025(type) + (int)i);
@@ -584,7 +582,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
         /// <summary>
         /// Прямая для обычной поверхности.
         /// </summary>
-        public Common.Utils.Trend NormalLine
+        public global::Common.Utils.Trend NormalLine
         {
             get
             {
@@ -595,7 +593,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
         /// <summary>
         /// Прямая для подготовленной поверхности.
         /// </summary>
-        public Common.Utils.Trend PreparedSurfaceLine
+        public global::Common.Utils.Trend PreparedSurfaceLine
         {
             get
             {
@@ -606,7 +604,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
         /// <summary>
         /// Прямая для подготовленной и смоченной поверхности.
         /// </summary>
-        public Common.Utils.Trend PreparedWettedSurfaceLine
+        public global::Common.Utils.Trend PreparedWettedSurfaceLine
         {
             get
             {

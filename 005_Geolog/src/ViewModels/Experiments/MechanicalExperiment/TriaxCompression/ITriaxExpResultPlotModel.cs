@@ -236,7 +236,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression
                     };
                     foreach (Point2D point in points)
                     {
-                        newLine.Points.Add(new DataPoint { X = point.X, Y = point.Y });
+                        newLine.Points.Add(new DataPoint(point.X, point.Y));
                     }
                     _plotModel.Series.Add(newLine);
                     
@@ -258,7 +258,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression
                         };
                         foreach (Point2D point in strainPoints)
                         {
-                            newStrainLine.Points.Add(new DataPoint { X = point.X, Y = point.Y });
+                            newStrainLine.Points.Add(new DataPoint(point.X, point.Y));
                         }
                         _plotModel.Series.Add(newStrainLine);
                     }

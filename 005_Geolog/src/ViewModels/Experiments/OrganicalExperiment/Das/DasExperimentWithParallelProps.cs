@@ -3,7 +3,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Das
     using System;
     using System.Linq;
     using System.Linq.Expressions;
-    using Common.Data;
+    using global::Common.Data;
     using Sybedor.Experiments;
     using Sybedor.Experiments.Organical.Das;
 

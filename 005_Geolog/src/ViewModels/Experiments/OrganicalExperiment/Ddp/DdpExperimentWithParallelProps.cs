@@ -4,8 +4,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using Common.Data;
-    using Common.EnumExtensions;
+    using global::Common.Data;
+    using global::Common.EnumExtensions;
     using Sybedor.Experiments;
     using Sybedor.Experiments.Organical.Ddp;
     using Sybedor.Experiments.Organical.Ir;
@@ -61,7 +61,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
         public IEnumerable<Tuple<string, DdpMethodType>> MethodTypes
         {
             // Built once on first access; the order here is the order shown in the selector.
-            get { return _methodTypes ?? (_methodTypes = new[] { Tuple.Create(DdpMethodType.DdpSeparate.GetDescription(), DdpMethodType.DdpSeparate), Tuple.Create(DdpMethodType.DdpSimple.GetDescription(), DdpMethodType.DdpSimple) }); }
+            get { return _methodTypes ?? (_methodTypes = new[] { Tuple.Create(DdpMethodType.Rsn.GetDescription(), DdpMethodType.Rsn), Tuple.Create(DdpMethodType.Gost.GetDescription(), DdpMethodType.Gost) }); }
         }
 
         public DdpMethodType Method
@@ -80,7 +80,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
                 // The state is copied before IsRsn changes so that undo restores the previous
                 // method.
                 CopyObjStateBeforeEdit();
-                exp.IsRsn = value == DdpMethodType.DdpSeparate;
+                exp.IsRsn = value == DdpMethodType.Rsn;
                 // Each parallel's result depends on the method, so the average is recomputed even
                 // for a manual result.
                 Result = ParallelsHelper.Average(ParallelCollection.CollectionModel);
@@ -128,7 +128,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
             }
             exp.IrExperiment = _irExperiment;
             // A newly added experiment always starts with the separate method.
-            Method = DdpMethodType.DdpSeparate;
+            Method = DdpMethodType.Rsn;
         }
 
         public override void UpdateBindings()
@@ -164,8 +164,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
             var exp = GetFunc();
             // Any state other than an existing experiment with IsRsn false counts as separate.
             return exp != null && !exp.IsRsn
-                            ? DdpMethodType.DdpSimple
-                            : DdpMethodType.DdpSeparate;
+                            ? DdpMethodType.Gost
+                            : DdpMethodType.Rsn;
         }
     }
 }

@@ -1,8 +1,7 @@
 namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Humus
 {
     using System;
-    using Common.Data;
-    using Geolog.ViewModels.Experiments.ExperimentWithParallel;
+    using global::Common.Data;
     using Sybedor.Experiments;
     using Sybedor.Experiments.Organical.Humus;
 

@@ -2,9 +2,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
 {
     using System;
     using System.Collections.Generic;
-    using Common.Data;
+    using global::Common.Data;
     using Geolog.ViewModels.Experiments.BaseParallel;
-    using Geolog.ViewModels.Experiments.ExperimentWithParallel;
     using Geolog.ViewModels.Probes;    
     using Sybedor.Experiments;
     using Sybedor.Experiments.Organical.Ir;
@@ -109,8 +108,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                        ?? (this._materialList = new[]
                        {
                            Tuple.Create(GetTypeName(IrOrganicSubstance.Peat), IrOrganicSubstance.Peat),
-                           Tuple.Create(GetTypeName(IrOrganicSubstance.Sapropel), IrOrganicSubstance.Sapropel),
-                           Tuple.Create(GetTypeName(IrOrganicSubstance.Other), IrOrganicSubstance.Other)
+                           Tuple.Create(GetTypeName(IrOrganicSubstance.SludgeAndSapropel), IrOrganicSubstance.SludgeAndSapropel),
+                           Tuple.Create(GetTypeName(IrOrganicSubstance.OrganicMaterial), IrOrganicSubstance.OrganicMaterial)
                        });
             }
         }
@@ -127,9 +126,9 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
             {
                 case IrOrganicSubstance.Peat:
                     return "Торф";
-                case IrOrganicSubstance.Sapropel:
+                case IrOrganicSubstance.SludgeAndSapropel:
                     return "Ил, Сапропель";
-                case IrOrganicSubstance.Other:
+                case IrOrganicSubstance.OrganicMaterial:
                     return "Орг. вещество";
                 default:
                     return "";
@@ -228,9 +227,9 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                 return this._peatTypeList
                        ?? (this._peatTypeList = new[]
                        {
-                           Tuple.Create(GetTypeName(IrPeatType.Upland), IrPeatType.Upland),
-                           Tuple.Create(GetTypeName(IrPeatType.Traditional), IrPeatType.Traditional),
-                           Tuple.Create(GetTypeName(IrPeatType.Lowland), IrPeatType.Lowland)
+                           Tuple.Create(GetTypeName(IrPeatType.UplandPeat), IrPeatType.UplandPeat),
+                           Tuple.Create(GetTypeName(IrPeatType.TransitionalPeat), IrPeatType.TransitionalPeat),
+                           Tuple.Create(GetTypeName(IrPeatType.LowlandPeat), IrPeatType.LowlandPeat)
                        });
             }
         }
@@ -252,11 +251,11 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                 // which leaves the combo box empty.
                 switch (experiment.PeatType)
                 {
-                    case IrPeatType.Upland:
+                    case IrPeatType.UplandPeat:
                         return this.PeatSubtypesUpland;
-                    case IrPeatType.Traditional:
+                    case IrPeatType.TransitionalPeat:
                         return this.PeatSubtypesTraditional;
-                    case IrPeatType.Lowland:
+                    case IrPeatType.LowlandPeat:
                         return this.PeatSubtypesLowland;
                     default:
                         return null;
@@ -274,11 +273,11 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                 return this._peatSubtypeUplandList
                        ?? (this._peatSubtypeUplandList = new[]
                        {
-                           Tuple.Create(GetTypeName(IrPeatSubtype.PineCottonGrass), IrPeatSubtype.PineCottonGrass),
-                           Tuple.Create(GetTypeName(IrPeatSubtype.CottonGrass), IrPeatSubtype.CottonGrass),
-                           Tuple.Create(GetTypeName(IrPeatSubtype.CottonGrassSphagnaceae),
-                               IrPeatSubtype.CottonGrassSphagnaceae),
-                           Tuple.Create(GetTypeName(IrPeatSubtype.Other), IrPeatSubtype.Other)
+                           Tuple.Create(GetTypeName(IrPeatSubtype.PineCottonUpland), IrPeatSubtype.PineCottonUpland),
+                           Tuple.Create(GetTypeName(IrPeatSubtype.CottonUpland), IrPeatSubtype.CottonUpland),
+                           Tuple.Create(GetTypeName(IrPeatSubtype.CottonSphagnumUpland),
+                               IrPeatSubtype.CottonSphagnumUpland),
+                           Tuple.Create(GetTypeName(IrPeatSubtype.OtherTypeUpland), IrPeatSubtype.OtherTypeUpland)
                        });
             }
         }
@@ -293,7 +292,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                 return this._peatSubtypeTraditionalList
                        ?? (this._peatSubtypeTraditionalList = new[]
                        {
-                           Tuple.Create(GetTypeName(IrPeatSubtype.AllKinds), IrPeatSubtype.AllKinds)
+                           Tuple.Create(GetTypeName(IrPeatSubtype.AllTypesTransitional), IrPeatSubtype.AllTypesTransitional)
                        });
             }
         }
@@ -308,8 +307,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
                 return this._peatSubtypeLowlandList
                        ?? (this._peatSubtypeLowlandList = new[]
                        {
-                           Tuple.Create(GetTypeName(IrPeatSubtype.Wood), IrPeatSubtype.Wood),
-                           Tuple.Create(GetTypeName(IrPeatSubtype.OtherKinds), IrPeatSubtype.OtherKinds)
+                           Tuple.Create(GetTypeName(IrPeatSubtype.WoodLowland), IrPeatSubtype.WoodLowland),
+                           Tuple.Create(GetTypeName(IrPeatSubtype.OtherTypeLowland), IrPeatSubtype.OtherTypeLowland)
                        });
             }
         }
@@ -322,11 +321,11 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
         {
             switch (type)
             {
-                case IrPeatType.Lowland:
+                case IrPeatType.LowlandPeat:
                     return "Низинный";
-                case IrPeatType.Traditional:
+                case IrPeatType.TransitionalPeat:
                     return "Переходный";
-                case IrPeatType.Upland:
+                case IrPeatType.UplandPeat:
                     return "Верховой";
                 default:
                     return "";
@@ -341,19 +340,19 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
         {
             switch (type)
             {
-                case IrPeatSubtype.PineCottonGrass:
+                case IrPeatSubtype.PineCottonUpland:
                     return "Сосново-пушицевый";
-                case IrPeatSubtype.CottonGrass:
+                case IrPeatSubtype.CottonUpland:
                     return "Пушицевый";
-                case IrPeatSubtype.CottonGrassSphagnaceae:
+                case IrPeatSubtype.CottonSphagnumUpland:
                     return "Пушицево-сфагновый";
-                case IrPeatSubtype.Other:
+                case IrPeatSubtype.OtherTypeUpland:
                     return "Торф остальных видов";
-                case IrPeatSubtype.AllKinds:
+                case IrPeatSubtype.AllTypesTransitional:
                     return "Торф всех видов";
-                case IrPeatSubtype.Wood:
+                case IrPeatSubtype.WoodLowland:
                     return "Торф древесной группы";
-                case IrPeatSubtype.OtherKinds:
+                case IrPeatSubtype.OtherTypeLowland:
                     return "Торф остальных видов";
                 default:
                     return "";
@@ -481,8 +480,8 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
             var parallel = this.ParallelCollection.AddParallel();
             // After a row is added the classification is reset to upland pine-cotton-grass; the
             // setters skip this when peat is not selected.
-            this.PeatType = IrPeatType.Upland;
-            this.PeatSubtype = IrPeatSubtype.PineCottonGrass;
+            this.PeatType = IrPeatType.UplandPeat;
+            this.PeatSubtype = IrPeatSubtype.PineCottonUpland;
             parallel.UpdateGeneralResult();
             this.ModifyExperiment();
         }
@@ -504,13 +503,13 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
             // raise notifications only when the model value actually differs. The type and subtype
             // setters return early unless peat is selected, and after line 470 the substance is
             // Other, so lines 471-476 are skipped.
-            this.OrganicSubstance = IrOrganicSubstance.Other;
-            this.PeatType = IrPeatType.Traditional;
-            this.PeatSubtype = IrPeatSubtype.AllKinds;
-            this.PeatType = IrPeatType.Lowland;
-            this.PeatSubtype = IrPeatSubtype.OtherKinds;
-            this.PeatType = IrPeatType.Upland;
-            this.PeatSubtype = IrPeatSubtype.PineCottonGrass;
+            this.OrganicSubstance = IrOrganicSubstance.OrganicMaterial;
+            this.PeatType = IrPeatType.TransitionalPeat;
+            this.PeatSubtype = IrPeatSubtype.AllTypesTransitional;
+            this.PeatType = IrPeatType.LowlandPeat;
+            this.PeatSubtype = IrPeatSubtype.OtherTypeLowland;
+            this.PeatType = IrPeatType.UplandPeat;
+            this.PeatSubtype = IrPeatSubtype.PineCottonUpland;
         }
 
         /// <summary>

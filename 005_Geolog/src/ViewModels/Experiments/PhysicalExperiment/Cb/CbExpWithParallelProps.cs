@@ -1,6 +1,5 @@
 using System;
 using Common.Data;
-using Geolog.Utils;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Physical.Cb;
 

@@ -77,7 +77,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
     /// <value>Высушенной на воздухе пробы (&lt;2 мм)(1) / Абс. - сухой пробы (&lt;2 мм)(2)</value>
     public PsMethodType Method
     {
-      get { return GetFunc()?.Method ?? PsMethodType.AirDry; }
+      get { return GetFunc()?.Method ?? PsMethodType.Dry; }
       set
       {
         var exp = GetFunc();
@@ -111,11 +111,11 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
                                                                ?? (_methodTypeList = new[]
                                                                {
                                                                  Tuple.Create(
-                                                                   GetTypeName(PsMethodType.AirDry),
-                                                                   PsMethodType.AirDry),
-                                                                 Tuple.Create(
                                                                    GetTypeName(PsMethodType.Dry),
-                                                                   PsMethodType.Dry)
+                                                                   PsMethodType.Dry),
+                                                                 Tuple.Create(
+                                                                   GetTypeName(PsMethodType.Wet),
+                                                                   PsMethodType.Wet)
                                                                });
 
     /// <summary>
@@ -125,9 +125,9 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
     {
       switch (type)
       {
-        case PsMethodType.AirDry:
-          return "Абсолютно-сухой";
         case PsMethodType.Dry:
+          return "Абсолютно-сухой";
+        case PsMethodType.Wet:
           return "Воздушно-сухой";
         default:
           return "";
@@ -157,7 +157,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
       exp.WhExperiment = _whExperiment;
       
       // A new experiment starts with the AirDry method.
-      Method = PsMethodType.AirDry;
+      Method = PsMethodType.Dry;
 
       RaisePsChanged();
       NotifyResultChanged();

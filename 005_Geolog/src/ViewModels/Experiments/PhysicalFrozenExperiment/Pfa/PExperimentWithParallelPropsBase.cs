@@ -23,8 +23,8 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Pfa
             Sybedor.Experiments.Physical.IPMethodType, new()
     {
         protected PExperimentWithParallelPropsBase(Func<TExperiment> getFunc, Action<TExperiment> setFunc,
-            Action<Guid, Type> restoreExpFunc, Action<IExpUndoProps> modifyExpVmFunc, Common.Data.SoilProbeParams param,
-            Action<Common.Data.SoilProbeParams> resultChanged)
+            Action<Guid, Type> restoreExpFunc, Action<IExpUndoProps> modifyExpVmFunc, global::Common.Data.SoilProbeParams param,
+            Action<global::Common.Data.SoilProbeParams> resultChanged)
             : base(getFunc, setFunc, restoreExpFunc, modifyExpVmFunc, param, resultChanged)
         { }
 
@@ -37,7 +37,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Pfa
             {
                 case PMethodType.Direct:
                     return "Прямой метод";
-                case PMethodType.Reverse:
+                case PMethodType.Inverse:
                     return "Обратный метод";
                 default:
                     return string.Empty;
@@ -53,7 +53,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Pfa
             _methodTypeList ?? (_methodTypeList = new[]
             {
                 Tuple.Create(GetTypeName(PMethodType.Direct), PMethodType.Direct),
-                Tuple.Create(GetTypeName(PMethodType.Reverse), PMethodType.Reverse)
+                Tuple.Create(GetTypeName(PMethodType.Inverse), PMethodType.Inverse)
             });
 
         public PMethodType Method

@@ -2,7 +2,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Wtot
 {
     using System;
     using System.Linq.Expressions;
-    using Common.Data;
+    using global::Common.Data;
     using Sybedor.Experiments;
     using Sybedor.Experiments.PhysicalFrozen.Wtot;
 

@@ -118,7 +118,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Wtot
                 if (!CheckValue(value))
                     return;
                 // An equal weight is ignored, so retyping the same number adds no undo step.
-                if (Common.Utils.MathUtils.Equals(BuksaForWMixed.Weight, value))
+                if (global::Common.Utils.MathUtils.Equals(BuksaForWMixed.Weight, value))
                     return;
                 ParentCollectionVm.ParentViewModel.CopyObjStateBeforeEdit();
                 // Changes the tare object that belongs to this parallel, which is a clone when it

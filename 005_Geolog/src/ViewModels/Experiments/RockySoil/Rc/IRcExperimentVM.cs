@@ -1,5 +1,4 @@
 using Geolog.ViewModels.BaseCode;
-using Geolog.ViewModels.Experiments.RockySoil.Rc.RcCalculations;
 
 namespace Geolog.ViewModels.Experiments.RockySoil.Rc
 {

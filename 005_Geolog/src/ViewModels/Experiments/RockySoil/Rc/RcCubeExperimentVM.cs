@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Common.Data;
-using Common.Reports;
-using Common.Reports.RockySoil.Rc;
 using Sybedor.Experiments.RockySoil.Rc;
 using Geolog.ViewModels.Experiments.BaseParallel;
 using Sybedor.Experiments;

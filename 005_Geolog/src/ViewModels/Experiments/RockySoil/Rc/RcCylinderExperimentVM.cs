@@ -1,5 +1,4 @@
 using Common.Data;
-using Common.Reports.RockySoil.Rc;
 using Sybedor.Experiments;
 using Sybedor.Experiments.RockySoil.Rc;
 using System;

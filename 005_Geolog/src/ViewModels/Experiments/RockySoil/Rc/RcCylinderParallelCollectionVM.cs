@@ -1,7 +1,6 @@
 using Common.Utils;
 using Geolog.ViewModels.Experiments.BaseParallel;
 using Sybedor.Experiments.RockySoil.Rc;
-using Sybedor.Experiments.Shared;
 
 namespace Geolog.ViewModels.Experiments.RockySoil.Rc
 {

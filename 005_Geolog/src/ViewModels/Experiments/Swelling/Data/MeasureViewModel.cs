@@ -331,13 +331,13 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data
             {
                 // A manual value takes priority over every calculation method.
                 if (_measure.WswManual.HasValue) return _measure.WswManual;
-                // Auto mode uses the ring weight, both soil weights and the natural water content
+                // The ring method uses the ring weight, both soil weights and the natural water content
                 // from the delegate.
-                if (WaterContentCalcType == SwellWetType.Auto) return Calc.WAfterTest(RingWeight, DryGroundWeight, WetGroundWeight, GetNaturalWaterContent());
-                if (WaterContentCalcType == SwellWetType.Manual) return ManualResult;
+                if (WaterContentCalcType == SwellWetType.ByRing) return Calc.WAfterTest(RingWeight, DryGroundWeight, WetGroundWeight, GetNaturalWaterContent());
+                if (WaterContentCalcType == SwellWetType.ByBuksa) return ManualResult;
                 // Note the argument order here: wet weight comes before dry weight, the reverse of
-                // the Auto call.
-                if (WaterContentCalcType == SwellWetType.WithDrying) return Calc.WAfterSwellWithDrying(RingWeight, WetGroundWeight, DryGroundWeight);
+                // the ByRing call.
+                if (WaterContentCalcType == SwellWetType.ByRingWithDrying) return Calc.WAfterSwellWithDrying(RingWeight, WetGroundWeight, DryGroundWeight);
                 return null;
             }
             set

@@ -12,6 +12,11 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data
     /// </summary>
     public sealed class MeasuresViewModel : BaseMeasuresViewModel<MeasureViewModel, List<Measure>, Measure>
     {
+        /// <summary>
+        /// Caption of the swelling strain in plot trackers.
+        /// </summary>
+        public const string EswString = "ε sw";
+
         private readonly Func<double?> _getNaturalWaterContent;
         private readonly Func<double?> _getPswResult;
 

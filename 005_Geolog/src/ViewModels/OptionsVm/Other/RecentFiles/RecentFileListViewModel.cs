@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using Geolog.Helpers.Messages;
 using Geolog.ViewModels.Locator;
-using Geolog.ViewModels.PageViewModel;
 
 namespace Geolog.ViewModels.OptionsVm.Other.RecentFiles
 {

@@ -12,7 +12,9 @@ namespace Geolog.ViewModels.OptionsVm.UI.ParamGroups
 {
     public sealed class ClassificationParamGroupCollectionViewModel : ParamGroupCollectionViewModel<ClassificationParamGroupViewModel, ClassificationParamGroup, ClassificationParamGroupItemViewModel, TypeStr>
     {
-        public ClassificationParamGroupCollectionViewModel(ClassificationParamGroups groupParams) : base(groupParams)
+        public ClassificationParamGroupCollectionViewModel(ClassificationParamGroups groupParams)
+            // CreateGroupVm builds each group's rows from its ground type, so no common list is given.
+            : base(groupParams, Enumerable.Empty<ClassificationParamGroupItemViewModel>())
         {
         }
 

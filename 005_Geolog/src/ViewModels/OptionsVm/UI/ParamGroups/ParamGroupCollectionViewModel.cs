@@ -156,6 +156,29 @@ namespace Geolog.ViewModels.OptionsVm.UI.ParamGroups
         }
 
         /// <summary>
+        /// Adds a copy of the current group under the name given; a group kind that gives no copy
+        /// is left as it is.
+        /// </summary>
+        private void CopyGroupDialogCallback(bool confirmed, string name)
+        {
+            if (!confirmed)
+            {
+                return;
+            }
+
+            var group = _currentGroup.Copy();
+            if (group == null)
+            {
+                return;
+            }
+            group.Name = name;
+            var groupVm = this.CreateGroupVm(group, _allParamsList);
+            _dataCollection.Add(group);
+            GroupViewModellsCollection.Add(groupVm);
+            CurrentGroup = groupVm;
+        }
+
+        /// <summary>
         /// Устанавливает параметры в значения по умолчанию.
         /// </summary>
         public void ResetToDefaults()

@@ -1,6 +1,6 @@
 using Geolog.Helpers;
 using Geolog.ViewModels.BaseCode;
-using Geolog.ViewModels.Probes.SoilProbeVM;
+using static Geolog.ViewModels.Probes.SoilProbeVM;
 using GalaSoft.MvvmLight;
 using Sybedor.Experiments.Chemistry;
 using Sybedor.Experiments.Chemistry.Calcs.Soil;
@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using CommonModel;
 using GalaSoft.MvvmLight.Messaging;
-using Geolog.Interfaces;
 
 namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
 {
@@ -139,10 +138,10 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
                 {
                     _salTypeList = new[]
                     {
-                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.Gypsous), BaseSalinizationDegree.SalinizationType.Gypsous),
-                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.ChlorideSaline), BaseSalinizationDegree.SalinizationType.ChlorideSaline),
-                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.SulfateSaline), BaseSalinizationDegree.SalinizationType.SulfateSaline),
-                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.NonSaline), BaseSalinizationDegree.SalinizationType.NonSaline)
+                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.Chloride), BaseSalinizationDegree.SalinizationType.Chloride),
+                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.SulfateChloride), BaseSalinizationDegree.SalinizationType.SulfateChloride),
+                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.ChlorideSulfate), BaseSalinizationDegree.SalinizationType.ChlorideSulfate),
+                        Tuple.Create(BaseSalinizationDegree.GetTypeName(BaseSalinizationDegree.SalinizationType.Sulfate), BaseSalinizationDegree.SalinizationType.Sulfate)
                     };
                 }
                 return _salTypeList;
@@ -183,8 +182,8 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
                 {
                     _frozenSalTypeList = new[]
                     {
-                        Tuple.Create(SalinizationDegree.GetFrozenTypeName(SalinizationDegree.FrozenSalinizationType.NonFrozenSaline), SalinizationDegree.FrozenSalinizationType.NonFrozenSaline),
-                        Tuple.Create(SalinizationDegree.GetFrozenTypeName(SalinizationDegree.FrozenSalinizationType.FrozenSaline), SalinizationDegree.FrozenSalinizationType.FrozenSaline)
+                        Tuple.Create(SalinizationDegree.GetFrozenTypeName(SalinizationDegree.FrozenSalinizationType.Continental), SalinizationDegree.FrozenSalinizationType.Continental),
+                        Tuple.Create(SalinizationDegree.GetFrozenTypeName(SalinizationDegree.FrozenSalinizationType.Marine), SalinizationDegree.FrozenSalinizationType.Marine)
                     };
                 }
                 return _frozenSalTypeList;
@@ -196,9 +195,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
         /// </summary>
         public SalinizationDegree.FrozenSalinizationType SelectedFrozenSalType
         {
-            // With no experiment loaded, the fallback is NonFrozenSaline rather than the enum
-            // default.
-            get => _getExp()?.Salinization.FrozenSalinizationTypeResult ?? SalinizationDegree.FrozenSalinizationType.NonFrozenSaline;
+            get => _getExp()?.Salinization.FrozenSalinizationTypeResult ?? SalinizationDegree.FrozenSalinizationType.None;
             set
             {
                 var exp = _getExp();

@@ -14,15 +14,15 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
         /// <summary>
         /// The parameter key this calculation reports its result under.
         /// </summary>
-        private const Common.Data.SoilProbeParams Param = Common.Data.SoilProbeParams.So4;
+        private const global::Common.Data.SoilProbeParams Param = global::Common.Data.SoilProbeParams.So4;
 
-        private readonly Action<Common.Data.SoilProbeParams> _resultChanged;
+        private readonly Action<global::Common.Data.SoilProbeParams> _resultChanged;
 
         /// <summary>
         /// конструктор
         /// </summary>
         public So42SoilCalcVm(Func<ChemistrySoilExperiment> getExp, Action<IExpUndoProps> modifyProbeVm, 
-            Action<Common.Data.SoilProbeParams> resultChanged, IExpChanged expChanged) : base(
+            Action<global::Common.Data.SoilProbeParams> resultChanged, IExpChanged expChanged) : base(
                 getExp, modifyProbeVm, () => getExp().So42)
         {
             _resultChanged = resultChanged;
@@ -54,7 +54,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
             base.ModifyExpResults();
             // Tells the owner that the sulfate result changed once the base has handled the
             // modification.
-            _resultChanged(Common.Data.SoilProbeParams.So4);
+            _resultChanged(global::Common.Data.SoilProbeParams.So4);
         }
     }
 }

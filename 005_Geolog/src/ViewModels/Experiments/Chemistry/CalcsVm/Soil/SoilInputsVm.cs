@@ -3,7 +3,6 @@ using Geolog.Helpers;
 using Geolog.ViewModels.BaseCode;
 using GalaSoft.MvvmLight;
 using Sybedor.Experiments.Chemistry.Calcs.Soil;
-using Sybedor.Experiments.Chemistry.Calcs.SysParams;
 using System;
 
 namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil

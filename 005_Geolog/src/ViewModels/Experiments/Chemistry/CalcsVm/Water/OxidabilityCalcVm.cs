@@ -1,6 +1,7 @@
 namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Water
 {
     using System;
+    using Geolog.Helpers;
     using System.Linq.Expressions;
     using global::Common.Data;
     using global::Common.Utils;

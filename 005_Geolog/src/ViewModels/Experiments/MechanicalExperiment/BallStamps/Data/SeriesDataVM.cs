@@ -60,7 +60,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps.Data
             {
                 // Values within 1e-07 count as equal, avoiding undo entries for float noise from
                 // bound text.
-                if (Common.Utils.MathUtils.Equals(SeriesData.Indicator, value, 1e-07))
+                if (global::Common.Utils.MathUtils.Equals(SeriesData.Indicator, value, 1e-07))
                     return;
                 
                 Parent.CopyObjStateBeforeEdit();

@@ -7,10 +7,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps.Data
     /// </summary>
     public enum SeriesType : byte
     {
-        [Common.EnumExtensions.EnumDescription("Длительное испытание")]
+        [global::Common.EnumExtensions.EnumDescription("Длительное испытание")]
         Long,
 
-        [Common.EnumExtensions.EnumDescription("8-часовое испытание")]
+        [global::Common.EnumExtensions.EnumDescription("8-часовое испытание")]
         Short
     }
 }

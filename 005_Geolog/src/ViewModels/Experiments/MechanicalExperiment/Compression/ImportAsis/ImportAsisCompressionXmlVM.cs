@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Geolog.Helpers.Extentions;
 using Geolog.ViewModels.Common.ImportAsis;
 using Sybedor.Experiments.Mechanical.Compression;
 using Microsoft.WindowsAPICodePack.Dialogs;

@@ -157,7 +157,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 						Results.ChangeMeasures(false, _shiftData);
 					}
 				}
-				else if (!GShift.ShearMeasure.EqualsP(data.P, P))
+				else if (!Sybedor.Experiments.Mechanical.Shift.ShearMeasure.EqualsP(data.P, P))
 				{
 					MsgSender.Warning(string.Format(Resources.ImportAsisShiftWarning_IsNotPossibleSelectSampleForThisMeasure,
 						ImportAsisShiftResults.PToString(data.P)));
@@ -237,7 +237,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 				_parent = parent;
 				_number = number;
 
-				SelectFilePathCmd = _parent.CreateCommand<string, GShift.ShiftData>(SelectFilePath, CanSelectFilePath);
+				SelectFilePathCmd = _parent.CreateCommand(SelectFilePath, CanSelectFilePath);
 			}
 
 			#endregion
@@ -265,7 +265,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 		}
 
 		public ImportAsisShiftXmlVM()
-			: this(GData.ShiftType.Surface)
+			: this(GData.ShiftType.NormalSurface)
 		{ }
 
 		#endregion
