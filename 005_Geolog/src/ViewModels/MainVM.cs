@@ -134,7 +134,7 @@ namespace Geolog.ViewModels
         #region HELP
         private void OpenReference()
         {
-            Process.Start(_referencePath);
+            Process.Start(new ProcessStartInfo(_referencePath) { UseShellExecute = true });
         }
 
         private bool CanOpenReference()
@@ -174,7 +174,7 @@ namespace Geolog.ViewModels
                     } 
                     xwr.Flush();
                 }
-                Process.Start(filePath);
+                Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -267,7 +267,7 @@ namespace Geolog.ViewModels
 			try
 			{
 				var newProcess      = new Process();
-				newProcess.StartInfo.FileName = System.Reflection.Assembly.GetEntryAssembly().Location;
+				newProcess.StartInfo.FileName = Environment.ProcessPath;
 				newProcess.StartInfo.UseShellExecute = false;
 				newProcess.StartInfo.Arguments = arguments;
 				newProcess.Start();

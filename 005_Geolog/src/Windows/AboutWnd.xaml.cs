@@ -20,7 +20,7 @@ namespace Geolog.Windows
             var uriString = string.Format("{0}?subject={1} ({2})", e.Uri.AbsoluteUri, Helpers.ApplicationDetails.Instance.ProgramName, Helpers.ApplicationDetails.Instance.Version);
             try
             {
-                Process.Start(new ProcessStartInfo(Uri.EscapeUriString(uriString)));
+                Process.Start(new ProcessStartInfo(Uri.EscapeUriString(uriString)) { UseShellExecute = true });
             }
             catch (System.Exception exception)
             {

@@ -278,7 +278,7 @@ namespace Geolog.ViewModels.Helpers
                 }
             }
 
-            Process.Start(newFile);
+            Process.Start(new ProcessStartInfo(newFile) { UseShellExecute = true });
         }
 
         /// <summary>
