@@ -33,6 +33,12 @@ namespace GeoDal
 			ConnectionGuid = connectionId;
 		}
 
+		/// <summary>A new file without a given project gets a new one from the model's project collection.</summary>
+		public void CreateLocalDb(string filePath, Project project)
+		{
+			base.CreateLocalDb(filePath, project ?? Model.Projects.Create());
+		}
+
 		public void ImportExperiments(ImportInputData inputData, CollectionNamesValidator validator)
 		{
 			var importer = new ExperimentsImporter(Model.ProjectData, inputData, validator, this.ObjectsInfoList);
