@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.CommandWpf;
 using Geolog.ViewModels.Locator;
 using Geolog.Views;
 
@@ -31,13 +33,33 @@ namespace Geolog.AdditionalControls
 			// nothing.
 			if (tag == null || !Enum.IsDefined(typeof(ViewType), tag))
 				return;
-			VMLocator.GlobalStatic.MainVM.OpenView((ViewType) tag, true);
+			if (OpenViewCmd.CanExecute(tag))
+				OpenViewCmd.Execute(tag);
 		}
+
+		private static RelayCommand<ViewType> OpenViewCmd => VMLocator.GlobalStatic.MainVM.OpenViewCmd;
+
+		// Kept in a field: the command's CanExecuteChanged holds its handlers weakly.
+		private readonly EventHandler _openViewCanExecuteChanged;
 
 		public ViewNavigator()
         {
         InitializeComponent();
+			_openViewCanExecuteChanged = (sender, e) => EnableItems(NavigatorTree.Items);
+			OpenViewCmd.CanExecuteChanged += _openViewCanExecuteChanged;
+			EnableItems(NavigatorTree.Items);
         }
+
+		/// <summary>Greys the items whose view cannot open now, as the menu does.</summary>
+		private static void EnableItems(ItemCollection items)
+		{
+			foreach (var item in items.OfType<TreeViewItem>())
+			{
+				if (item.Tag is ViewType view)
+					item.IsEnabled = OpenViewCmd.CanExecute(view);
+				EnableItems(item.Items);
+			}
+		}
 
         /// <summary>
         /// Fires on mouse release, so a click both selects the item and opens its view.

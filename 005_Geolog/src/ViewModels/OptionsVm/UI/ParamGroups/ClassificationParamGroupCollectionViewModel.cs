@@ -34,7 +34,7 @@ namespace Geolog.ViewModels.OptionsVm.UI.ParamGroups
 
         internal override void SendMessage(ParamGroupChangeType changeType, Guid groupGuid)
         {
-            Messenger.Default.Send(new ClassificationGroupsChangedMessage(changeType, groupGuid));
+            Messenger.Default.Send(new ParamGroupsChangedMessage(changeType, groupGuid));
         }
 
         /// <summary>

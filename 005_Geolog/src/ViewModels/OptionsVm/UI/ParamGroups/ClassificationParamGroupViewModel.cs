@@ -27,7 +27,7 @@ namespace Geolog.ViewModels.OptionsVm.UI.ParamGroups
 
         internal override void SendMessage(ParamGroupChangeType changeType)
         {
-            Messenger.Default.Send(new ClassificationGroupsChangedMessage(changeType, Guid));
+            Messenger.Default.Send(new ParamGroupsChangedMessage(changeType, Guid));
         }
 
         public override ClassificationParamGroup Copy()
