@@ -1,6 +1,6 @@
 // Stand-in for SQL Server through System.Data.SqlClient, over SQLite: a server is a folder named
 // after it under the directory that SQLSERVER_STANDIN_DIR names (else under local application
-// data), and each of its databases is a SQLite file in that folder.
+// data), made by creating that folder, and each of its databases is a SQLite file in that folder.
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
@@ -37,6 +37,14 @@ namespace System.Data.SqlClient
     {
     }
 
+    /// <summary>The error of a server that is not there or does not answer.</summary>
+    public sealed class SqlException : DbException
+    {
+        internal SqlException(string message) : base(message)
+        {
+        }
+    }
+
     public sealed class SqlConnection : DbConnection, IBridgeConnection
     {
         private const RegexOptions Opts = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
@@ -69,11 +77,14 @@ namespace System.Data.SqlClient
 
         /// <summary>
         /// Without a database the connection goes to the server itself ("master"), which holds no
-        /// tables; a named database must exist.
+        /// tables; a named database must exist. A server without its folder is refused as one
+        /// that does not answer.
         /// </summary>
         public override void Open()
         {
-            Directory.CreateDirectory(ServerFolder(DataSource));
+            if (!Directory.Exists(ServerFolder(DataSource)))
+                throw new SqlException("A network-related or instance-specific error occurred while establishing a connection "
+                    + $"to SQL Server. The server was not found or was not accessible: '{DataSource}'.");
             _inner = string.IsNullOrEmpty(Database)
                 ? Bridge.Open(":memory:", SqliteOpenMode.Memory)
                 : Bridge.Open(DatabaseFile(Database), SqliteOpenMode.ReadWrite);

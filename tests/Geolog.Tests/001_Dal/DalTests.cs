@@ -4,59 +4,30 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using CommonModel;
-using CommonModel.SyncCollection;
 using Dal;
-using Dal.ChangeLog;
 using Dal.Database;
 using Dal.DbConnectionBuilders;
 using Dal.Exceptions;
 using Dal.Helpers;
 using Dal.ObjectMappers;
 using Dal.SavingConflicts;
+using GeoDal;
+using GeoDal.Helpers;
+using Sybedor.Holes;
+using Sybedor.Projects;
 using Xunit;
 
 namespace Geolog.Tests.DataAccess
 {
-    public abstract class NamedItem : SyncObject, INamedObject
-    {
-        public string Name { get; set; }
-        public override string DataString { get => Name; set => Name = value; }
-    }
-
-    public sealed class TestProject : NamedItem { }
-
-    public sealed class TestNote : NamedItem { }
-
-    public sealed class TestModel : IModel
-    {
-        public readonly SyncCollection<TestProject> Projects = new SyncCollection<TestProject>();
-        public readonly SyncCollection<TestNote> Notes = new SyncCollection<TestNote>();
-        private readonly ListSyncCollections _projectData = new ListSyncCollections();
-
-        public TestModel() => _projectData.Add(Notes);
-
-        ISyncCollection IModel.Projects => Projects;
-        public IReadOnlyCollection<ISyncCollection> SharedData { get; } = new ListSyncCollections();
-        public SyncObject Project { get; set; }
-        public IReadOnlyCollection<ISyncCollection> ProjectData => _projectData;
-    }
-
-    public sealed class TestMappers : ObjectMapperList
-    {
-        protected override IObjectMapper CreateProjectMapper(MapperCreator creator) => creator.Create<TestProject>("Projects");
-
-        protected override IEnumerable<IObjectMapper> CreateProjectDataMappers(MapperCreator creator)
-        {
-            yield return creator.Create<TestNote>("Notes");
-        }
-    }
-
+    /// <summary>
+    /// The Dal's refusals and the resolver's overwrite, on GeoDal's model as the program joins it;
+    /// saving, loading and exchange with a server are in GeoDalTests.
+    /// </summary>
     public class DalTests : IDisposable, IProjectMessagesReceiver, ISaveConflictsResolver
     {
         private readonly string _dir = Directory.CreateTempSubdirectory("dal").FullName;
         private readonly string _server = "srv-" + Guid.NewGuid().ToString("N");
         private readonly List<ObjectVersionConflict> _conflicts = new List<ObjectVersionConflict>();
-        private bool _overwrite;
 
         // Servers live under one folder for all tests, each test with a server of its own.
         private static readonly string ServersDir = Path.Combine(Path.GetTempPath(), "geolog-sql-tests");
@@ -79,36 +50,19 @@ namespace Geolog.Tests.DataAccess
         {
             _conflicts.AddRange(versionConflicts);
             foreach (var conflict in versionConflicts)
-                conflict.SaveToDataBase = _overwrite;
-            return _overwrite;
+                conflict.SaveToDataBase = true;
+            return true;
         }
-
-        private ModelHolder<TestModel> Holder() => new ModelHolder<TestModel>(this, ObjectMapperList.Create<TestMappers>());
 
         private string FilePath(string name) => Path.Combine(_dir, name);
 
-        private ModelHolder<TestModel> CreateLocal(string path, params string[] notes)
+        private static void RenameHole(GeoModelHolder holder, string name)
         {
-            var holder = Holder();
-            holder.CreateLocalDb(path, new TestProject { Guid = Guid.NewGuid(), Name = "P" });
-            foreach (var name in notes)
-                holder.Model.Notes.Create().Name = name;
-            holder.SaveModel();
-            return holder;
+            var hole = holder.Model.ProjectData.HoleCol.Single();
+            hole.Name = name;
+            hole.Modify(SyncObjectState.Modified);
+            Assert.True(holder.SaveModel());
         }
-
-        private static string[] Names(ModelHolder<TestModel> holder) => holder.Model.Notes.Select(n => n.Name).OrderBy(n => n).ToArray();
-
-        private static void Rename(ModelHolder<TestModel> holder, string from, string to)
-        {
-            var note = holder.Model.Notes.Single(n => n.Name == from);
-            note.Name = to;
-            note.Modify(SyncObjectState.Modified);
-            holder.SaveModel();
-        }
-
-        private static Dictionary<Guid, ObjectState> ChangeLog(ModelHolder<TestModel> holder) =>
-            holder.ModelDataPortal.Database.LoadObjects(typeof(ChangeLogRecord)).Cast<ChangeLogRecord>().ToDictionary(r => r.ObjectGuid, r => r.State);
 
         private void ServerSql(string sql, string database = null)
         {
@@ -123,105 +77,71 @@ namespace Geolog.Tests.DataAccess
         }
 
         [Fact]
-        public void LocalProjectIsSavedAndOpenedAgainWithoutChangeLogBeforeServer()
-        {
-            var local = CreateLocal(FilePath("p.sdf"), "b", "a");
-            var keys = local.Model.Notes.Select(n => n.Guid).OrderBy(k => k);
-            local.CloseDb();
-
-            var again = Holder();
-            again.OpenLocalDb(FilePath("p.sdf"));
-            Assert.True(again.IsLocalProject);
-            Assert.Equal("P", ((TestProject)again.Model.Project).Name);
-            Assert.Equal(new[] { "a", "b" }, Names(again));
-            Assert.Equal(keys, again.Model.Notes.Select(n => n.Guid).OrderBy(k => k));
-            // A project never sent to a server goes there whole, so nothing is logged.
-            Assert.Empty(ChangeLog(again));
-
-            again.SaveProjectToFile(FilePath("copy.sdf"));
-            var copy = Holder();
-            copy.OpenLocalDb(FilePath("copy.sdf"));
-            Assert.Equal(new[] { "a", "b" }, Names(copy));
-            Assert.Null(copy.PortalAsLocal.LinkInfoHelper.LinkInfo);
-        }
-
-        [Fact]
         public void MissingForeignAndOtherVersionFilesAreRefused()
         {
             File.WriteAllText(FilePath("text.sdf"), "not a database");
-            Assert.Throws<InvalidConnectionException>(() => Holder().OpenLocalDb(FilePath("missing.sdf")));
-            Assert.Throws<InvalidConnectionException>(() => Holder().OpenLocalDb(FilePath("text.sdf")));
+            Assert.Throws<InvalidConnectionException>(() => new GeoModelHolder(this).OpenLocalDb(FilePath("missing.sdf")));
+            Assert.Throws<InvalidConnectionException>(() => new GeoModelHolder(this).OpenLocalDb(FilePath("text.sdf")));
             Assert.Throws<InvalidConnectionException>(() => DbConnectivityTester.TestSqlCe(FilePath("missing.sdf")));
             Assert.Throws<InvalidConnectionException>(() => DbConnectivityTester.TestSqlCe(FilePath("text.sdf")));
 
-            var database = SqlDatabase.LocalDbInstance(ObjectMapperList.Create<TestMappers>());
+            var database = SqlDatabase.LocalDbInstance(ObjectMapperList.Create<GeoObjectMapperList>());
             database.CreateLocalDb(FilePath("v2.sdf"));
             var info = database.GetDbInfo();
             info.DbVersion = 2;
             database.SaveObject(info, false);
             database.CloseConnection();
-            Assert.Throws<DifferentDbVersionException>(() => Holder().OpenLocalDb(FilePath("v2.sdf")));
+            Assert.Throws<DifferentDbVersionException>(() => new GeoModelHolder(this).OpenLocalDb(FilePath("v2.sdf")));
         }
 
         [Fact]
-        public void LocalProjectIsExchangedWithServerAndConflictsGoToResolver()
+        public void ServerRefusesNoSnapshotsAndLockedRowsListsOnlyProjectDatabasesAndResolverOverwrites()
         {
+            // A server is its folder; a database is made on it by CREATE DATABASE.
+            Directory.CreateDirectory(Path.Combine(ServersDir, _server));
             var server = new ServerDbConnectionBuilder(_server, "Geo", null, null, true);
             ServerSql("CREATE DATABASE [Geo]");
-            Assert.Throws<InvalidSnapshotOptionException>(() => Holder().OpenServerDb(server, this));
+            Assert.Throws<InvalidSnapshotOptionException>(() => new GeoModelHolder(this).OpenServerDb(server, this));
             ServerSql("ALTER DATABASE [Geo] SET ALLOW_SNAPSHOT_ISOLATION ON");
             ServerSql("CREATE DATABASE [Other]");
             ServerSql("CREATE TABLE T (A INT)", "Other");
 
-            var local = CreateLocal(FilePath("p.sdf"), "n1", "n2");
-            Assert.True(local.SaveLocalProjectToDb(server, this, out var link));
-            Assert.Equal("Geo", link.DbName);
-            var remote = Holder();
-            remote.OpenServerDb(server, this);
-            remote.OpenServerProject(local.Model.Project.Guid);
-            Assert.Equal(new[] { "n1", "n2" }, Names(remote));
+            var local = new GeoModelHolder(this);
+            local.CreateLocalDb(FilePath("p.sdf"), new Project { Guid = Guid.NewGuid(), Name = "P" });
+            local.Model.ProjectData.HoleCol.Create().Name = "H1";
+            Assert.True(local.SaveModel());
+            Assert.True(local.SaveLocalProjectToDb(server, this, out _));
             Assert.Contains(_server, SqlDataSourceHelper.GetSqlServersList());
             Assert.Equal(new[] { "Geo" }, SqlDataSourceHelper.GetDataBasesNames(_server));
+            var remote = new GeoModelHolder(this, Guid.NewGuid());
+            remote.OpenServerDb(server, this);
+            remote.OpenServerProject(local.Model.Project.Guid);
 
-            // Local edits and deletes are logged, sent, and the log is emptied.
-            Rename(local, "n1", "n1 local");
-            var deleted = local.Model.Notes.Single(n => n.Name == "n2");
-            local.Model.Notes.Remove(deleted);
-            local.SaveModel();
-            var log = ChangeLog(local);
-            Assert.Equal(ObjectState.Modified, log[local.Model.Notes.Single().Guid]);
-            Assert.Equal(ObjectState.Deleted, log[deleted.Guid]);
             // While another save holds the server's rows, sending fails with the Dal's lock error.
+            RenameHole(local, "local");
             var remoteDb = remote.ModelDataPortal.Database;
             remoteDb.BeginSaveTransaction();
-            remoteDb.LockSyncObjects(remote.Model.Notes.ToArray(), null, remote.Model.Project.Guid, typeof(TestNote));
-            Assert.Throws<UnableToLockObjectsException>(() => local.SaveLocalProjectToDb(server, this, out link));
+            remoteDb.LockSyncObjects(remote.Model.ProjectData.HoleCol.ToArray(), null, remote.Model.Project.Guid, typeof(Hole));
+            Assert.Throws<UnableToLockObjectsException>(() => local.SaveLocalProjectToDb(server, this, out _));
             remoteDb.RollbackTransaction();
             remoteDb.EndLockingObjects();
-            Assert.True(local.SaveLocalProjectToDb(server, this, out link));
-            Assert.Empty(ChangeLog(local));
-            remote.RefreshModel();
-            Assert.Equal(new[] { "n1 local" }, Names(remote));
 
-            // The server's change comes back into the local file.
-            Rename(remote, "n1 local", "n1 server");
-            Assert.True(local.LoadLocalProjectFromDb(server, out link));
-            var again = Holder();
-            again.OpenLocalDb(FilePath("p.sdf"));
-            Assert.Equal(new[] { "n1 server" }, Names(again));
+            // Both sides changed the hole and the resolver lets the local one overwrite the server's.
+            RenameHole(remote, "server");
+            Assert.True(local.SaveLocalProjectToDb(server, this, out _));
+            Assert.Single(_conflicts);
+            remote.RefreshModel();
+            Assert.Equal("local", remote.Model.ProjectData.HoleCol.Single().Name);
+        }
 
-            // Both sides change the same note: the resolver decides.
-            Rename(remote, "n1 server", "server");
-            Rename(local, "n1 server", "local");
-            Assert.False(local.SaveLocalProjectToDb(server, this, out link));
-            var conflict = Assert.Single(_conflicts);
-            Assert.True(conflict.DatabaseObject.Version > conflict.ModelObject.Version);
-            remote.RefreshModel();
-            Assert.Equal(new[] { "server" }, Names(remote));
-            _overwrite = true;
-            Assert.True(local.SaveLocalProjectToDb(server, this, out link));
-            remote.RefreshModel();
-            Assert.Equal(new[] { "local" }, Names(remote));
+        [Fact]
+        public void MistypedServerIsRefusedAndNotListedAfterwards()
+        {
+            var mistyped = new ServerDbConnectionBuilder(_server, "Geo", null, null, true);
+            Assert.Throws<InvalidConnectionException>(() => new GeoModelHolder(this).OpenServerDb(mistyped, this));
+            Assert.Throws<InvalidConnectionException>(() => DbConnectivityTester.TestSql(mistyped));
+            Assert.Throws<InvalidConnectionException>(() => SqlDataSourceHelper.GetDataBasesNames(_server));
+            Assert.DoesNotContain(_server, SqlDataSourceHelper.GetSqlServersList());
         }
     }
 }

@@ -112,6 +112,12 @@ namespace Geolog.Tests.GeoDal
             var again = Open("p.sdf");
             Assert.Equal("P", again.Model.Project.Name);
             AssertHoleWithProbes(again, "H1");
+            // A project never sent to a server goes there whole, so nothing is logged.
+            again.CreateChangeLogManager().ProcessChangeLogRecords(
+                GeoModelDataPortal.GetAllProjectCollections(again.Model.ProjectData).Append(again.Model.Projects).ToArray(), this);
+            Assert.Empty(_log);
+            again.SaveProjectToFile(FilePath("copy.sdf"));
+            AssertHoleWithProbes(Open("copy.sdf"), "H1");
 
             again.ResetLocalProjectGuids();
             var reset = Open("p.sdf");
@@ -144,6 +150,7 @@ namespace Geolog.Tests.GeoDal
         [Fact]
         public void LocalProjectGoesToServerWithItsChangeLogAndComesBackWithConflicts()
         {
+            Directory.CreateDirectory(Path.Combine(ServersDir, _server));
             foreach (var sql in new[] { "CREATE DATABASE [Geo]", "ALTER DATABASE [Geo] SET ALLOW_SNAPSHOT_ISOLATION ON" })
                 using (var connection = new SqlConnection(new SqlConnectionStringBuilder { DataSource = _server }.ConnectionString))
                 using (var command = connection.CreateCommand())

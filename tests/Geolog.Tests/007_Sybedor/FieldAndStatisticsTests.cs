@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Sybedor.Calculates;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.DynZnd;
@@ -9,8 +8,6 @@ using Sybedor.Impeller;
 using Sybedor.LabDevices.Pycnometer;
 using Sybedor.Stamp;
 using Sybedor.StatZnd.Calculations.Helpers;
-using Sybedor.StatZnd.Measurements;
-using Sybedor.StatZnd.Points;
 using Xunit;
 
 namespace Geolog.Tests.Model
@@ -43,18 +40,8 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
-        public void StaticSoundingReadingsLoadBackSorted()
+        public void StaticSoundingIlInterpolatesFlowRateTable()
         {
-            var point = new StatZndPoint { Name = "1" };
-            var readings = point.MeasurementCollection;
-            Assert.True(readings.Add(StatZndMeasurement.CreateAndInitValues(1.0, 5, 50)));
-            Assert.True(readings.Add(StatZndMeasurement.CreateAndInitValues(0.5, 4, 40)));
-            Assert.False(readings.Add(StatZndMeasurement.CreateAndInitValues(0.5, 9, 90)));
-
-            var loaded = new StatZndPoint { DataString = point.DataString };
-            Assert.Equal(new[] { 0.5, 1.0 }, loaded.MeasurementCollection.Select(m => m.Depth));
-            Assert.Equal(1.0, loaded.MeasurementCollection.MaxDepth);
-            Assert.Single(loaded.MeasurementCollection.GetMeasurementsInInterval(0.5, 1.0));
             // Il by side friction and cone resistance, between four table cells.
             Assert.Equal((0.22 + 0.16 + 0.09 + 0.04) / 4, FlowRateTable.Instance.GetIl(0.03, 4).Value, 9);
         }

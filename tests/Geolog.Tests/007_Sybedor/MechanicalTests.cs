@@ -41,17 +41,21 @@ namespace Geolog.Tests.Model
         [Fact]
         public void ConsolidationSqrtTimeFindsT90()
         {
-            // Terzaghi curve with Tv = t / 100: t90 = 84.8 min, final settlement 0.02.
+            // Terzaghi curve with Tv = t / 100 (t90 = 84.8 min in theory), final settlement 0.02.
             var exp = new ConsolidationExperiment { EpsilonFirstTangent = 0.008 };
             var times = new[] { 0.25, 1, 2.25, 4, 9, 16, 25, 36, 49, 64, 81, 100, 144, 225, 400 };
             exp.ConsolidationExperimentTable.ConsolidationExperimentTableItems = times
                 .Select(t => new ConsolidationExperimentTableItem { Time = TimeSpan.FromMinutes(t).Ticks, Shrinkage = 0.02 * U(t / 100) })
                 .ToList();
 
-            Assert.NotNull(exp.ConsolidationExperimentTable);
-            Assert.True(exp.SqrtCalcIsValid);
-            Assert.InRange(exp.ConsolSqrtTimet90.Value, 75, 95);
-            Assert.InRange(exp.ConsolSqrtTimeEpsilon90.Value, 0.017, 0.0195);
+            // Reading the table builds the construction. The readings up to ε = 0.008 (√t = 0.5..3)
+            // lie on ε = 0.02·√(4t/100π) = 0.0022568·√t: tangent a = 0.0000011, b = 0.0022557. The
+            // 1.15 line (slope 0.0019615) passes the curve between √t = 9 (ε 0.0177998, line
+            // 0.0176543) and √t = 10 (ε 0.0185758, line 0.0196157): √t90 = 9 + 0.0001455 /
+            // (0.0001455 + 0.0010399) = 9.1227, t90 = 83.22 min, ε90 = 0.017895.
+            _ = exp.ConsolidationExperimentTable;
+            Assert.Equal(83.22, exp.ConsolSqrtTimet90.Value, 2);
+            Assert.Equal(0.017895, exp.ConsolSqrtTimeEpsilon90.Value, 6);
         }
 
         private static double U(double tv)

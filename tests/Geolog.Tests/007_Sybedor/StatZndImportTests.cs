@@ -43,6 +43,7 @@ namespace Geolog.Tests.Model
             var readings = new StatZndPoint().MeasurementCollection;
             readings.Add(StatZndMeasurement.CreateAndInitValues(1.0, 5, 50));
             readings.Add(StatZndMeasurement.CreateAndInitValues(1.4, 6, 60));
+            Assert.False(readings.Add(StatZndMeasurement.CreateAndInitValues(1.4, 9, 90)));
 
             Assert.True(readings.AddAfter(readings[0], out var middle, out var index));
             Assert.Equal(1, index);
