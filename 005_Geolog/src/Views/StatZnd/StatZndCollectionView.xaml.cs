@@ -88,5 +88,10 @@ namespace Geolog.Views.StatZnd
             InitializeComponent();
             RegisterMessages();
         }
+
+        private void ClearFilter_OnClick(object sender, RoutedEventArgs e)
+        {
+            ViewModel.FilterSelectedItem = null;
+        }
     }
 }
