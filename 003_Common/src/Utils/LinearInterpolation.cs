@@ -230,8 +230,7 @@ namespace Common.Utils
             // нет правой боковой точки
             if (rhsPoint2D == null)
             {
-                // This condition tests minPoint2D rather than maxPoint2D against aPoint2D.
-                if (maxPoint2D != null && minPoint2D != aPoint2D)
+                if (maxPoint2D != null && maxPoint2D != aPoint2D)
                 {
                     return maxPoint2D.Y;
                 }

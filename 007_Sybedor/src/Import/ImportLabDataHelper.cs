@@ -94,6 +94,15 @@ namespace Sybedor.Import
             if (objectToAdd.Guid == Guid.Empty || collection.Find(objectToAdd.Guid) != null)
                 objectToAdd.NewGuid();
             collection.Add(objectToAdd);
+            // A probe added as new is saved with its experiments, as new records of their own.
+            var experimentsHelper = objectToAdd is SoilProbe ? SoilProbeExperimentsHelper.Instance
+                : objectToAdd is WaterProbe ? WaterProbeExperimentsHelper.Instance : (ProbeExperimentsHelper)null;
+            foreach (var experiment in experimentsHelper?.GetProbeExperiments(objectToAdd) ?? Enumerable.Empty<SyncObject>())
+            {
+                experiment.NewGuid();
+                experiment.ParentGuid = objectToAdd.Guid;
+                experiment.Modify(SyncObjectState.Added);
+            }
             AddImportedObjectKey(objectToAdd);
             if (objectToAdd is Hole hole)
                 _addedHoles.Add(hole);

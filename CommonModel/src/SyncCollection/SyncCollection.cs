@@ -136,9 +136,11 @@ namespace CommonModel.SyncCollection
             return item;
         }
 
-        /// <summary>Добавляет объект как новый.</summary>
+        /// <summary>Добавляет объект как новый; объект без ключа получает новый ключ.</summary>
         public void Add(T item)
         {
+            if (item.Guid == Guid.Empty)
+                item.NewGuid();
             item.Modify(SyncObjectState.Added);
             _items.Add(item);
             LinkToModel(item);

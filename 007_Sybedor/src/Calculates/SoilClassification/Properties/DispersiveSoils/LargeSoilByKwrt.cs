@@ -27,9 +27,9 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 
 			if (soilParams.Kwrt != null) 
 			{
-				// Dispersed soils split at 0.5 and 0.75. For example, Kwrt 0.6 is weakly weathered
-				// here but would be strongly weathered under the other genesis.
-				if (soilParams.GenesisType == Genesis.Types.SedimentaryAndVulcanianSoil)
+				// Magmatic and metamorphic soils split at 0.5 and 0.75. For example, Kwrt 0.6 is
+				// weakly weathered here but strongly weathered under the sedimentary genesis.
+				if (soilParams.GenesisType == Genesis.Types.MagmaticAndMetaphorSoil)
 				{
 					// Невыветрелые
 					if (soilParams.Kwrt.Value.RangeLeftOpenedRightClosed(0, 0.5))
