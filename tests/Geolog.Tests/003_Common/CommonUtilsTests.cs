@@ -35,7 +35,7 @@ namespace Geolog.Tests.Common
         {
             var points = new IPoint2D[]
             {
-                new Point2D {X = 4, Y = 40}, null, new Point2D {X = 0, Y = 0}, new Point2D {X = 2, Y = 10},
+                new Point2D {X = 2, Y = 10}, null, new Point2D {X = 0, Y = 0}, new Point2D {X = 4, Y = 40},
             };
 
             Assert.Equal(25d, LinearInterpolation.Calculate(points, 3).Value, 9);
@@ -105,7 +105,7 @@ namespace Geolog.Tests.Common
         public void EnumDescriptionsLookUpBothWays()
         {
             Assert.Equal("Грунт-бетон", FreezingSchemes.Sc.GetDescription());
-            Assert.Equal("NormalSurface", ShiftType.NormalSurface.GetDescription());
+            Assert.Equal("AllTypes", ShiftType.AllTypes.GetDescription());
             Assert.Equal(ShiftSchemes.Kv, EnumUtils.EnumFromDescription<ShiftSchemes>("Консолидированный срез водонасыщенный"));
             Assert.Equal(default(ShiftSchemes), EnumUtils.EnumFromDescription<ShiftSchemes>("нет такого"));
             Assert.Empty(ShiftType.NormalSurface.GetParamsInt());
