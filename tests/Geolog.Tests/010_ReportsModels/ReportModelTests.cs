@@ -41,7 +41,7 @@ namespace Geolog.Tests.Reports
             var collector = new DefinitionLogWInfoCollector(data, TemplatesReports.DefinitionLogW, "Объект", "Описание", p => 2);
             using var creator = new ReportCreator(collector);
             creator.Init(_dir);
-            return XDocument.Load(new MemoryStream(creator.Render("EXCELOPENXML"))).Root;
+            return XDocument.Load(new MemoryStream(creator.Render("XML"))).Root;
         }
 
         private static string Field(XElement row, string name) =>
