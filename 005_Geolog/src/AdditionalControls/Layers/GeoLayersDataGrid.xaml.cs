@@ -119,6 +119,11 @@ namespace Geolog.AdditionalControls.Layers
     /// This passes the grid's new-item event to the collection view model so it can set up the new
     /// layer. It does nothing while no collection is bound.
     /// </summary>
+    private void MainDataGrid_OnInitializingNewItem(object sender, InitializingNewItemEventArgs e)
+    {
+      AddNewLayerRowCmd.Execute(e);
+    }
+
     private void AddNewLayerRow(InitializingNewItemEventArgs obj)
     {
       if (GeoLayers == null)
