@@ -30,6 +30,15 @@ namespace Geolog.Windows
 			ViewModel.SaveData(collection);
 		}
 
+		/// <summary>
+		/// PasswordBox offers no bindable text, so its value goes to the profile here.
+		/// </summary>
+		private void PasswordBox_OnPasswordChanged(object sender, RoutedEventArgs e)
+		{
+			if (ViewModel.Password != PasswordBox.Password)
+				ViewModel.Password = PasswordBox.Password;
+		}
+
 		private void OkBtn_OnClick(object sender, RoutedEventArgs e)
 		{
 			this.DialogResult = true;
