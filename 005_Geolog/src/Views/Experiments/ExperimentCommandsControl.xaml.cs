@@ -13,6 +13,11 @@ namespace Geolog.Views.Experiments
             this.InitializeComponent();
         }
         
+        private void AddExp_OnClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (this.DataContext is IBaseExpVmProps ctxt) ctxt.AddExperiment();
+        }
+
         private void ExpInfo_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
             // Does nothing when the DataContext is not an IBaseExpVmProps, so the button is silent
