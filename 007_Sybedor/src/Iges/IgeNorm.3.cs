@@ -26,7 +26,7 @@ namespace Sybedor.Iges
             // value, and builds the standard value from them. Every call to Update replaces the
             // whole entry, so nothing from an earlier run is kept.
             _normatives[SoilProbeParams.WIt] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.WIt) && i.St != null).Select(i => i.St));
-            _normatives[SoilProbeParams.Wp] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Wp) && i.L != null).Select(i => i.L));
+            _normatives[SoilProbeParams.L] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.L) && i.L != null).Select(i => i.L));
             _normatives[SoilProbeParams.IL] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.IL) && i.Ocr != null).Select(i => i.Ocr));
             _normatives[SoilProbeParams.Mi] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Mi) && i.Fl != null).Select(i => i.Fl));
             // The second argument is looked up under the same parameter key. It is what sets this
@@ -120,7 +120,7 @@ namespace Sybedor.Iges
             _normatives[SoilProbeParams.EhShrinkGr] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.EhShrinkGr) && i.Shrink != null && i.Shrink.Dh != null).Select(i => i.Shrink.Dh.Value), SafetyRatioParamsOptions.UsePlusInCalc(SoilProbeParams.EhShrinkGr));
             _normatives[SoilProbeParams.EvShrinkGr] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.EvShrinkGr) && i.Shrink != null && i.Shrink.Dv != null).Select(i => i.Shrink.Dv.Value), SafetyRatioParamsOptions.UsePlusInCalc(SoilProbeParams.EvShrinkGr));
 
-            _normatives[SoilProbeParams.Ke] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Ke) && i.BallStamp != null && i.BallStamp.Ceq != null).Select(i => i.BallStamp.Ceq.Value));
+            _normatives[SoilProbeParams.Ceq] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Ceq) && i.BallStamp != null && i.BallStamp.Ceq != null).Select(i => i.BallStamp.Ceq.Value));
             _normatives[SoilProbeParams.EFalling] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.EFalling) && i.Efh != null).Select(i => i.Efh.Result.Value));
             _normatives[SoilProbeParams.I] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.I) && i.Ir != null).Select(i => i.Ir.Result.Value), SafetyRatioParamsOptions.UsePlusInCalc(SoilProbeParams.I));
             _normatives[SoilProbeParams.ModD] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.ModD) && i.Das != null).Select(i => i.Das.Result.Value), SafetyRatioParamsOptions.UsePlusInCalc(SoilProbeParams.ModD));
@@ -134,7 +134,7 @@ namespace Sybedor.Iges
             _normatives[SoilProbeParams.S] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.S) && i.DegreeSalinity != null).Select(i => i.DegreeSalinity), SafetyRatioParamsOptions.UsePlusInCalc(SoilProbeParams.S));
             _normatives[SoilProbeParams.G] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.G) && i.Chemistry != null && i.Chemistry.DegreeGypsum != null).Select(i => i.Chemistry.DegreeGypsum.ResultManual));
             _normatives[SoilProbeParams.Gg] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.Gg) && i.Chemistry != null && i.Chemistry.Gypsum != null).Select(i => i.Chemistry.Gypsum.Result.Value));
-            _normatives[SoilProbeParams.R] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.R) && i.Chemistry != null && i.Chemistry.ElResistance != null).Select(i => i.Chemistry.ElResistance.Value));
+            _normatives[SoilProbeParams.ElResistance] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.ElResistance) && i.Chemistry != null && i.Chemistry.ElResistance != null).Select(i => i.Chemistry.ElResistance.Value));
             _normatives[SoilProbeParams.PO] = new ParamNormResult(frozenProbes.Where(i => !_igeObject.ExcludedProbeParamsColl.GetParamState(i.Guid, SoilProbeParams.PO) && i.Chemistry != null && i.Chemistry.CurrDensity != null).Select(i => i.Chemistry.CurrDensity.Value));
             // Grain-size fractions use GaNormResult rather than ParamNormResult. Only samples with
             // a particle-size analysis and a value for this fraction count.

@@ -54,11 +54,6 @@ namespace Sybedor.Iges.ParamNormResults
                     case NormParam.Count:
                         return StatisticValues.Count;
                     case NormParam.Mean:
-                    case NormParam.Average:
-                    case NormParam.AverageValue:
-                    case NormParam.Value:
-                    case NormParam.Normative:
-                    case NormParam.normative:
                         return StatisticValues.Mean;
                     case NormParam.Max:
                         return StatisticValues.Max;
@@ -67,52 +62,39 @@ namespace Sybedor.Iges.ParamNormResults
                     case NormParam.StandardDeviation:
                         return StatisticValues.StandardDeviation;
                     case NormParam.VariationCoefficient:
-                    case NormParam.Variation:
                         return StatisticValues.VariationCoefficient;
                     case NormParam.Calculated_0_85:
-                    case NormParam.Calced085:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A085);
                     case NormParam.SafetyRatio_0_85:
-                    case NormParam.SafetyK085:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A085);
                     case NormParam.Calculated_0_90:
-                    case NormParam.Calced090:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A090);
                     case NormParam.SafetyRatio_0_90:
-                    case NormParam.SafetyK090:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A090);
                     case NormParam.Calculated_0_95:
-                    case NormParam.Calced095:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A095);
                     case NormParam.SafetyRatio_0_95:
-                    case NormParam.SafetyK095:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A095);
                     case NormParam.Calculated_0_975:
-                    case NormParam.Calced0975:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A0975);
                     case NormParam.SafetyRatio_0_975:
-                    case NormParam.SafetyK0975:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A0975);
                     case NormParam.Calculated_0_98:
-                    case NormParam.Calced098:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A098);
                     case NormParam.SafetyRatio_0_98:
-                    case NormParam.SafetyK098:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A098);
                     case NormParam.Calculated_0_99:
-                    case NormParam.Calced099:
                         return CalcValues.CalculatedValue(SafetyStatistics.Alpha.A099);
                     case NormParam.SafetyRatio_0_99:
-                    case NormParam.SafetyK099:
                         return CalcValues.SafetyRatio(SafetyStatistics.Alpha.A099);
                     case NormParam.R2:
                     case NormParam.R2Bound:
                         // A plain sample has no fitted line; the shift and triaxial fits copy these.
                         return null;
                     default:
-                        // Parameters such as NormativeValue are not served here and throw, unlike
-                        // the derived and shift results which return null. The reports' other names
-                        // of the served statistics (Average, Calced095, SafetyK095...) share their cases.
+                        // A statistic this result does not hold throws, unlike the derived and shift
+                        // results which return null. The other names of the served statistics
+                        // (NormativeValue, Calced095, SafetyK095...) are aliases of these cases.
                         throw new InvalidOperationException("Некорректный параметр статистики");
                 }
             }
