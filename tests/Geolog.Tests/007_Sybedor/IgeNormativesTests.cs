@@ -59,7 +59,7 @@ namespace Geolog.Tests.Model
             Assert.Equal(0.27, w[NormParam.Mean].Value, 9);
             Assert.Equal(0.02, w[NormParam.StandardDeviation].Value, 9);
             // The reports read the same statistics under their own names.
-            Assert.Equal(w[NormParam.Mean], w[NormParam.Average]);
+            Assert.Equal(w[NormParam.Mean], w[NormParam.NormativeValue]);
             Assert.Equal(w[NormParam.Calculated_0_95], w[NormParam.Calced095]);
 
             // Ip, Il, ρd and e of the IGE are those of its normative W, Wl, Wp, ρ and ρs.
