@@ -18,7 +18,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced099ShiftCKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K][NormParam.Calced099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Calced099ShiftC]; }
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced099ShiftCKv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K][NormParam.Calced099ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Calced099ShiftC] * 1000;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? SafetyK099ShiftCKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K][NormParam.SafetyK099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.SafetyK099ShiftC]; }
         }
 
         /// <summary>
@@ -48,12 +48,12 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced099ShiftFiKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K1][NormParam.Calced099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam.Calced099ShiftC]; }
         }
 
         public double? SafetyK099ShiftFiKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K1][NormParam.SafetyK099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam.SafetyK099ShiftC]; }
         }
 
         /// <summary>
@@ -62,12 +62,12 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced099ShiftTanFiKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K2][NormParam.Calced099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftTanFiKv1][NormParam.Calced099ShiftC]; }
         }
 
         public double? SafetyK099ShiftTanFiKv1
         {
-            get { return _ige?.Normatives[SoilProbeParams.K2][NormParam.SafetyK099ShiftC]; }
+            get { return _ige?.Normatives[SoilProbeParams.ShiftTanFiKv1][NormParam.SafetyK099ShiftC]; }
         }
 
         /// <summary>

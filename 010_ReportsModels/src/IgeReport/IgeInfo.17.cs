@@ -13,7 +13,7 @@ namespace Reports.Models.IgeReport
         /// shows an empty cell rather than a zero. Once _ige is set, lookups go straight through
         /// the Normatives indexers without further checks.
         /// </summary>
-        public double? CountShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVCountK02];
+        public double? CountShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVCountK02];
 
         /// <summary>
         /// The second loading scheme reads its own parameter keys (CTauNZV2, FiNZV2, TanFiNZV2).
@@ -50,7 +50,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? MaxShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMax] * 1000;
         public double? MaxShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVMax];
-        public double? MaxShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVMax];
+        public double? MaxShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVMax];
 
         public double? MaxShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMax];
         public double? MaxShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMax] * 1000;
@@ -72,7 +72,7 @@ namespace Reports.Models.IgeReport
         public double? MinShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMin];
         public double? MinShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMin] * 1000;
         public double? MinShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVMin];
-        public double? MinShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVMin];
+        public double? MinShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVMin];
 
         public double? MinShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMin];
         public double? MinShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMin] * 1000;
@@ -94,7 +94,7 @@ namespace Reports.Models.IgeReport
         public double? AverageShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVAverage];
         public double? AverageShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVAverage] * 1000;
         public double? AverageShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVAverage];
-        public double? AverageShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVAverage];
+        public double? AverageShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVAverage];
 
         public double? AverageShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVAverage];
         public double? AverageShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVAverage] * 1000;
@@ -121,7 +121,7 @@ namespace Reports.Models.IgeReport
         /// conversion.
         /// </summary>
         public double? VariationShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVVariation];
-        public double? VariationShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVVariation];
+        public double? VariationShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVVariation];
 
         public double? VariationShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVVariation];
         public double? VariationShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVVariation] * 1000;
@@ -152,8 +152,8 @@ namespace Reports.Models.IgeReport
         public double? Calced085ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK085];
         public double? SafetyK085ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVSafetyK085];
 
-        public double? Calced085ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVK085];
-        public double? SafetyK085ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVSafetyK085];
+        public double? Calced085ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVK085];
+        public double? SafetyK085ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK085];
 
         public double? Calced085ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK085];
         public double? Calced085ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK085] * 1000;
@@ -189,8 +189,8 @@ namespace Reports.Models.IgeReport
         public double? Calced090ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK09];
         public double? SafetyK090ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVSafetyK09];
 
-        public double? Calced090ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVK09];
-        public double? SafetyK090ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVSafetyK09];
+        public double? Calced090ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVK09];
+        public double? SafetyK090ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK09];
         public double? Calced090ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK09] * 1000;
@@ -225,8 +225,8 @@ namespace Reports.Models.IgeReport
         public double? Calced095ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK095];
         public double? SafetyK095ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVSafetyK095];
 
-        public double? Calced095ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVK095];
-        public double? SafetyK095ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.FromNZVSafetyK095];
+        public double? Calced095ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVK095];
+        public double? SafetyK095ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK095];
         public double? Calced095ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK095] * 1000;

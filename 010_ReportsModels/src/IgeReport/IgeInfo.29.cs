@@ -220,62 +220,62 @@ namespace Reports.Models.IgeReport
         /// A key named SrFrozen is not used here.
         /// </summary>
         public double? NormativeSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Normative];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Normative];
 
         public double? CountSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Count];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Count];
 
         public double? MaxSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Max];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Max];
 
         public double? MinSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Min];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Min];
 
         public double? AverageSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Average];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Average];
 
         public double? VariationSrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Variation];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Variation];
 
         /// <summary>
         /// Same pattern as the other parameters: the calculated value and safety factor are read
         /// from the Sr entry at level 085.
         /// </summary>
         public double? Calced085SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced085];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced085];
 
         public double? SafetyK085SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK085];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK085];
 
         public double? Calced090SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced090];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced090];
 
         public double? SafetyK090SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK090];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK090];
 
         public double? Calced095SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced095];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced095];
 
         public double? SafetyK095SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK095];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK095];
 
         public double? Calced0975SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced0975];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced0975];
 
         public double? SafetyK0975SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK0975];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK0975];
 
         public double? Calced098SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced098];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced098];
 
         public double? SafetyK098SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK098];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK098];
 
         public double? Calced099SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.Calced099];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.Calced099];
 
         public double? SafetyK099SrFrozen => _ige
-            ?.Normatives[SoilProbeParams.Sr][NormParam.SafetyK099];
+            ?.Normatives[SoilProbeParams.SrFrozen][NormParam.SafetyK099];
 
         /// <summary>
         /// The T group carries no Frozen suffix and reads SoilProbeParams.T. It is separate from

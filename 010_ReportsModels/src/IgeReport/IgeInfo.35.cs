@@ -538,7 +538,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.C1][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -575,7 +575,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.C2][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -610,7 +610,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.C3][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -646,7 +646,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.Fi1][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftFiKp1][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -681,7 +681,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.Fi2][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -716,7 +716,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.Fi3][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -752,7 +752,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.TanFi1][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftTanFiKp1][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -787,7 +787,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.TanFi2][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftTanFiKp2][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {
@@ -822,7 +822,7 @@ namespace Reports.Models.IgeReport
             {
                 if (ValidCountKp > 0)
                 {
-                    return _ige?.Normatives[SoilProbeParams.TanFi3][NormParam.Average];
+                    return _ige?.Normatives[SoilProbeParams.ShiftTanFiKp3][NormParam.Average];
                 }
                 if (ValidCountKv > 0)
                 {

@@ -404,7 +404,7 @@ namespace Reports.Models.IgeReport
                 if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.C1K][NormParam.Calc085];
                 if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.C1KВ][NormParam.Calc085];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.C1KСР][NormParam.Calc085];
-                if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calc085];
+                if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.ShiftCNp1][NormParam.Calc085];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.C1В][NormParam.Calc085];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.C1СР][NormParam.Calc085];
                 return null;
@@ -417,7 +417,7 @@ namespace Reports.Models.IgeReport
                 if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.C2K][NormParam.Calc085];
                 if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.C2KВ][NormParam.Calc085];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.C2KСР][NormParam.Calc085];
-                if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calc085];
+                if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.ShiftCNp2][NormParam.Calc085];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.C2В][NormParam.Calc085];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.C2СР][NormParam.Calc085];
                 return null;

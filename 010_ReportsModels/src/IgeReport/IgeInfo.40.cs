@@ -209,7 +209,7 @@ public partial class IgeInfo
     /// Series order and suffix mapping are the same as in the C2 group above.
     /// </summary>
     public double? Calced095ShiftC1 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.C1][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.C1V][NormParam.C4]
             : ValidCountKzv > 0
@@ -227,7 +227,7 @@ public partial class IgeInfo
     /// only shares its name with the NormParam.C2 column used by the 090 group.
     /// </summary>
     public double? Calced095ShiftC2 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.C2][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.C2V][NormParam.C4]
             : ValidCountKzv > 0
@@ -245,7 +245,7 @@ public partial class IgeInfo
     /// different levels.
     /// </summary>
     public double? Calced095ShiftC3 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.C3][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.C3V][NormParam.C4]
             : ValidCountKzv > 0
@@ -263,7 +263,7 @@ public partial class IgeInfo
     /// computes no TanFi value from a Fi value.
     /// </summary>
     public double? Calced095ShiftFi1 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.Fi1][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftFiKp1][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.Fi1V][NormParam.C4]
             : ValidCountKzv > 0
@@ -280,7 +280,7 @@ public partial class IgeInfo
     /// A chosen series with a null normative yields null here rather than trying the next series.
     /// </summary>
     public double? Calced095ShiftFi2 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.Fi2][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.Fi2V][NormParam.C4]
             : ValidCountKzv > 0
@@ -297,7 +297,7 @@ public partial class IgeInfo
     /// Example: counts Kp = 0, Kv = 0, Kzv = 0 and Np = 4 give Normatives[Fi3N][C4].
     /// </summary>
     public double? Calced095ShiftFi3 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.Fi3][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.Fi3V][NormParam.C4]
             : ValidCountKzv > 0
@@ -315,7 +315,7 @@ public partial class IgeInfo
     /// first series with samples is that one.
     /// </summary>
     public double? Calced095ShiftTanFi1 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.TanFi1][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftTanFiKp1][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.TanFi1V][NormParam.C4]
             : ValidCountKzv > 0
@@ -333,7 +333,7 @@ public partial class IgeInfo
     /// series.
     /// </summary>
     public double? Calced095ShiftTanFi2 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.TanFi2][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftTanFiKp2][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.TanFi2V][NormParam.C4]
             : ValidCountKzv > 0
@@ -351,7 +351,7 @@ public partial class IgeInfo
     /// from a zero one.
     /// </summary>
     public double? Calced095ShiftTanFi3 => ValidCountKp > 0
-        ? _ige?.Normatives[SoilProbeParams.TanFi3][NormParam.C4]
+        ? _ige?.Normatives[SoilProbeParams.ShiftTanFiKp3][NormParam.C4]
         : ValidCountKv > 0
             ? _ige?.Normatives[SoilProbeParams.TanFi3V][NormParam.C4]
             : ValidCountKzv > 0

@@ -27,8 +27,8 @@ namespace Reports.Models.IgeReport
                 // null. The getter does not fall through to a later type in that case. For
                 // example, with 3 Kv samples and a null K1 entry, the result is null even when Q0
                 // has a value.
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.K1][NormParam.k];
-                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.K2][NormParam.k];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT03Kv3][NormParam.k];
+                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT03Kzv3][NormParam.k];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.Qp][NormParam.k];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.Q0][NormParam.k];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.Q0p][NormParam.k];
@@ -66,9 +66,9 @@ namespace Reports.Models.IgeReport
             get {
                 // The count checked and the key read belong to the same test type. Moving a line
                 // changes the priority only for this property.
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.C][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.C1][NormParam._t];
-                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.C2][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam._t];
+                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.ShiftCKzv1][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.Cp][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.C0][NormParam._t];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.C0p][NormParam._t];
@@ -115,8 +115,8 @@ namespace Reports.Models.IgeReport
         {
             get {
                 if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.Fi][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.Fi1][NormParam._t];
-                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.Fi2][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam._t];
+                if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.ShiftFiKzv1][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.Fip][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.Fi0][NormParam._t];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.Fi0p][NormParam._t];
@@ -126,7 +126,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftFi2
         {
             get {
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.fi][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam._t];
                 if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.fi1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.fi2][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.fip][NormParam._t];
@@ -201,7 +201,7 @@ namespace Reports.Models.IgeReport
                 // The Kp type uses the key without a numeric suffix, Kv uses suffix 1, Kzv suffix
                 // 2, Np suffix p, Nv suffix 0 and Nzv suffix 0p.
                 if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T0025][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T00251][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT0025Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T00252][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T0025p][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T00250][NormParam._t];
@@ -212,8 +212,8 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftT0051
         {
             get {
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T005][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T0051][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftT005Kp1][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT005Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T0052][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T005p][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T0050][NormParam._t];
@@ -224,8 +224,8 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftT00751
         {
             get {
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T0075][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T00751][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftT0075Kp1][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT0075Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T00752][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T0075p][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T00750][NormParam._t];
@@ -250,7 +250,7 @@ namespace Reports.Models.IgeReport
         {
             get {
                 if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T0125][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T01251][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT0125Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T01252][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T0125p][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T01250][NormParam._t];
@@ -261,8 +261,8 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftT0151
         {
             get {
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T015][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T0151][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftT015Kp1][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT015Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T0152][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T015p][NormParam._t];
                 if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T0150][NormParam._t];
@@ -301,11 +301,11 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftT051
         {
             get {
-                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.T05][NormParam._t];
-                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.T051][NormParam._t];
+                if (ValidCountKp > 0) return _ige?.Normatives[SoilProbeParams.ShiftT05Kp1][NormParam._t];
+                if (ValidCountKv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT05Kv1][NormParam._t];
                 if (ValidCountKzv > 0) return _ige?.Normatives[SoilProbeParams.T0512][NormParam._t];
                 if (ValidCountNp > 0) return _ige?.Normatives[SoilProbeParams.T05p][NormParam._t];
-                if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.T050][NormParam._t];
+                if (ValidCountNv > 0) return _ige?.Normatives[SoilProbeParams.ShiftT05Nv1][NormParam._t];
                 if (ValidCountNzv > 0) return _ige?.Normatives[SoilProbeParams.T050p][NormParam._t];
                 return null;
             }

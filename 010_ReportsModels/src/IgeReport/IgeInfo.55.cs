@@ -16,7 +16,7 @@ namespace Reports.Models.IgeReport
 		/// null when _ige is null or no type has valid results.
 		/// </summary>
 		public Double? AverageShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Average] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Average] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Average] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Average] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Average] * 1000 :
@@ -28,7 +28,7 @@ namespace Reports.Models.IgeReport
 		/// Variation goes through the same ×1000 scaling and type priority as the mean.
 		/// </summary>
 		public Double? VariationShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Variation] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Variation] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Variation] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Variation] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Variation] * 1000 :
@@ -41,7 +41,7 @@ namespace Reports.Models.IgeReport
 		/// scaling as AverageShiftC1Kpa.
 		/// </summary>
 		public Double? Calced085ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf085] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf085] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf085] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf085] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf085] * 1000 :
@@ -53,7 +53,7 @@ namespace Reports.Models.IgeReport
 		/// Design value at the 0.90 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced090ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf090] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf090] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf090] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf090] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf090] * 1000 :
@@ -65,7 +65,7 @@ namespace Reports.Models.IgeReport
 		/// Design value at the 0.95 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced095ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf095] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf095] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf095] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf095] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf095] * 1000 :
@@ -77,7 +77,7 @@ namespace Reports.Models.IgeReport
 		/// Design value at the 0.975 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced0975ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf0975] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf0975] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf0975] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf0975] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf0975] * 1000 :
@@ -89,7 +89,7 @@ namespace Reports.Models.IgeReport
 		/// Design value at the 0.98 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced098ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf098] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf098] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf098] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf098] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf098] * 1000 :
@@ -101,7 +101,7 @@ namespace Reports.Models.IgeReport
 		/// Design value at the 0.99 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced099ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1Pdf099] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf099] * 1000 :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf099] * 1000 :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf099] * 1000 :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf099] * 1000 :
@@ -115,7 +115,7 @@ namespace Reports.Models.IgeReport
 		/// test type as the design value of the same confidence level.
 		/// </summary>
 		public Double? SafetyK085ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf085] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf085] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf085] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf085] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf085] :
@@ -127,7 +127,7 @@ namespace Reports.Models.IgeReport
 		/// Safety factor for the 0.90 level, unscaled, with the same priority.
 		/// </summary>
 		public Double? SafetyK090ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf090] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf090] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf090] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf090] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf090] :
@@ -139,7 +139,7 @@ namespace Reports.Models.IgeReport
 		/// Safety factor for the 0.95 level, unscaled, with the same priority.
 		/// </summary>
 		public Double? SafetyK095ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf095] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf095] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf095] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf095] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf095] :
@@ -151,7 +151,7 @@ namespace Reports.Models.IgeReport
 		/// Safety factor for the 0.975 level, unscaled, with the same priority.
 		/// </summary>
 		public Double? SafetyK0975ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf0975] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf0975] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf0975] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf0975] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf0975] :
@@ -163,7 +163,7 @@ namespace Reports.Models.IgeReport
 		/// Safety factor for the 0.98 level, unscaled, with the same priority.
 		/// </summary>
 		public Double? SafetyK098ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf098] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf098] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf098] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf098] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf098] :
@@ -175,7 +175,7 @@ namespace Reports.Models.IgeReport
 		/// Safety factor for the 0.99 level, unscaled, with the same priority.
 		/// </summary>
 		public Double? SafetyK099ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.Kp][NormParam.C1SafetyCoefficientPdf099] :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1SafetyCoefficientPdf099] :
 			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1SafetyCoefficientPdf099] :
 			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1SafetyCoefficientPdf099] :
 			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1SafetyCoefficientPdf099] :
@@ -191,7 +191,7 @@ namespace Reports.Models.IgeReport
 		/// null-conditional.
 		/// </summary>
 		public Double? NormativeNaturShiftC => _ige == null ? null : 
-			(ValidCountKp > 0 ? _ige.Normatives[SoilProbeParams.Kp][NormParam.Normative] :
+			(ValidCountKp > 0 ? _ige.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Normative] :
 			(ValidCountNp > 0 ? _ige.Normatives[SoilProbeParams.Np][NormParam.Normative] :
 			null));
 

@@ -290,7 +290,7 @@ namespace Reports.Models.IgeReport
                 .Where(x=> x.IgeSoilType != IgeSoilType.Other && x.IgeSoilType != IgeSoilType.Technogenic)
                 .OrderBy(variable => variable.LegendId)
                 .Cast<Ige>()
-                .Select(ige => new IgeInfo((ige), ++_columnNum))
+                .Select(ige => new IgeInfo(ige, new SchemeCount(ige.ProbesInside), ++_columnNum))
                 .ToList();
 
             AddDataSet("IgeDataSet", dataSource);
