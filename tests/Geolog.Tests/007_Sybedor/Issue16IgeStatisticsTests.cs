@@ -104,18 +104,26 @@ namespace Geolog.Tests.Model
         [Fact]
         public void IgeSummaryFieldsShowTheModelsValues()
         {
-            var info = new IgeInfo(LoamWithShear(), 1);
+            var ige = LoamWithShear();
+            var collector = new IgeInfoCollector(ige.Model.ProjectData, TemplatesReports.SummaryIgeReport, "Объект", "", p => 2);
+            var report = new Captured();
+            collector.SetReportService(report);
 
+            collector.Init();
+
+            var info = report.Sets["IgeDataSet"].Cast<IgeInfo>().Single();
             Assert.Equal(3, info.CountW);
             Assert.Equal(0.27, info.NormativeW.Value, 9);
             Assert.Equal(0.29, info.MaxW.Value, 9);
             Assert.Equal(0.35, info.NormativeWl.Value, 9);
-            Assert.Equal(0.13, info.NormativeIpPercent.Value / 100, 9);
+            Assert.Equal(13, info.NormativeIpPercent.Value, 9);
             Assert.Equal(1.95, info.NormativeP.Value, 9);
             Assert.Equal(E, info.NormativeE.Value, 9);
             Assert.Equal(0.025, info.NormativeShiftCKp1.Value, 9);
-            Assert.Equal(25, info.NormativeShiftCKp1Kpa.Value, 9);
             Assert.Equal(PhiFit, info.NormativeShiftFiKp1.Value, 9);
+            // Fields that pick the first scheme with results read the Kp scheme here.
+            Assert.Equal(25, info.NormativeShiftC1Kpa.Value, 9);
+            Assert.Equal(Tau01, info.NormativeShiftT011.Value, 9);
             Assert.Equal(0.02, info.AverageW.Value, 9);
         }
     }
