@@ -113,9 +113,9 @@ namespace Geolog.ViewModels.Statistics
     protected StatisticsBaseVM(TModel model)
     {
       // Each TRow must have a public constructor taking (TModel, NormParam), otherwise Activator
-      // throws when the rows are built.
+      // throws when the rows are built. A statistic with other names is one row.
       Rows =
-        EnumUtils.GetEnumValues<NormParam>().Select(
+        EnumUtils.GetEnumValues<NormParam>().Distinct().Select(
           e => (TRow) Activator.CreateInstance(typeof (TRow), new object[] {model, e})).ToArray();
       _view = new ExtendedListCollectionView<TRow>(Rows);
     }
