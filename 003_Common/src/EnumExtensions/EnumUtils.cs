@@ -8,12 +8,22 @@ namespace Common.EnumExtensions
     public static class EnumUtils
     {
         /// <summary>
+        /// The first declared field of the value: a member's other names (aliases of equal value,
+        /// declared after it) carry no attributes, and ToString may give any of the names.
+        /// </summary>
+        private static FieldInfo FieldOf(Enum value)
+        {
+            return value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static)
+                .FirstOrDefault(f => Equals(f.GetValue(null), value));
+        }
+
+        /// <summary>
         /// A value with no matching field, such as combined flags or an undefined number, gives a
         /// null FieldInfo, which GetCustomAttribute does not accept.
         /// </summary>
         public static string GetDescription(this Enum value)
         {
-            return (Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(EnumDescriptionAttribute)) is EnumDescriptionAttribute attr)
+            return (Attribute.GetCustomAttribute(FieldOf(value), typeof(EnumDescriptionAttribute)) is EnumDescriptionAttribute attr)
                 ? attr.Description
                 : value.ToString();
         }
@@ -23,14 +33,14 @@ namespace Common.EnumExtensions
         /// </summary>
         public static Tuple<string, string> GetDescriptionPair(this Enum value)
         {
-            return (Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(EnumDescriptionPairAttribute)) is EnumDescriptionPairAttribute attr)
+            return (Attribute.GetCustomAttribute(FieldOf(value), typeof(EnumDescriptionPairAttribute)) is EnumDescriptionPairAttribute attr)
                 ? Tuple.Create(attr.FirstDescription, attr.SecondDescription)
                 : Tuple.Create(value.ToString(), value.ToString());
         }
 
         public static int[] GetParamsInt(this Enum value)
         {
-            if (Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(EnumParamsIntAttribute)) is EnumParamsIntAttribute attr)
+            if (Attribute.GetCustomAttribute(FieldOf(value), typeof(EnumParamsIntAttribute)) is EnumParamsIntAttribute attr)
             {
                 return attr.Value;
             }
@@ -42,7 +52,7 @@ namespace Common.EnumExtensions
         public static bool GetBool(this Enum value)
         {
             // A missing attribute reads as false.
-            return Attribute.GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(EnumBoolAttribute)) is EnumBoolAttribute attr && attr.Value;
+            return Attribute.GetCustomAttribute(FieldOf(value), typeof(EnumBoolAttribute)) is EnumBoolAttribute attr && attr.Value;
         }
 
         private static IEnumerable<KeyValuePair<T, string>> GetEnumValuesAndDescriptions<T>(Func<Enum, string> getDescription) where T : struct, IComparable, IFormattable, IConvertible

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Data;
+using Common.EnumExtensions;
 using Reports;
 using Reports.Models;
 using Reports.Models.CalcedReports;
@@ -69,6 +70,8 @@ namespace Geolog.Tests.Model
             Assert.Equal(Tau01, Cell(SoilProbeParams.T01KpShift1, NormParam.Mean).Value, 9);
             Assert.Equal(3, Cell(SoilProbeParams.T03KpShift1, NormParam.Count));
             Assert.Equal(0, Cell(SoilProbeParams.T01KpShift2, NormParam.Count));
+            // A row's caption is its statistic's description, whichever other names it has.
+            Assert.Equal("Нормативное значение", NormParam.Mean.GetDescription());
         }
 
         private sealed class Captured : IReportService
