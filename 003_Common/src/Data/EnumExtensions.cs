@@ -112,7 +112,6 @@ namespace Common.Data
         [EnumMember(Value = nameof(SafetyRatio099))]
         SafetyRatio099 = 17,
         // Names the other parts use.
-        [EnumMember] Amount,
         [EnumMember] Confidence95Lower,
         [EnumMember] Confidence95Upper,
         [EnumMember] Confidence999Lower,
@@ -159,6 +158,7 @@ namespace Common.Data
         [EnumMember] Value099,
         // Other names of the quantities above: one quantity, one value.
         A = VariationCoefficient,
+        Amount = Count,
         AmountOfSample = Count,
         Averag = StandardDeviation,
         Average = StandardDeviation,

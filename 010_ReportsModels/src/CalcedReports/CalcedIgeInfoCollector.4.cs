@@ -308,7 +308,7 @@ namespace Reports.Models.CalcedReports
                     dataInfo.IsExludedWp = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.PlasticityIndex) == true)
                     dataInfo.IsExludedIp = true;
-                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.LiquidityIndex) == true)
+                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.Il) == true)
                     dataInfo.IsExludedIl = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.LiquidityIndexL2) == true)
                     dataInfo.IsExludedIlLess2 = true;

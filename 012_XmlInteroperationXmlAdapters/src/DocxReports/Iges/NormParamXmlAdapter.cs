@@ -104,7 +104,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Iges
     [DataMember(Name = "Il", EmitDefaultValue = false)]
     private string Il
     {
-      get { return GetNormativeValue(SoilProbeParams.LiquidityIndex); }
+      get { return GetNormativeValue(SoilProbeParams.Il); }
       set { }
     }
 
@@ -119,32 +119,32 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Iges
     }
 
     /// <summary>
-    /// Плотность грунта (природная) ps, г/см3
+    /// Плотность частиц грунта ρs, г/см3
     /// </summary>
     [DataMember(Name = "Ps", EmitDefaultValue = false)]
     private string Ps
     {
-      get { return GetNormativeValue(SoilProbeParams.Density); }
+      get { return GetNormativeValue(SoilProbeParams.Ps); }
       set { }
     }
 
     /// <summary>
-    /// Плотность сухого грунта pd, г/с
+    /// Плотность грунта ρ, г/см3
     /// </summary>
     [DataMember(Name = "P", EmitDefaultValue = false)]
     private string P
     {
-      get { return GetNormativeValue(SoilProbeParams.DryDensity); }
+      get { return GetNormativeValue(SoilProbeParams.P); }
       set { }
     }
 
     /// <summary>
-    /// Плотность грунта сухого (требуемая) pd, г/см3
+    /// Плотность сухого грунта ρd, г/см3
     /// </summary>
     [DataMember(Name = "Pd", EmitDefaultValue = false)]
     private string Pd
     {
-      get { return GetNormativeValue(SoilProbeParams.RequiredDryDensity); }
+      get { return GetNormativeValue(SoilProbeParams.Pd); }
       set { }
     }
 
@@ -154,17 +154,17 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Iges
     [DataMember(Name = "E", EmitDefaultValue = false)]
     private string E
     {
-      get { return GetNormativeValue(SoilProbeParams.Porosity); }
+      get { return GetNormativeValue(SoilProbeParams.E); }
       set { }
     }
 
     /// <summary>
-    /// Плотность частиц грунта irτ, г/см3
+    /// Показатель дисперсности Ir
     /// </summary>
     [DataMember(Name = "Ir", EmitDefaultValue = false)]
     private string Ir
     {
-      get { return GetNormativeValue(SoilProbeParams.DensityParticle); }
+      get { return GetNormativeValue(SoilProbeParams.Ir); }
       set { }
     }
 
@@ -384,7 +384,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Iges
     [DataMember(Name = "Pesl", EmitDefaultValue = false)]
     private string Pesl
     {
-      get { return GetNormativeValue(SoilProbeParams.Esl); }
+      get { return GetNormativeValue(SoilProbeParams.Pesl); }
       set { }
     }
 
