@@ -19,7 +19,7 @@ namespace Geolog.Tests.Model
     /// Three loam probes: W 0.25 / 0.27 / 0.29, Wl 0.35, Wp 0.22, ρ 1.95, ρs 2.71; Kp shear of the
     /// natural surface c 0.020 / 0.025 / 0.030 MPa, φ 18 / 20 / 22°, τ(0.1 MPa) = c + 0.1·tgφ.
     /// </summary>
-    public class Issue16IgeStatisticsTests
+    public class IgeStatisticsNamesTests
     {
         private static readonly double[] C = { 0.020, 0.025, 0.030 };
         private static readonly double[] Phi = { 18, 20, 22 };

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Geolog.Tests.ReportsModels
 {
-    public class Issue21RenderTests
+    public class WordReportTests
     {
         [Fact]
         public void WordIgeSummaryShowsTheIgesStatistics()

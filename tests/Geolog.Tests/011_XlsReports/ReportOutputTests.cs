@@ -29,7 +29,7 @@ using Xunit;
 
 namespace Geolog.Tests.XlsReports
 {
-    public class Issue21MergeTests : IDisposable
+    public class ReportOutputTests : IDisposable
     {
         private readonly string _dir = Directory.CreateTempSubdirectory("iss21").FullName;
 

@@ -15,7 +15,7 @@ using Xunit;
 namespace Geolog.Tests.GeoDal
 {
     /// <summary>The standard rocky-soil catalogue and imported samples, saved to a project file and read back.</summary>
-    public class Issue22SaveTests : IDisposable, IProjectMessagesReceiver, ISaveConflictsResolver
+    public class CatalogueAndImportSaveTests : IDisposable, IProjectMessagesReceiver, ISaveConflictsResolver
     {
         private readonly string _dir = Directory.CreateTempSubdirectory("iss22").FullName;
 

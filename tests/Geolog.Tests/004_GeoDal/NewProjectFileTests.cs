@@ -9,7 +9,7 @@ using Xunit;
 namespace Geolog.Tests.GeoDal
 {
     /// <summary>File › New project file: ProjectManager.OpenLocalProject(path, create: true, prj: null) over GeoDal and the Dal.</summary>
-    public class Issue15NewFileTests : IDisposable, IProjectMessagesReceiver
+    public class NewProjectFileTests : IDisposable, IProjectMessagesReceiver
     {
         private readonly string _dir = Directory.CreateTempSubdirectory("issue15").FullName;
 

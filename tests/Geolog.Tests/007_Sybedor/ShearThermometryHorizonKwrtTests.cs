@@ -18,7 +18,7 @@ using Xunit;
 namespace Geolog.Tests.Model
 {
     /// <summary>Shear surfaces, temperature below the last record, a horizon's formula, weathering by Kwrt.</summary>
-    public class Issue22ModelTests
+    public class ShearThermometryHorizonKwrtTests
     {
         [Fact]
         public void ShearTestGivesEachSurfaceItsLineAndTheReportItsTau()
