@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Geolog.Tests.Settings
 {
-    public class Issue18ProbeGridParamsTests
+    public class ProbeGridParamsTests
     {
         [Fact]
         public void CatalogDescribesEveryShearTriaxialAndDalniisColumnAndOffersTheGroupsTheGridShows()
