@@ -84,18 +84,14 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.NaKSum:
                 case WaterProbeParams.Ksum:
                 case WaterProbeParams.NaK:
-                case WaterProbeParams.KNa:
                     return exp => exp.NaKSum.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Ca2:
-                case WaterProbeParams.Ca:
                 case WaterProbeParams.Ca2plus:
                     return exp => exp.Ca2Mg2.Ca2Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Mg2:
-                case WaterProbeParams.Mg:
                 case WaterProbeParams.Mg2plus:
                     return exp => exp.Ca2Mg2.Mg2Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Nh4:
-                case WaterProbeParams.NH4:
                 case WaterProbeParams.Nh4plus:
                     return exp => exp.Nh4.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Fe:
@@ -108,27 +104,22 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.Fe3plus:
                     return exp => exp.Fe3.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Co32:
-                case WaterProbeParams.CO3:
                 case WaterProbeParams.Co32minus:
                     return exp => exp.Hco3Co3.Co3Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Hco3:
-                case WaterProbeParams.HCO3:
                 case WaterProbeParams.Hco3minus:
                     return exp => exp.Hco3Co3.Hco3Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.So42:
                 case WaterProbeParams.So4:
-                case WaterProbeParams.SO4:
                 case WaterProbeParams.So42minus:
                     return exp => exp.So42.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Cl:
                 case WaterProbeParams.ClMinus:
                     return exp => exp.Cl.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.No3:
-                case WaterProbeParams.NO3:
                 case WaterProbeParams.No3minus:
                     return exp => exp.No3.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.No2:
-                case WaterProbeParams.NO2:
                 case WaterProbeParams.No2minus:
                     return exp => exp.No2.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.F:
@@ -145,15 +136,12 @@ namespace Sybedor.WaterHorizons
                     return exp => exp.CalcIonSumInUnit(units);
                 case WaterProbeParams.Co2Aggr:
                 case WaterProbeParams.Co2:
-                case WaterProbeParams.CO2agg:
                     return exp => exp.Co2Aggr.Result.Value;
                 case WaterProbeParams.Co2Free:
-                case WaterProbeParams.CO2free:
                 case WaterProbeParams.FreeCO2:
                     return exp => exp.Co2Free.Result.Value;
                 case WaterProbeParams.GenHardness:
                 case WaterProbeParams.OH:
-                case WaterProbeParams.HardnessCommon:
                     return exp => exp.Hardness.GeneralResult;
                 case WaterProbeParams.TempHardness:
                 case WaterProbeParams.HardnessTemporary:

@@ -1,6 +1,11 @@
 using System.Linq;
 using Common.Data;
+using CommonModel;
 using Options.UI.ParamsInfo;
+using Sybedor;
+using Sybedor.Experiments.Chemistry;
+using Sybedor.Holes.Layers;
+using Sybedor.WaterHorizons;
 using Xunit;
 
 namespace Geolog.Tests.Settings
@@ -36,6 +41,61 @@ namespace Geolog.Tests.Settings
             Assert.Contains(SoilProbeParams.ShiftAll, offered);
             Assert.Single(offered, SoilProbeUtils.IsShiftDalniisParam);
             Assert.Single(offered, SoilProbeUtils.IsTriaxCompressGroupParam);
+        }
+
+        [Fact]
+        public void CatalogCaptionsTheGridsColumnsUnderTheIdsTheProbeAndTheModelUse()
+        {
+            var catalog = ParamsInfoHolder.SoilParams;
+
+            // The columns the probe grid shows, under the ids its view model raises and the model
+            // normalises, carry the catalog's caption (symbol, subscript).
+            var captions = new (SoilProbeParams Id, string Name, string Subscript)[]
+            {
+                (SoilProbeParams.W, "W", null), (SoilProbeParams.Wl, "W", "l"), (SoilProbeParams.Wp, "W", "p"),
+                (SoilProbeParams.Ip, "I", "p"), (SoilProbeParams.Il, "I", "l"), (SoilProbeParams.P, "ρ", null),
+                (SoilProbeParams.Ps, "ρ", "s"), (SoilProbeParams.Pd, "ρ", "d"), (SoilProbeParams.E, "e", null),
+                (SoilProbeParams.Sr, "S", "r"), (SoilProbeParams.St, "S", "t"), (SoilProbeParams.FiN1, "φ", "n1"),
+                (SoilProbeParams.Eswo, "ε", "swo"), (SoilProbeParams.HCl, "HCl", null),
+            };
+            Assert.All(captions, c => Assert.Equal((c.Name, c.Subscript), (catalog[c.Id].Name, catalog[c.Id].NameSubscript)));
+
+            // Number, hole, depth, type and IGE are the grid's fixed columns; the date is not.
+            Assert.All(new[] { SoilProbeParams.Name, SoilProbeParams.HoleName, SoilProbeParams.InterfaceDepth,
+                SoilProbeParams.ProbeType, SoilProbeParams.IgeName }, p => Assert.True(ProbeSoilParamsInfo.IsParamFixed(p), p.ToString()));
+            Assert.False(ProbeSoilParamsInfo.IsParamFixed(SoilProbeParams.ExtractDate));
+
+            // The water catalog keeps one entry a column, and the model's names find them.
+            var water = ParamsInfoHolder.WaterParams;
+            Assert.Equal(36, water.ParamsDictionary.Count);
+            Assert.Equal(("SO", "4"), (water[WaterProbeParams.So42].Name, water[WaterProbeParams.So42].NameSubscript));
+            Assert.True(ProbeWaterParamsInfo.IsParamFixed(WaterProbeParams.WaterHorizon));
+        }
+
+        [Fact]
+        public void WaterValueExcludedInTheGridLeavesTheHorizonsNormThatTheReportReads()
+        {
+            var model = new GeoLabModel();
+            ((IModel)model).Project = model.Projects.Create();
+            var data = model.ProjectData;
+            var horizon = data.WaterHorizonCol.Create();
+            var hole = data.HoleCol.Create();
+            hole.WaterLayers.AddLayer(new WaterLayer { WaterHorizonGuid = horizon.Guid, UppvDepth = 2 });
+            var probes = new[] { 3.0, 4.0, 5.0 }.Select(depth =>
+            {
+                var probe = data.WaterProbeCol.Create();
+                probe.ParentGuid = hole.Guid;
+                probe.Depth = depth;
+                probe.ChemistryWaterExperiment = new ChemistryWaterExperiment();
+                probe.ChemistryWaterExperiment.Po43.Value = new ChemistryResult { ResulMgLitr = depth, MolWeight = 31.657121 };
+                return probe;
+            }).ToArray();
+
+            // The grid excludes the phosphate of the last probe under its column id; the report
+            // reads the horizon's Po43 norm: two determinations remain.
+            horizon.ExcludedProbeParamsColl.ToggleExcludeParam(WaterProbeParams.Phosphates, probes[2].Guid);
+            horizon.ResetNormatives();
+            Assert.Equal(2, horizon.Statistics[WaterProbeParams.Po43][WaterNormParams.Count]);
         }
     }
 }
