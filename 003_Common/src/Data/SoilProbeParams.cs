@@ -2382,7 +2382,6 @@ namespace Common.Data
         [EnumMember] Shift_V_MinPolySeries,
         [EnumMember] Shift_tan_Fi,
         [EnumMember] Sigma,
-        [EnumMember] Sigma_ThTer,
         [EnumMember] Sm,
         [EnumMember] SnipC,
         [EnumMember] SnipFi,
@@ -6888,15 +6887,16 @@ namespace Common.Data
         FiN2 = Fin2,
         Eswo = Esw,
         CaMgCO32 = CaMgCo32,
-        // The relations manager's names of the frozen-state and thermal values (worked out from
-        // what each refreshes and what the probe computes each from). Its range walk Ip_WH..T_ces
-        // covers WmFrozen..Lv.
+        // The relations manager's names of the frozen-state and thermal values and of the peat
+        // degree J that the frozen Ww reads (worked out from what each refreshes and what the
+        // probe computes each from). Its range walk Ip_WH..T_ces covers WmFrozen..Lv.
         Ip_WH = WmFrozen,
         Ir_f = WtotFrozen,
         Wca = WwFrozen,
         W_f = PFrozen,
         Temperature_ThTer = WiFrozen,
         Sigma_f = WicFrozen,
+        Sigma_ThTer = J,
         Mu = PdFrozen,
         B = ItotFrozen,
         Sr2f = IiFrozen,
