@@ -2491,6 +2491,7 @@ namespace Common.Data
         [EnumMember] Фiф1Град,
         [EnumMember] Фiф2Град,
         [EnumMember] Фiф3Град,
+        [EnumMember] Kd,
         // Other names of the quantities above: one quantity, one value.
         C = ShiftCNp1,
         C0 = ShiftCNv1,
@@ -3303,7 +3304,6 @@ namespace Common.Data
         KN = TriaxEffectFiKn,
         Kc1 = ShiftT05Kv3,
         Kc2 = ShiftT05Kzv3,
-        Kd = TriaxCKd,
         KdCNormResult = TriaxCKd,
         KdCStrainNormResult = TriaxEffectCKd,
         KdFiNormResult = TriaxFiKd,
