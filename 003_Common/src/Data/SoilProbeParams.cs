@@ -2456,7 +2456,6 @@ namespace Common.Data
         [EnumMember] WsMore2,
         [EnumMember] WswId,
         [EnumMember] Wtt,
-        [EnumMember] Wwet,
         [EnumMember] Zp_cp,
         [EnumMember] Zp_cp_raw,
         [EnumMember] Zs,
@@ -6910,6 +6909,9 @@ namespace Common.Data
         T_thprv = LambdaF,
         T_thter = LambdaTh,
         T_ces = Lv,
-        PoreRatio = E
+        PoreRatio = E,
+        // The W experiment reports its change under this name (SoilProbeVM); the relations
+        // manager takes it as W.
+        Wwet = W
     }
 }
