@@ -206,7 +206,6 @@ namespace Common.Data
         [EnumMember] SumOfSalts,
         [EnumMember] Sup6,
         [EnumMember] SupCo3,
-        [EnumMember] Temperature,
         [EnumMember] Turbidity,
         [EnumMember] WaterHardness,
         [EnumMember] WaterTemperature,
@@ -240,7 +239,9 @@ namespace Common.Data
         HardnessCommon = GenHardness,
         HardnessTemp = TempHardness,
         HardnessPerm = PermHardness,
-        Class = Classification
+        Class = Classification,
+        // The horizon formula reads the temperature under this name.
+        Temperature = T
     }
  
 }

@@ -156,7 +156,6 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.Humus:
                     return exp => exp.SolubleHumus.Result.Value;
                 case WaterProbeParams.T:
-                case WaterProbeParams.Temperature:
                     return exp => exp.T;
                 default:
                     return null;
