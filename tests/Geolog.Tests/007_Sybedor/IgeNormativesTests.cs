@@ -5,6 +5,7 @@ using Options.App;
 using Sybedor;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
+using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Physical.Pr;
 using Sybedor.Experiments.Physical.Ps;
 using Sybedor.Experiments.Physical.W;
@@ -78,6 +79,38 @@ namespace Geolog.Tests.Model
             ige.Normatives.Update();
             Assert.Equal(2, ige.Normatives[SoilProbeParams.PsSigNy][NormParam.Count]);
             Assert.Equal(0.26, ige.Normatives[SoilProbeParams.PsSigNy][NormParam.Mean].Value, 9);
+        }
+
+        [Fact]
+        public void DalniisByNormativesTakesTheIgesGrainSizeAndPlasticity()
+        {
+            var ige = IgeWithProbes(0.35, 0.25, 0.27, 0.29);
+            var k = 0;
+            foreach (var probe in ige.ProbesInside)
+            {
+                // 3, 4, 5 % in each of the eight fractions above 2 mm, the rest evenly in the ten below.
+                var gran = new GaExperiment();
+                var coarse = new[] { gran.DiameterMore200, gran.DiameterFrom100To200, gran.DiameterFrom60To100, gran.DiameterFrom40To60,
+                    gran.DiameterFrom20To40, gran.DiameterFrom10To20, gran.DiameterFrom5To10, gran.DiameterFrom2To5 };
+                var fine = new[] { gran.DiameterFrom1To2, gran.DiameterFrom05To1, gran.DiameterFrom025To05, gran.DiameterFrom01To025, gran.DiameterFrom005To01,
+                    gran.DiameterFrom001To005, gran.DiameterFrom0005To001, gran.DiameterFrom0002To0005, gran.DiameterFrom0001To0002, gran.DiameterLess0001 };
+                k++;
+                foreach (var fraction in coarse) fraction.Value = k + 2;
+                foreach (var fraction in fine) fraction.Value = (100 - 8.0 * (k + 2)) / 10;
+                probe.Gran = gran;
+            }
+            ige.IsDalniisCalcByNormatives = true;
+            ige.Normatives.Update();
+
+            var probes = ige.ProbesInside.ToList();
+            var p1 = ige.Normatives[SoilProbeParams.P1][NormParam.Mean].Value;
+            var p2 = ige.Normatives[SoilProbeParams.P2][NormParam.Mean].Value;
+            Assert.Equal(probes.Average(p => p.P1.Value), p1, 9);
+            Assert.Equal(probes.Average(p => p.P2.Value), p2, 9);
+            // P1 68 / P2 32 · Ip 0.13 · (1 + IL 0.05 / 0.13)
+            Assert.Equal(68.0 / 32 * 0.13 * (1 + 0.05 / 0.13), ige.Normatives[SoilProbeParams.Mt][NormParam.Mean].Value, 9);
+            foreach (var result in new[] { SoilProbeParams.DK1, SoilProbeParams.DFiN1, SoilProbeParams.DFiN2, SoilProbeParams.DCn1, SoilProbeParams.DCn2 })
+                Assert.NotNull(ige.Normatives[result][NormParam.Mean]);
         }
 
         [Fact]
