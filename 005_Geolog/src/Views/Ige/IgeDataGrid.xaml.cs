@@ -37,6 +37,8 @@ namespace Geolog.Views.Ige
 
         public IgeDataGrid()
         {
+            // Set before the button's binding is made: the property raises no change notice.
+            LegendIdAutoCommand = new RelayCommand(LegendId_Auto);
             this.InitializeComponent();
             this.InitColumns();
             Messenger.Default.Register<IgeGroupsChangedMessage>(this, OnParamGroupsChanged);
@@ -47,7 +49,6 @@ namespace Geolog.Views.Ige
             // SetCurrentValue keeps any binding on SelectedGroup intact while still raising the
             // change handler that shows the group.
             SetCurrentValue(SelectedGroupProperty, defaultGroup);
-            LegendIdAutoCommand = new RelayCommand(LegendId_Auto);
         }
 
         private void LegendId_Auto()

@@ -67,19 +67,18 @@ namespace Options.UI.ParamsInfo
             AddParam(IgeParams.ClassName, "Классификация", "Классификация грунта по ИГЭ", collWidth: 300D);
             AddParam(IgeParams.ClassificationSP, "Классификация СП", "Классификация СП 86.13330.2014, СП 104-34-96", collWidth: 250D);
             // 8
-            AddParam(SoilProbeParams.IP);
-            AddParam(SoilProbeParams.IL);
+            AddParam(SoilProbeParams.Ip);
+            AddParam(SoilProbeParams.Il);
             AddParam(SoilProbeParams.E);
             AddParam(SoilProbeParams.C);
             AddParam(SoilProbeParams.Fi);
-            AddParam(SoilProbeParams.Ro);
-            AddParam(SoilProbeParams.RoS);
-            AddParam(SoilProbeParams.PoresRatio);
-            AddParam(SoilProbeParams.Porosity);
-            AddParam(SoilProbeParams.WaterSaturation);
-            AddParam(SoilProbeParams.NaturalMoisture);
+            AddParam(SoilProbeParams.P);
+            AddParam(SoilProbeParams.Ps);
+            AddParam(SoilProbeParams.N);
+            AddParam(SoilProbeParams.Sr);
+            AddParam(SoilProbeParams.W);
             AddParam(SoilProbeParams.WaterCut);
-            // 20
+            // 19
             AddParam(IgeParams.Wcr, "Wcr", "Критическая влажность, ниже значения которой прекращается перераспределение влаги в промерзающем грунте, д.е.");
             AddParam(IgeParams.Mo, "Mo", "Cумма абсолютных значений среднемесячных отрицательных температур за зиму");
             AddParam(IgeParams.Rodst, "ρd/1.5", "Плотность сухого грунта деленная на 1.5, г/см3");
@@ -87,12 +86,12 @@ namespace Options.UI.ParamsInfo
             // The same frost-heave parameter as the column above, scaled by 100 to show as a
             // percentage.
             AddParam(IgeParams.бRX100, "Rf*100", "Параметр морозоопасности, %");
-            // 25
+            // 24
             AddParam(IgeParams.K, "K", "Коэффициент дисперсности, см²");
             AddParam(IgeParams.cp_d, "d", "Средний диаметр частиц, см", "cp");
             AddParam(IgeParams.cp_D, "D", "Показатель дисперсности");
             AddParam(IgeParams.Puchinistost, "Пучинистость", "Описание морозной пучинистости", collWidth: 100D);
-            // 29
+            // 28
             AddParam(IgeParams.SamplesCount, "К-во проб", "Количество проб принадлежащих текущему ИГЭ", collWidth: BigerColsWidth);
             AddParam(IgeParams.BoreholesCountOfLayers, "К-во скважин", "Количество скважин в слоях которых встречается текущее ИГЭ");
             AddParam(IgeParams.BoreholesNamesOfLayers, "Имена скважин", "Имена скважин в слоях которых встречается текущее ИГЭ");
