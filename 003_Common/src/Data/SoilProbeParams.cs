@@ -2071,7 +2071,6 @@ namespace Common.Data
         [EnumMember] DensityParticle,
         [EnumMember] DensityParticles,
         [EnumMember] DensityWetLoWopt,
-        [EnumMember] Depth,
         [EnumMember] DiameterFrom0001To0002,
         [EnumMember] DiameterFrom0001To0005,
         [EnumMember] DiameterFrom0002To0005,
@@ -2210,10 +2209,8 @@ namespace Common.Data
         [EnumMember] Graf2,
         [EnumMember] Gran,
         [EnumMember] GranularCompositionFormat,
-        [EnumMember] Grunt,
         [EnumMember] Gsoil,
         [EnumMember] GypsumMagnesium,
-        [EnumMember] H2o,
         [EnumMember] HCO3,
         [EnumMember] HUMUS,
         [EnumMember] Hco3MgEqv,
@@ -2271,7 +2268,6 @@ namespace Common.Data
         [EnumMember] MgSO4,
         [EnumMember] Mgcl2,
         [EnumMember] MinPolySeries_2,
-        [EnumMember] Miner,
         [EnumMember] ModulusDeformationFormat,
         [EnumMember] ModulusDeformationSaturatedFormat,
         [EnumMember] Moist,
@@ -2318,7 +2314,6 @@ namespace Common.Data
         [EnumMember] PlasticityIndexFormat,
         [EnumMember] PlasticityIndexIp,
         [EnumMember] PlasticityLimitWpPercent,
-        [EnumMember] Por,
         [EnumMember] PoresRatio,
         [EnumMember] Porosity,
         [EnumMember] Porosity1,
@@ -2354,11 +2349,9 @@ namespace Common.Data
         [EnumMember] RequiredDryDensity,
         [EnumMember] Rf,
         [EnumMember] Rg,
-        [EnumMember] Ro,
         [EnumMember] RoS,
         [EnumMember] Ro_zd,
         [EnumMember] RolllingLimitFormat,
-        [EnumMember] Rosk,
         [EnumMember] Rs,
         [EnumMember] SALINITY_CONDUCT,
         [EnumMember] SALINIZATION,
@@ -2422,7 +2415,6 @@ namespace Common.Data
         [EnumMember] Triax_Fi,
         [EnumMember] Triax_Sigma,
         [EnumMember] U,
-        [EnumMember] Vodorastvg,
         [EnumMember] VoidRatioE,
         [EnumMember] VoidRatioFormat,
         [EnumMember] Vs,
@@ -6912,6 +6904,17 @@ namespace Common.Data
         PoreRatio = E,
         // The W experiment reports its change under this name (SoilProbeVM); the relations
         // manager takes it as W.
-        Wwet = W
+        Wwet = W,
+        // The default parameter groups' names (SoilParamGroups, IgeParamsGroups): ρs of the mineral
+        // particles, water content, density, skeleton (dry) density, the soil's name, porosity,
+        // water-soluble salts (salinity) and the sampling depth.
+        Miner = Ps,
+        H2o = W,
+        Ro = P,
+        Rosk = Pd,
+        Grunt = Classification,
+        Por = N,
+        Vodorastvg = DegreeSalinity,
+        Depth = InterfaceDepth
     }
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using Common.Data;
 using CommonModel;
+using Options.UI.ParamsGroups;
 using Options.UI.ParamsInfo;
 using Sybedor;
 using Sybedor.Experiments.Chemistry;
@@ -70,6 +71,20 @@ namespace Geolog.Tests.Settings
             Assert.Equal(36, water.ParamsDictionary.Count);
             Assert.Equal(("SO", "4"), (water[WaterProbeParams.So42].Name, water[WaterProbeParams.So42].NameSubscript));
             Assert.True(ProbeWaterParamsInfo.IsParamFixed(WaterProbeParams.WaterHorizon));
+        }
+
+        [Fact]
+        public void DefaultSoilGroupsNameTheCatalogsParameters()
+        {
+            var catalog = ParamsInfoHolder.SoilParams;
+            var groups = SoilParamGroups.Create().ToArray();
+
+            // "Базовые параметры": ρs, W, ρ, ρd, the soil's name, n and Sr have their catalog entry.
+            Assert.Equal(new[] { SoilProbeParams.Ps, SoilProbeParams.W, SoilProbeParams.P, SoilProbeParams.Pd,
+                SoilProbeParams.Classification, SoilProbeParams.N, SoilProbeParams.Sr }, groups[0].Params.Where(catalog.ContainsKey));
+            Assert.Equal(4, groups[1].Params.Count(catalog.ContainsKey));
+            Assert.Contains(SoilProbeParams.DegreeSalinity, groups[2].Params);
+            Assert.True(catalog.ContainsKey(SoilProbeParams.DegreeSalinity));
         }
 
         [Fact]
