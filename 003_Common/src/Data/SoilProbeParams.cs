@@ -6915,6 +6915,12 @@ namespace Common.Data
         Grunt = Classification,
         Por = N,
         Vodorastvg = DegreeSalinity,
-        Depth = InterfaceDepth
+        Depth = InterfaceDepth,
+        // The IGE statistics row's names of its text properties (IgeStatisticsRowVM: PSigPrComprBind
+        // shows PsigPrCompr, PslComprBind Psl, PdmaxBind PdMax, HclBind HCl).
+        PSigPrCompr = CompressPSigPr,
+        PslCompr = CompressPsl,
+        Pdmax = PdMax,
+        Hcl = HCl
     }
 }

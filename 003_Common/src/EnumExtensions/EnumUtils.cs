@@ -75,6 +75,19 @@ namespace Common.EnumExtensions
         }
 
         /// <summary>
+        /// Each value named among the names, with the first of them that is one of its names: a
+        /// name is matched by value, since ToString of a value with aliases may give any other.
+        /// </summary>
+        public static Dictionary<T, string> NamesByValue<T>(IEnumerable<string> names) where T : struct, Enum
+        {
+            var byValue = new Dictionary<T, string>();
+            foreach (var name in names)
+                if (Enum.TryParse(name, out T value) && Enum.IsDefined(typeof(T), name))
+                    byValue.TryAdd(value, name);
+            return byValue;
+        }
+
+        /// <summary>
         /// The first field wins when descriptions repeat; no match gives default(T), which is
         /// indistinguishable from the zero enum value.
         /// </summary>

@@ -1,5 +1,6 @@
 using System.Linq;
 using Common.Data;
+using Common.EnumExtensions;
 using CommonModel;
 using Options.UI.ParamsGroups;
 using Options.UI.ParamsInfo;
@@ -71,6 +72,21 @@ namespace Geolog.Tests.Settings
             Assert.Equal(36, water.ParamsDictionary.Count);
             Assert.Equal(("SO", "4"), (water[WaterProbeParams.So42].Name, water[WaterProbeParams.So42].NameSubscript));
             Assert.True(ProbeWaterParamsInfo.IsParamFixed(WaterProbeParams.WaterHorizon));
+        }
+
+        [Fact]
+        public void StatisticsRowNamesFindTheGroupsParametersByValue()
+        {
+            // The IGE statistics table finds a parameter's text property ("WBind") by value: the
+            // group holds the catalog's names, the row its own, and ToString may give either.
+            var byValue = EnumUtils.NamesByValue<SoilProbeParams>(new[] { "W", "Ip", "CNpShift1", "PSigPrCompr", "Pdmax", "Hcl", "Nothing", "12" });
+            Assert.Equal(6, byValue.Count);
+            Assert.Equal("W", byValue[SoilProbeParams.SoilPhysW]);
+            Assert.Equal("Ip", byValue[SoilProbeParams.SoilPhysIp]);
+            Assert.Equal("CNpShift1", byValue[SoilProbeParams.C]);
+            Assert.Equal("PSigPrCompr", byValue[SoilProbeParams.CompressPSigPr]);
+            Assert.Equal("Pdmax", byValue[SoilProbeParams.PdMax]);
+            Assert.Equal("Hcl", byValue[SoilProbeParams.HCl]);
         }
 
         [Fact]

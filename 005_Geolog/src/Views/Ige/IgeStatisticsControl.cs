@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Common.Data;
+using Common.EnumExtensions;
 using Geolog.AdditionalControls;
 using Geolog.ViewModels.Iges;
 using Geolog.ViewModels.OptionsVm.UI.ParamGroups;
@@ -19,6 +20,12 @@ namespace Geolog.Views.Ige
     {
         private readonly ExtendedDataGrid _grid;
         private readonly HashSet<SoilProbeParams> _shown = new HashSet<SoilProbeParams>();
+
+        /// <summary>
+        /// The row's text properties ("WBind" for W) by the value their name stands for.
+        /// </summary>
+        private static readonly Dictionary<SoilProbeParams, string> BindNames = EnumUtils.NamesByValue<SoilProbeParams>(
+            typeof(IgeStatisticsRowVM).GetProperties().Select(p => p.Name).Where(n => n.EndsWith("Bind")).Select(n => n[..^4]));
 
         public IgeStatisticsControl()
         {
@@ -77,9 +84,9 @@ namespace Geolog.Views.Ige
         {
             foreach (var param in parameters)
             {
-                var propName = param + "Bind";
-                if (_shown.Contains(param) || typeof(IgeStatisticsRowVM).GetProperty(propName) == null)
+                if (_shown.Contains(param) || !BindNames.TryGetValue(param, out var name))
                     continue;
+                var propName = name + "Bind";
                 _shown.Add(param);
                 var header = ParamsInfoHolder.SoilParams.TryGetValue(param, out var info) ? info.Name : param.ToString();
                 _grid.Columns.Add(new DataGridTextColumn { Header = header, Binding = new Binding(propName) });
