@@ -2070,7 +2070,6 @@ namespace Common.Data
         [EnumMember] DensityParticle,
         [EnumMember] DensityParticles,
         [EnumMember] DensityWetLoWopt,
-        [EnumMember] Depth,
         [EnumMember] DiameterFrom0001To0002,
         [EnumMember] DiameterFrom0001To0005,
         [EnumMember] DiameterFrom0002To0005,
@@ -2191,10 +2190,8 @@ namespace Common.Data
         [EnumMember] Graf2,
         [EnumMember] Gran,
         [EnumMember] GranularCompositionFormat,
-        [EnumMember] Grunt,
         [EnumMember] Gsoil,
         [EnumMember] GypsumMagnesium,
-        [EnumMember] H2o,
         [EnumMember] HCO3,
         [EnumMember] HUMUS,
         [EnumMember] Hco3MgEqv,
@@ -2252,7 +2249,6 @@ namespace Common.Data
         [EnumMember] MgSO4,
         [EnumMember] Mgcl2,
         [EnumMember] MinPolySeries_2,
-        [EnumMember] Miner,
         [EnumMember] ModulusDeformationFormat,
         [EnumMember] ModulusDeformationSaturatedFormat,
         [EnumMember] Moist,
@@ -2299,7 +2295,6 @@ namespace Common.Data
         [EnumMember] PlasticityIndexFormat,
         [EnumMember] PlasticityIndexIp,
         [EnumMember] PlasticityLimitWpPercent,
-        [EnumMember] Por,
         [EnumMember] PoresRatio,
         [EnumMember] Porosity,
         [EnumMember] Porosity1,
@@ -2335,11 +2330,9 @@ namespace Common.Data
         [EnumMember] RequiredDryDensity,
         [EnumMember] Rf,
         [EnumMember] Rg,
-        [EnumMember] Ro,
         [EnumMember] RoS,
         [EnumMember] Ro_zd,
         [EnumMember] RolllingLimitFormat,
-        [EnumMember] Rosk,
         [EnumMember] Rs,
         [EnumMember] SALINITY_CONDUCT,
         [EnumMember] SALINIZATION,
@@ -2403,7 +2396,6 @@ namespace Common.Data
         [EnumMember] Triax_Fi,
         [EnumMember] Triax_Sigma,
         [EnumMember] U,
-        [EnumMember] Vodorastvg,
         [EnumMember] VoidRatioE,
         [EnumMember] VoidRatioFormat,
         [EnumMember] Vs,
@@ -6912,6 +6904,23 @@ namespace Common.Data
         PoreRatio = E,
         // The W experiment reports its change under this name (SoilProbeVM); the relations
         // manager takes it as W.
-        Wwet = W
+        Wwet = W,
+        // The default parameter groups' names (SoilParamGroups, IgeParamsGroups): ρs of the mineral
+        // particles, water content, density, skeleton (dry) density, the soil's name, porosity,
+        // water-soluble salts (salinity) and the sampling depth.
+        Miner = Ps,
+        H2o = W,
+        Ro = P,
+        Rosk = Pd,
+        Grunt = Classification,
+        Por = N,
+        Vodorastvg = DegreeSalinity,
+        Depth = InterfaceDepth,
+        // The IGE statistics row's names of its text properties (IgeStatisticsRowVM: PSigPrComprBind
+        // shows PsigPrCompr, PslComprBind Psl, PdmaxBind PdMax, HclBind HCl).
+        PSigPrCompr = CompressPSigPr,
+        PslCompr = CompressPsl,
+        Pdmax = PdMax,
+        Hcl = HCl
     }
 }
