@@ -57,6 +57,7 @@ namespace Geolog.Tests.Settings
                 (SoilProbeParams.Ps, "ρ", "s"), (SoilProbeParams.Pd, "ρ", "d"), (SoilProbeParams.E, "e", null),
                 (SoilProbeParams.Sr, "S", "r"), (SoilProbeParams.St, "S", "t"), (SoilProbeParams.FiN1, "φ", "n1"),
                 (SoilProbeParams.Eswo, "ε", "swo"), (SoilProbeParams.HCl, "HCl", null),
+                (SoilProbeParams.Pr, "ρ", "кол."), (SoilProbeParams.PrFrozen, "ρ", "f кол."),
             };
             Assert.All(captions, c => Assert.Equal((c.Name, c.Subscript), (catalog[c.Id].Name, catalog[c.Id].NameSubscript)));
 

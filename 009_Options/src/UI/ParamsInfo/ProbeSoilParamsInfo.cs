@@ -71,6 +71,7 @@ namespace Options.UI.ParamsInfo
             {SoilProbeParams.SoilCbn, new ParamInfo("C", "bнаруш", null, "Консистенция по Бойченко (нарушенная)", ColsWidth)},
 
             {SoilProbeParams.SoilPhysRo, new ParamInfo("ρ", null, null, "Плотность грунта, г/см³", ColsWidth)},
+            {SoilProbeParams.Pr, new ParamInfo("ρ", "кол.", null, "Природная плотность грунта (метод режущего кольца), г/см³", ColsWidth)},
             {SoilProbeParams.SoilRos, new ParamInfo("ρ", "s", null, "Плотность частиц грунта, г/см³", ColsWidth)},
             {SoilProbeParams.SoilRod, new ParamInfo("ρ", "d", null, "Плотность сухого грунта, г/см³", ColsWidth, isChoosenDependantFilter: true)},
             {SoilProbeParams.SoilPorosity, new ParamInfo("N", null, null, "Пористость грунта, %", ColsWidth, isChoosenDependantFilter: true)},
@@ -92,6 +93,7 @@ namespace Options.UI.ParamsInfo
             {SoilProbeParams.SoilWw, new ParamInfo("W", "w", null, "Влажность за счет незамерзшей воды (мёрзлый грунт), д.е.", ColsWidth)},
             {SoilProbeParams.SoilRom, new ParamInfo("ρ", "m", null, "Плотность между ледяными включениями (мёрзлый грунт), г/см³", ColsWidth)},
             {SoilProbeParams.SoilRof, new ParamInfo("ρ", "f", null, "Плотность мёрзлого грунта, г/см³", ColsWidth)},
+            {SoilProbeParams.PrFrozen, new ParamInfo("ρ", "f кол.", null, "Плотность мёрзлого грунта (метод режущего кольца), г/см³", ColsWidth)},
             {SoilProbeParams.SoilWi, new ParamInfo("W", "i", null, "Влажность за счет ледяных включений", ColsWidth, isChoosenDependantFilter: true)},
             {SoilProbeParams.SoilWic, new ParamInfo("W", "ic", null, "Влажность за счет льда-цемента", ColsWidth, isChoosenDependantFilter: true)},
             {SoilProbeParams.SoilRodf, new ParamInfo("ρ", "df", null, "Плотность мёрзлого грунта в сухом состоянии, г/см³", ColsWidth, isChoosenDependantFilter: true)},
