@@ -18,6 +18,8 @@ namespace Geolog.Views.Ige
         {
             SelectionData = new SelectionTrackData<SoilProbeVM>(null);
             this.InitializeComponent();
+            // The probes feed the IGE's statistics, so values and probes can be excluded here (F3/F4).
+            ProbesTable.EnableExcluding = true;
             // Group and column choices in the probes table drive which columns the statistics
             // table shows.
             ProbesTable.SelectedGroupChanged += StatsTable.ShowColumns;

@@ -21,6 +21,8 @@ namespace Geolog.Views.WaterHorizons
         public WaterHorizonStatisticsTabView()
         {
             InitializeComponent();
+            // The probes feed the horizon's statistics, so values and probes can be excluded here (F3/F4).
+            ProbesTable.EnableExcluding = true;
         }
 
         private static WaterProbeParamGroup SelectedWaterProbeParamGroup =>
