@@ -87,6 +87,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.FreeSwell
             Measurement.WaterContentCalcType = calcType;
             OnResultsChanged();
             RaisePropertyChanged(PropertyNames.IsSelectedRing);
+            RaisePropertyChanged(() => IsSelectedBuksa);
         }
 
         #endregion // Event Handlers
@@ -148,6 +149,11 @@ namespace Geolog.ViewModels.Experiments.Swelling.FreeSwell
         /// The ring-specific inputs are shown only when values are calculated, not entered by hand.
         /// </summary>
         public bool IsSelectedRing => IsNotManual && WaterContentCalcTypes.IsSelectedRingCalc();
+
+        /// <summary>
+        /// The container parallels are read only by the container method, when values are calculated.
+        /// </summary>
+        public bool IsSelectedBuksa => IsNotManual && !WaterContentCalcTypes.IsSelectedRingCalc();
 
         public IEnumerable<MeasureViewModel> CollectionVm { get; private set; }
 
