@@ -187,8 +187,8 @@ namespace Geolog.ViewModels.Experiments
             get
             {
                 var exp = GetFunc.Invoke();
-                // Returns MinValue, not null, when no experiment exists.
-                return exp != null ? exp.ExecutionDate : DateTime.MinValue;
+                // No experiment, no date.
+                return exp?.ExecutionDate;
             }
             set
             {

@@ -8,6 +8,19 @@ namespace Geolog.Views.Experiments
     /// </summary>
     public sealed partial class ExperimentCommandsControl : UserControl
     {
+        /// <summary>
+        /// False where the host shows an experiment that is part of another and can't be deleted
+        /// on its own (the moisture after a compression or triaxial test): no delete is offered.
+        /// </summary>
+        public static readonly System.Windows.DependencyProperty CanDeleteProperty = System.Windows.DependencyProperty.Register(
+            "CanDelete", typeof(bool), typeof(ExperimentCommandsControl), new System.Windows.PropertyMetadata(true));
+
+        public bool CanDelete
+        {
+            get => (bool)GetValue(CanDeleteProperty);
+            set => SetValue(CanDeleteProperty, value);
+        }
+
         public ExperimentCommandsControl()
         {
             this.InitializeComponent();

@@ -31,5 +31,11 @@ namespace Geolog.Views.Experiments
             // Write-only; forwards straight to the inner ParallelsExperimentControl.
             set => this.ParallelsExperimentControl.IsResultReadOnly = value;
         }
+
+        public bool CanDelete
+        {
+            // Write-only; False where the moisture belongs to another test and can't be deleted.
+            set => this.CommandsControl.CanDelete = value;
+        }
     }
 }
