@@ -11,7 +11,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
 {
     /// <summary>
     /// A chemistry result (an ion's content) in the units the experiment uses and in each of the
-    /// other units; values typed in make the experiment a manual one.
+    /// other units; calculated values typed in make the experiment a manual one.
     /// </summary>
     public class ChemExpResVmProp<TExp> : ViewModelBase, IExpBaseResVmProps, IChemResultsInUnits
         where TExp : SyncObject, IBaseExpProps, new()
@@ -35,6 +35,17 @@ namespace Geolog.ViewModels.Experiments.Chemistry
         }
 
         private ChemistryResult ChemResult => GetExp() == null ? null : _getRes()?.Value;
+
+        /// <summary>
+        /// A value only ever typed in (K, Na, Fe²⁺ ...): typing it leaves the test's calculations
+        /// as they are.
+        /// </summary>
+        private bool IsTypedOnly => GetExp() != null && _getRes() is ManualExpResult<ChemistryResult>;
+
+        /// <summary>
+        /// The test is not manual: its calculated values are not to be typed over.
+        /// </summary>
+        public bool IsNotManual => !_expChanged.IsManual;
 
         public Action ResultChanged { get; set; }
 
@@ -102,7 +113,8 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             if (GetExp() != null && MathUtils.Equals(get(), value, Tolerance))
                 return;
             CopyObjStateBeforeEdit();
-            _expChanged.TableValueChanged();
+            if (!IsTypedOnly)
+                _expChanged.TableValueChanged();
             if (ChemResult == null)
                 return;
             set(value);
@@ -148,7 +160,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
             UpdateBindings();
             OnResultChanged();
             ResultChanged?.Invoke();
-            if (_expChanged.IsManual)
+            if (_expChanged.IsManual || IsTypedOnly)
             {
                 exp.Modify();
                 _modifyProbeVm(this);

@@ -14,7 +14,8 @@ namespace Geolog.Views.Experiments.Chemistry
                 new PropertyMetadata(null));
         
         /// <summary>
-        /// Coercion forces this to true while IsVaueColumnReadOnly is set.
+        /// Coercion forces this to true while IsVaueColumnReadOnly is set, and to false while
+        /// IsVaueManualOnly is.
         /// </summary>
         public static readonly DependencyProperty IsNotManualProperty = DependencyProperty.Register("IsNotManual",
             typeof(bool), typeof(ResultsInUnitsControl),
@@ -97,6 +98,10 @@ namespace Geolog.Views.Experiments.Chemistry
         /// </summary>
         public bool IsVaueColumnReadOnly { private get; set; }
 
+        /// <summary>
+        /// A value only ever typed in, editable whether or not the test is manual. Read only by
+        /// CoerceIsNotManual, so it is set before IsNotManual too.
+        /// </summary>
         public bool IsVaueManualOnly { get; set; }
 
         public object Data
@@ -121,14 +126,18 @@ namespace Geolog.Views.Experiments.Chemistry
         }
 
         /// <summary>
-        /// While the value column is read-only, IsNotManual always coerces to true, whatever value
-        /// was set.
+        /// While the value column is read-only, IsNotManual always coerces to true, and for a value
+        /// only typed in to false, whatever value was set.
         /// </summary>
         static object CoerceIsNotManual(DependencyObject d, object baseValue)
         {
             if (((ResultsInUnitsControl)d).IsVaueColumnReadOnly)
             {
                 return true;
+            }
+            if (((ResultsInUnitsControl)d).IsVaueManualOnly)
+            {
+                return false;
             }
             return baseValue;
         }
