@@ -1,4 +1,8 @@
+using Geolog.Helpers;
+using Geolog.Helpers.Messages;
 using Geolog.ViewModels.BaseCode;
+using Geolog.Views.Experiments;
+using GalaSoft.MvvmLight.Messaging;
 
 namespace Geolog.Views.Probes
 {
@@ -11,6 +15,18 @@ namespace Geolog.Views.Probes
         public WaterProbePropsView()
         {
             InitializeComponent();
+
+            // The chemistry's "Информация" asks for the experiment's information dialog, as the
+            // soil probe's experiments do; only a request from inside this view is answered.
+            Messenger.Default.Register<ModalDialogMessage<BaseInformationOfExperiment>>(this, msg =>
+            {
+                var probeView = WpfTreeHelpers.FindVisualUiParent<WaterProbePropsView>(msg.Sender as System.Windows.FrameworkElement);
+                if (probeView == null || probeView != this)
+                    return;
+                var view = new InformationOfExperiment(msg.ViewModel) { Owner = ApplicationExtensions.GetActiveWindow(System.Windows.Application.Current) };
+                var res = view.ShowDialog();
+                msg.Callback(res == true, msg.ViewModel);
+            });
         }
 
         /// <summary>
