@@ -564,6 +564,20 @@ namespace Geolog.ViewModels.Probes
                 case SoilProbeParams.M_k:
                     AddParam(SoilProbeParams.Rcw);
                     break;
+
+                // The Pmin and Pmax tests report under PdMin and PdMax; the dry densities, void
+                // ratios and Id the probe calculates from them follow.
+                case SoilProbeParams.PdMin:
+                    AddParam(SoilProbeParams.PdMinCalcRes);
+                    AddParam(SoilProbeParams.EMaxCalcRes);
+                    AddParam(SoilProbeParams.IdCalcRes);
+                    break;
+
+                case SoilProbeParams.PdMax:
+                    AddParam(SoilProbeParams.PdMaxCalcRes);
+                    AddParam(SoilProbeParams.EMinCalcRes);
+                    AddParam(SoilProbeParams.IdCalcRes);
+                    break;
             }
         }
 
