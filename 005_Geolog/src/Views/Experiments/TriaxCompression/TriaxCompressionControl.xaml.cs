@@ -3,6 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression;
+using Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression.Measures;
+using OxyPlot.Wpf;
 
 namespace Geolog.Views.Experiments.TriaxCompression
 {
@@ -14,6 +17,47 @@ namespace Geolog.Views.Experiments.TriaxCompression
         public TriaxCompressionControl()
         {
             InitializeComponent();
+        }
+
+        private void ExpSigma1Sigma3Plot_OnInitialized(object sender, EventArgs e)
+        {
+            var plot = (PlotView)sender;
+            ShowPlot(plot, new TriaxCompressExpResultPlotModel1(plot, "σ1-σ3", "ε1").OnDataContextChanged);
+        }
+
+        private void ExpMohrCirclesPlot_OnInitialized(object sender, EventArgs e)
+        {
+            var plot = (PlotView)sender;
+            ShowPlot(plot, new TriaxCompressExpResultPlotModel2(plot, "σ", "τ").OnDataContextChanged);
+        }
+
+        private void MeasureSigma1Plot_OnInitialized(object sender, EventArgs e)
+        {
+            var plot = (PlotView)sender;
+            ShowPlot(plot, new TriaxCompressMeasurePlot1Model(plot, "σ1", "ε1").OnDataContextChanged);
+        }
+
+        private void MeasureEvPlot_OnInitialized(object sender, EventArgs e)
+        {
+            var plot = (PlotView)sender;
+            ShowPlot(plot, new TriaxCompressMeasurePlot2Model(plot, "εv", "ε1").OnDataContextChanged);
+        }
+
+        private void MeasureSigma1Sigma3Plot_OnInitialized(object sender, EventArgs e)
+        {
+            var plot = (PlotView)sender;
+            ShowPlot(plot, new TriaxCompressMeasurePlot3Model(plot, "σ1-σ3", "ε1").OnDataContextChanged);
+        }
+
+        /// <summary>
+        /// The plot model draws the test or measure the plot shows, now and whenever the plot is
+        /// shown for another one.
+        /// </summary>
+        private static void ShowPlot(PlotView plot, DependencyPropertyChangedEventHandler onDataContextChanged)
+        {
+            plot.DataContextChanged += onDataContextChanged;
+            if (plot.DataContext != null)
+                onDataContextChanged(plot, new DependencyPropertyChangedEventArgs(DataContextProperty, null, plot.DataContext));
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Geolog.ViewModels.Experiments.RockySoil.HydrochloricAcid
     /// </summary>
     public sealed class HydrochloricAcidExperimentViewModel : BaseExperimentProps<HydrochloricAcidExperiment>
     {
-        private static HydrochloricAcidExperiment.AcidReaction[] _acidReactionTypes;
+        private static KeyValuePair<HydrochloricAcidExperiment.AcidReaction, string>[] _acidReactionTypes;
 
         public HydrochloricAcidExperimentViewModel([NotNull] Func<HydrochloricAcidExperiment> getFunc,
             Action<HydrochloricAcidExperiment> setFunc, Action<Guid, Type> restoreExpFunc, Action<IExpUndoProps> modifyExpVmFunc)
@@ -22,10 +22,11 @@ namespace Geolog.ViewModels.Experiments.RockySoil.HydrochloricAcid
         }
 
         /// <summary>
-        /// The enum values are read once and cached in a static field shared by all instances.
+        /// The enum values with their descriptions are read once and cached in a static field
+        /// shared by all instances.
         /// </summary>
-        public static IEnumerable<HydrochloricAcidExperiment.AcidReaction> AcidReactionTypes => 
-            _acidReactionTypes ?? (_acidReactionTypes = EnumUtils.GetEnumValues<HydrochloricAcidExperiment.AcidReaction>().ToArray());
+        public static IEnumerable<KeyValuePair<HydrochloricAcidExperiment.AcidReaction, string>> AcidReactionTypes => 
+            _acidReactionTypes ?? (_acidReactionTypes = EnumUtils.GetEnumValuesAndDescriptions<HydrochloricAcidExperiment.AcidReaction>().ToArray());
 
         public string AcidReactionTypeDescription => AcidReactionType?.GetDescription();
 
