@@ -99,6 +99,8 @@ namespace Geolog.ViewModels.SubsidenceType
 
         public string Name { get; private set; }
 
+        public Guid Guid => Guid.Empty;
+
         #endregion Свойства
     }
 }
