@@ -1,4 +1,6 @@
 using System.Windows.Controls;
+using Geolog.ViewModels.FieldDevices.ImpellerDevice;
+using Geolog.ViewModels.Impeller;
 
 namespace Geolog.Views.Impeller
 {
@@ -17,6 +19,20 @@ namespace Geolog.Views.Impeller
                 return;
             // For any other selection the view returns to the first tab.
             MainTabControl.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// A pick copies the device's name and constants into the test (SelectedImpellerVM is
+        /// write-only). The box follows SelectedDeviceName one way, so a selection that only
+        /// follows the test shown (whose device has that name already) writes nothing: a write on
+        /// each change of test would overwrite that test's constants.
+        /// </summary>
+        private void Impeller_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (ItemViewerViewModel?.ItemVm is ImpellerVM impeller
+                && ((ComboBox)sender).SelectedItem is ImpellerDeviceViewModel device
+                && device.Name != impeller.SelectedDeviceName)
+                impeller.SelectedImpellerVM = device;
         }
 
         protected override void FocusFirstField()
