@@ -288,9 +288,9 @@ namespace Geolog.ViewModels.StatZnd.Points
 			}
 		}
 
-		public static IEnumerable<Sybedor.StatZnd.Points.SubsidenceTypes> SubsidenceTypes
+		public static IEnumerable<KeyValuePair<Sybedor.StatZnd.Points.SubsidenceTypes, string>> SubsidenceTypes
 		{
-			get { return EnumUtils.GetEnumValues<Sybedor.StatZnd.Points.SubsidenceTypes>(); }
+			get { return EnumUtils.GetEnumValuesAndDescriptions<Sybedor.StatZnd.Points.SubsidenceTypes>(); }
 		}
 
 		public Sybedor.StatZnd.Points.SubsidenceTypes SubsidenceType
