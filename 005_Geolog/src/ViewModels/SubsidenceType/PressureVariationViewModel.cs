@@ -26,7 +26,6 @@ namespace Geolog.ViewModels.SubsidenceType
                 Title = "Абс. отметка",
                 Unit = "м",
                 Position = OX_A.AxisPosition.Left,
-                AbsoluteMaximum = 0,
                 IsZoomEnabled = false,
                 IsPanEnabled = false,
                 MajorGridlineStyle = OX.LineStyle.Solid
@@ -37,7 +36,6 @@ namespace Geolog.ViewModels.SubsidenceType
                 Title = "Давление",
                 Unit = "МПа",
                 Position = OX_A.AxisPosition.Bottom,
-                AbsoluteMaximum = 0,
                 Minimum = 0,
                 IsZoomEnabled = false,
                 IsPanEnabled = false,

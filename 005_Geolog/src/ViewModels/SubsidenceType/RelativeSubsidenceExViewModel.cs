@@ -38,7 +38,6 @@ namespace Geolog.ViewModels.SubsidenceType
             {
                 Title = "Относительная просадочность",
                 Position = OX_A.AxisPosition.Bottom,
-                AbsoluteMaximum = 0,
                 Minimum = 0,
                 IsZoomEnabled = false,
                 IsPanEnabled = false,
@@ -49,7 +48,6 @@ namespace Geolog.ViewModels.SubsidenceType
                 Title = "Абс. отметка",
                 Unit = "м",
                 Position = OX_A.AxisPosition.Left,
-                AbsoluteMaximum = 0,
                 IsZoomEnabled = false,
                 IsPanEnabled = false,
                 MajorGridlineStyle = OX.LineStyle.Solid

@@ -26,7 +26,7 @@ namespace Geolog.ViewModels.SubsidenceType
       _absElevationAxis = new LinearAxis
                           {
                             Title = "Абс. отметка", Unit = "м", Position = AxisPosition.Left,
-                            AbsoluteMaximum = 0, IsZoomEnabled = false, IsPanEnabled = false,
+                            IsZoomEnabled = false, IsPanEnabled = false,
                             MajorGridlineStyle = LineStyle.Solid
                           };
 
@@ -34,7 +34,7 @@ namespace Geolog.ViewModels.SubsidenceType
                                 {
                                   Title = "Относительная просадочность",
                                   Position = AxisPosition.Bottom,
-                                  AbsoluteMaximum = 0, Minimum = 0,
+                                  Minimum = 0,
                                   IsZoomEnabled = false, IsPanEnabled = false,
                                   MajorGridlineStyle = LineStyle.Solid
                                 };
