@@ -1,5 +1,6 @@
 namespace Geolog.Views.Experiments
 {
+    using System.Windows;
     using System.Windows.Controls;
     using Geolog.ViewModels.Experiments;
 
@@ -12,8 +13,8 @@ namespace Geolog.Views.Experiments
         /// False where the host shows an experiment that is part of another and can't be deleted
         /// on its own (the moisture after a compression or triaxial test): no delete is offered.
         /// </summary>
-        public static readonly System.Windows.DependencyProperty CanDeleteProperty = System.Windows.DependencyProperty.Register(
-            "CanDelete", typeof(bool), typeof(ExperimentCommandsControl), new System.Windows.PropertyMetadata(true));
+        public static readonly DependencyProperty CanDeleteProperty = DependencyProperty.Register(
+            "CanDelete", typeof(bool), typeof(ExperimentCommandsControl), new PropertyMetadata(true));
 
         public bool CanDelete
         {
