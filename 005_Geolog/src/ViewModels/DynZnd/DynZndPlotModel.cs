@@ -48,7 +48,6 @@ namespace Geolog.ViewModels.DynZnd {
 				Title = "Глубина",
 				Unit = "м",
 				Position = AxisPosition.Left,
-				AbsoluteMaximum = 0.0,
 				Minimum = 0.0,
 				Maximum = DefaultMaxDepth,
 				IsZoomEnabled = false,

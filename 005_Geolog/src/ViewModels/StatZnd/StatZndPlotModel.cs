@@ -154,7 +154,6 @@ namespace Geolog.ViewModels.StatZnd
                 Title = "Глубина",
                 Unit = "м",
                 Position = AxisPosition.Left,
-                AbsoluteMaximum = 0,
                 Minimum = 0,
                 Maximum = 0,
                 IsZoomEnabled = false,
