@@ -2441,6 +2441,24 @@ namespace Geolog.ViewModels.Iges
       public string GaLess0001Bind => ToString( SoilProbeParams.GaLess0001 );
 
       /// <summary>
+      ///   Возвращает строковое представление показателя 'GaLess001'.
+      /// </summary>
+      /// <value>Строковое представление показателя 'GaLess001'.</value>
+      public string GaLess001Bind => ToString( SoilProbeParams.GaLess001 );
+
+      /// <summary>
+      ///   Возвращает строковое представление показателя 'GaLess0005'.
+      /// </summary>
+      /// <value>Строковое представление показателя 'GaLess0005'.</value>
+      public string GaLess0005Bind => ToString( SoilProbeParams.GaLess0005 );
+
+      /// <summary>
+      ///   Возвращает строковое представление показателя 'GaLess0002'.
+      /// </summary>
+      /// <value>Строковое представление показателя 'GaLess0002'.</value>
+      public string GaLess0002Bind => ToString( SoilProbeParams.GaLess0002 );
+
+      /// <summary>
       ///   Возвращает строковое представление показателя 'GaSum'.
       /// </summary>
       /// <value>Строковое представление показателя 'GaSum'.</value>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -106,16 +107,20 @@ namespace Geolog.Views.WaterHorizons
             // After this point visibility is copied directly, so the deferred handler is not
             // needed.
             NormsDataGrid.IsVisibleChanged -= NormsDataGridOnIsVisibleChanged;
-            // Dispatcher processing is paused while the visibility of many columns is set in one
-            // pass.
+            // Dispatcher processing is paused while the visibility and order of many columns are
+            // set in one pass.
             using (NormsDataGrid.Dispatcher.DisableProcessing())
             {
-                for (int i = NormsDataGrid.FrozenColumnCount; i < NormsDataGrid.Columns.Count; i++)
+                // The group also reorders the water columns: each norm column takes its water
+                // column's place, set in rising order so that a later move shifts none already set.
+                foreach (var i in Enumerable.Range(NormsDataGrid.FrozenColumnCount, NormsDataGrid.Columns.Count - NormsDataGrid.FrozenColumnCount)
+                                            .OrderBy(i => _waterGrid.Columns[i].DisplayIndex))
                 {
                     //WaterProbeColumns имеют IsVisible привязанный к группе параметров,
                     //синхронизируем видимость соответсвтующих норм-столбцов, горизонтальные прокрутки тоже синхронизированы
                     //на уровне моделей представления
                     NormsDataGrid.Columns[i].Visibility = _waterGrid.Columns[i].Visibility;
+                    NormsDataGrid.Columns[i].DisplayIndex = _waterGrid.Columns[i].DisplayIndex;
                 }
             }
         }
