@@ -75,11 +75,20 @@ namespace Geolog.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Характер температуры.
+        ///   Looks up a localized string similar to &lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot;?&gt;.
         /// </summary>
         public static string ClimaticConditions {
             get {
                 return ResourceManager.GetString("ClimaticConditions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Характер температуры.
+        /// </summary>
+        public static string ClimaticConditionsCaption {
+            get {
+                return ResourceManager.GetString("ClimaticConditionsCaption", resourceCulture);
             }
         }
         
@@ -496,7 +505,7 @@ namespace Geolog.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Категория грунта.
+        ///   Looks up a localized string similar to &lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot;?&gt;.
         /// </summary>
         public static string groundCategory {
             get {

@@ -39,7 +39,7 @@ namespace Geolog.ViewModels.Classificator
 
         private DispersiveSoil DispersiveSoil
         {
-            get => _dispersiveSoil ?? (_dispersiveSoil = new DispersiveSoil());
+            get => _dispersiveSoil ?? (_dispersiveSoil = DispersiveTypes.First());
             set => _dispersiveSoil = value;
         }
 

@@ -138,7 +138,7 @@ namespace Geolog.ViewModels.Classificator
 
     SpDispersiveSoil DispersiveSoil
     {
-      get { return _dispersiveSoil ?? (_dispersiveSoil = new SpDispersiveSoil()); }
+      get { return _dispersiveSoil ?? (_dispersiveSoil = DispersiveTypes.First()); }
       set { _dispersiveSoil = value; }
     }
 

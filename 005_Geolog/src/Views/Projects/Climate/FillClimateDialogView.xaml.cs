@@ -62,9 +62,9 @@ namespace Geolog.Views.Projects.Climate
         private void treeView_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             var node = TreeView.SelectedItem as ClimateNode;
-            // Selecting a country-level node or clearing the selection leaves the last chosen city
-            // and climate in place.
-            if (node == null || string.IsNullOrWhiteSpace(node.Name))
+            // Selecting a region node (it holds no climate) or clearing the selection leaves the
+            // last chosen city and climate in place.
+            if (node == null || string.IsNullOrWhiteSpace(node.Name) || node.Climat == null)
             {
                 return;
             }
