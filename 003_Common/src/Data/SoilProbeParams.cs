@@ -2126,7 +2126,6 @@ namespace Common.Data
         [EnumMember] ESW,
         [EnumMember] EThaw,
         [EnumMember] EdAl,
-        [EnumMember] Ee,
         [EnumMember] EkColCom,
         [EnumMember] EkMkColCom,
         [EnumMember] EkMkWColCom,
@@ -2182,11 +2181,9 @@ namespace Common.Data
         [EnumMember] FluidityIndexFormat,
         [EnumMember] GACU,
         [EnumMember] Ga,
-        [EnumMember] Geoakust,
         [EnumMember] Gh,
         [EnumMember] GrIaId,
         [EnumMember] GrLessId,
-        [EnumMember] Graf,
         [EnumMember] Graf2,
         [EnumMember] Gran,
         [EnumMember] GranularCompositionFormat,
@@ -2389,7 +2386,6 @@ namespace Common.Data
         [EnumMember] Tau,
         [EnumMember] Tb,
         [EnumMember] Temperature,
-        [EnumMember] Teplopr,
         [EnumMember] ThawDepth,
         [EnumMember] TotalSalt,
         [EnumMember] Triax_C,
@@ -2399,7 +2395,6 @@ namespace Common.Data
         [EnumMember] VoidRatioE,
         [EnumMember] VoidRatioFormat,
         [EnumMember] Vs,
-        [EnumMember] Vydg,
         [EnumMember] W05,
         [EnumMember] W05Frozen,
         [EnumMember] W1,
@@ -6907,7 +6902,7 @@ namespace Common.Data
         Wwet = W,
         // The default parameter groups' names (SoilParamGroups, IgeParamsGroups): ρs of the mineral
         // particles, water content, density, skeleton (dry) density, the soil's name, porosity,
-        // water-soluble salts (salinity) and the sampling depth.
+        // water-soluble salts (salinity), the sampling depth and the void ratio.
         Miner = Ps,
         H2o = W,
         Ro = P,
@@ -6916,6 +6911,7 @@ namespace Common.Data
         Por = N,
         Vodorastvg = DegreeSalinity,
         Depth = InterfaceDepth,
+        Ee = E,
         // The IGE statistics row's names of its text properties (IgeStatisticsRowVM: PSigPrComprBind
         // shows PsigPrCompr, PslComprBind Psl, PdmaxBind PdMax, HclBind HCl).
         PSigPrCompr = CompressPSigPr,

@@ -16,8 +16,9 @@ namespace Options.UI
 	public sealed class StatsOptions: IEnumerable<StatsRowOptions>
 	{
 		/// <summary>
-		/// Defaults alternate a light grey and white background row by row; a loaded file replaces
-		/// the whole array with its own rows.
+		/// One row for each statistic the models compute (ParamNormResult, INormResults); design
+		/// values are white and their safety ratios light grey. A loaded file replaces the whole
+		/// array with its own rows.
 		/// </summary>
 		[DataMember(EmitDefaultValue = false, Name = "DataList")]
 		private readonly StatsRowOptions[] _data = new StatsRowOptions[]
@@ -25,21 +26,21 @@ namespace Options.UI
 			new StatsRowOptions(NormParam.Count) {Color = Color.FromArgb(255, 211, 211, 211)},
 			new StatsRowOptions(NormParam.Mean),
 			new StatsRowOptions(NormParam.StandardDeviation) {Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Median),
 			new StatsRowOptions(NormParam.Min) {Color = Color.FromArgb(255, 211, 211, 211)},
 			new StatsRowOptions(NormParam.Max),
-			new StatsRowOptions(NormParam.Quantile25) {Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Quantile75),
-			new StatsRowOptions(NormParam.Range) {IsEnabled = false, Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.InterquartileRange) {IsEnabled = false},
 			new StatsRowOptions(NormParam.CoefficientOfVariation) {Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Skewness),
-			new StatsRowOptions(NormParam.Confidence95Upper) {IsEnabled = false, Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Confidence95Lower) {IsEnabled = false},
-			new StatsRowOptions(NormParam.Confidence99Upper) {IsEnabled = false, Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Confidence99Lower) {IsEnabled = false},
-			new StatsRowOptions(NormParam.Confidence999Upper) {IsEnabled = false, Color = Color.FromArgb(255, 211, 211, 211)},
-			new StatsRowOptions(NormParam.Confidence999Lower) {IsEnabled = false},
+			new StatsRowOptions(NormParam.Calculated085),
+			new StatsRowOptions(NormParam.SafetyRatio085) {Color = Color.FromArgb(255, 211, 211, 211)},
+			new StatsRowOptions(NormParam.Calculated090),
+			new StatsRowOptions(NormParam.SafetyRatio090) {Color = Color.FromArgb(255, 211, 211, 211)},
+			new StatsRowOptions(NormParam.Calculated095),
+			new StatsRowOptions(NormParam.SafetyRatio095) {Color = Color.FromArgb(255, 211, 211, 211)},
+			new StatsRowOptions(NormParam.Calculated0975),
+			new StatsRowOptions(NormParam.SafetyRatio0975) {Color = Color.FromArgb(255, 211, 211, 211)},
+			new StatsRowOptions(NormParam.Calculated098),
+			new StatsRowOptions(NormParam.SafetyRatio098) {Color = Color.FromArgb(255, 211, 211, 211)},
+			new StatsRowOptions(NormParam.Calculated099),
+			new StatsRowOptions(NormParam.SafetyRatio099) {Color = Color.FromArgb(255, 211, 211, 211)},
 		};
 
 		/// <summary>

@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using Common.Data;
 using Common.EnumExtensions;
 using CommonModel;
+using Options.UI;
 using Options.UI.ParamsGroups;
 using Options.UI.ParamsInfo;
 using Sybedor;
@@ -102,6 +104,40 @@ namespace Geolog.Tests.Settings
             Assert.Equal(4, groups[1].Params.Count(catalog.ContainsKey));
             Assert.Contains(SoilProbeParams.DegreeSalinity, groups[2].Params);
             Assert.True(catalog.ContainsKey(SoilProbeParams.DegreeSalinity));
+            // Every default name has its entry, so the group editor and the probe grid can show it.
+            Assert.All(groups.SelectMany(g => g.Params), p => Assert.True(catalog.ContainsKey(p), p.ToString()));
+
+            // The IGE list's groups: Ip, n, ρ and φ are the probe columns of the IGE catalogue; the
+            // element's number, probe count, λ and C frozen/thawed, the freezing and thawing depths
+            // and the freezing point are its own entries.
+            var ige = ParamsInfoHolder.IgeParams.AllParams;
+            var igeGroups = IgeParamsGroups.Create().ToArray();
+            Assert.Equal(new[] { SoilProbeParams.Ip, SoilProbeParams.N, SoilProbeParams.P, SoilProbeParams.Fi },
+                igeGroups[0].Params.Where(ige.ContainsKey).Cast<SoilProbeParamHolder>().Select(h => h.Param));
+            Assert.Equal(new[] { IgeParams.IndexNumber, IgeParams.SamplesCount },
+                igeGroups[1].Params.Where(ige.ContainsKey).Cast<IgeParamHolder>().Select(h => h.Param));
+            Assert.Equal(8, igeGroups[2].Params.Count(ige.ContainsKey));
+            Assert.Equal(new[] { IgeParams.lambda_f, IgeParams.lambda_th, IgeParams.Cv_f, IgeParams.Cv_th, IgeParams.dth, IgeParams.df, IgeParams.Trp_bf },
+                igeGroups[3].Params.Where(ige.ContainsKey).Cast<IgeParamHolder>().Select(h => h.Param));
+        }
+
+        [Fact]
+        public void DefaultStatisticsOptionsHoldARowForEachStatisticTheNormativesCompute()
+        {
+            // W of an IGE of four probes: count, normative value, min, max, s, V and the design values
+            // and safety ratios at the six confidence levels.
+            var w = Geolog.Tests.Model.IgeNormativesTests.IgeWithProbes(0.35, 0.25, 0.27, 0.29, 0.31).Normatives[SoilProbeParams.W];
+            var computed = EnumUtils.GetEnumValues<NormParam>().Distinct().Where(p =>
+            {
+                try { return w[p].HasValue; }
+                catch (InvalidOperationException) { return false; }
+            }).ToArray();
+            Assert.Equal(18, computed.Length);
+
+            // The statistics tables show a row for each, in the options' order and colour.
+            var options = new StatsOptions();
+            Assert.Equal(computed.OrderBy(p => p), options.Select(o => o.Param).OrderBy(p => p));
+            Assert.All(options, o => Assert.True(o.IsEnabled, o.Param.ToString()));
         }
 
         [Fact]

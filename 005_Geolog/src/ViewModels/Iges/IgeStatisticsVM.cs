@@ -32,7 +32,7 @@ namespace Geolog.ViewModels.Iges
             this._parentIgeVM = parentIgeVM;
             // Single throws if the base table lacks any of these parameters, so every listed row
             // must exist once.
-            Rows.Single(r => r.Param == NormParam.Variance).Precision = 0;
+            Rows.Single(r => r.Param == NormParam.Count).Precision = 0;
             Rows.Single(r => r.Param == NormParam.ST_Main).Precision = 3;
             Rows.Single(r => r.Param == NormParam.ST_Reserve).Precision = 3;
             Rows.Single(r => r.Param == NormParam.MN_Main).Precision = 3;

@@ -102,7 +102,8 @@ namespace Geolog.ViewModels.Statistics
     /// <param name="row">Строка.</param>
     private static bool IsRowVisible(IStatisticsParam row)
     {
-      return GetOptions().Model[row.Param].IsEnabled;
+      // A statistic the options hold no row for (no model computes it) is not shown.
+      return GetOptions().Model.GetOrder(row.Param) >= 0 && GetOptions().Model[row.Param].IsEnabled;
     }
 
     private static StatsOptionsVM GetOptions()

@@ -10,17 +10,17 @@ namespace Options.UI.ParamsGroups {
 	public sealed class IgeParamsGroups : ParamsGroups<IgeParamsGroup, IgeParamsGroups, IParamHolder> {
 		/// <summary>
 		/// Each default group gets a fresh Guid every time the defaults are built, so SetDefault
-		/// never brings back the old ids. Poriz, Density, Remark and FiGruntProp appear in several
+		/// never brings back the old ids. n, ρ, Remark and φ appear in several
 		/// groups. That is allowed, because duplicates are only checked within a single group.
 		/// </summary>
 		protected override IEnumerable<IgeParamsGroup> DefaultsParamGroups() {
 			yield return IgeParamsGroup.Create("Базовые параметры",
-					new IgeParamHolder(Common.Data.IgeParams.Plastich),
-					new IgeParamHolder(Common.Data.IgeParams.Poriz),
-					new IgeParamHolder(Common.Data.IgeParams.Density),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Ip),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.N),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.P),
 					new IgeParamHolder(Common.Data.IgeParams.AlphaProp),
 					new IgeParamHolder(Common.Data.IgeParams.LjAuto),
-					new IgeParamHolder(Common.Data.IgeParams.FiGruntProp));
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Fi));
 
 			yield return IgeParamsGroup.Create("Информация",
 					new IgeParamHolder(Common.Data.IgeParams.Remark),
@@ -41,8 +41,8 @@ namespace Options.UI.ParamsGroups {
 			// This group mixes soil-probe holders with IGE holders. Both types are declared as
 			// KnownType on IgeParamsGroup so that they can be serialized.
 			yield return IgeParamsGroup.Create("Пучинистость",
-					new IgeParamHolder(Common.Data.IgeParams.Poriz),
-					new IgeParamHolder(Common.Data.IgeParams.Density),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.N),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.P),
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Miner),
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.H2o),
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.KorroziaArm),
@@ -51,17 +51,17 @@ namespace Options.UI.ParamsGroups {
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Vodorastvg),
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Cgc),
 					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Graf2),
-					new IgeParamHolder(Common.Data.IgeParams.E),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.E),
 					new IgeParamHolder(Common.Data.IgeParams.I),
 					new IgeParamHolder(Common.Data.IgeParams.Ll),
 					new IgeParamHolder(Common.Data.IgeParams.TIp),
 					new IgeParamHolder(Common.Data.IgeParams.TIs),
-					new IgeParamHolder(Common.Data.IgeParams.Ip),
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Ip),
 					new IgeParamHolder(Common.Data.IgeParams.Freezing),
 					new IgeParamHolder(Common.Data.IgeParams.Defrosting),
 					new IgeParamHolder(Common.Data.IgeParams.Lp),
 					new IgeParamHolder(Common.Data.IgeParams.Remark),
-					new IgeParamHolder(Common.Data.IgeParams.FiGruntProp));
+					new SoilProbeParamHolder(Common.Data.SoilProbeParams.Fi));
 
 			yield return IgeParamsGroup.Create("Промерзание/Оттаивание",
 					new IgeParamHolder(Common.Data.IgeParams.Class),

@@ -10,7 +10,7 @@ namespace Options.UI.ParamsGroups {
 	[CollectionDataContract(Name = "SoilParamGroups", ItemName = "SoilParamGroup", Namespace = "")]
 	public sealed class SoilParamGroups : ParamsGroups<SoilParamGroup, SoilParamGroups, SoilProbeParams> {
 		/// <summary>
-		/// Miner, H2o, Ro, Rosk and Vydg appear in all three default groups. The last group lists
+		/// Miner, H2o, Ro and Rosk appear in all three default groups. The last group lists
 		/// every parameter from the first two plus more.
 		/// </summary>
 		protected override IEnumerable<SoilParamGroup> DefaultsParamGroups() {
@@ -21,15 +21,12 @@ namespace Options.UI.ParamsGroups {
 					SoilProbeParams.Rosk,
 					SoilProbeParams.Grunt,
 					SoilProbeParams.Por,
-					SoilProbeParams.Sr,
-					SoilProbeParams.Vydg);
+					SoilProbeParams.Sr);
 			yield return SoilParamGroup.Create(Properties.Resources.GroupDefaults_Glu,
 					SoilProbeParams.Miner,
 					SoilProbeParams.H2o,
 					SoilProbeParams.Ro,
-					SoilProbeParams.Rosk,
-					SoilProbeParams.Vydg,
-					SoilProbeParams.Geoakust);
+					SoilProbeParams.Rosk);
 			yield return SoilParamGroup.Create(Properties.Resources.GroupDefaults_All,
 					SoilProbeParams.Miner,
 					SoilProbeParams.H2o,
@@ -40,14 +37,8 @@ namespace Options.UI.ParamsGroups {
 					SoilProbeParams.Sr,
 					SoilProbeParams.Vodorastvg,
 					SoilProbeParams.Depth,
-					SoilProbeParams.Vydg,
 					SoilProbeParams.Ee,
-					SoilProbeParams.C,
-					SoilProbeParams.Ch,
-					SoilProbeParams.Cgc,
-					SoilProbeParams.Geoakust,
-					SoilProbeParams.Teplopr,
-					SoilProbeParams.Graf);
+					SoilProbeParams.C);
 		}
 	}
 }
