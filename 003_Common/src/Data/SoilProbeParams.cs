@@ -292,6 +292,7 @@ namespace Common.Data
         /// </summary>
         [EnumMember()]
         Ps,
+        Ps_WH = Ps,
         /// <summary>
         /// Плотность сухого грунта
         /// </summary>
@@ -1405,11 +1406,14 @@ namespace Common.Data
         /// </summary>
         [EnumMember()]
         So42,
+        SO42 = So42,
+        So4 = So42,
         /// <summary>
         /// Анион (Cl-)	Хлорид-ион
         /// </summary>
         [EnumMember()]
         Cl,
+        CL = Cl,
         /// <summary>
         /// Анион (NO3-)	Нитрат-ион
         /// </summary>
@@ -1949,7 +1953,6 @@ namespace Common.Data
         [EnumMember] CKzv1,
         [EnumMember] CKzv2,
         [EnumMember] CKzv3,
-        [EnumMember] CL,
         [EnumMember] CN1,
         [EnumMember] CNv1,
         [EnumMember] CNv2,
@@ -2313,7 +2316,6 @@ namespace Common.Data
         [EnumMember] PropWadm098,
         [EnumMember] PropWadm100,
         [EnumMember] PsOrPsCa,
-        [EnumMember] Ps_WH,
         [EnumMember] PsigPr,
         [EnumMember] PswId,
         [EnumMember] PtotFrozen,
@@ -2338,7 +2340,6 @@ namespace Common.Data
         [EnumMember] SALINIZATION,
         [EnumMember] SIG_PR,
         [EnumMember] SO4,
-        [EnumMember] SO42,
         [EnumMember] SR,
         [EnumMember] Salts,
         [EnumMember] SampleSaturatedCohesionFormat,
@@ -2359,7 +2360,6 @@ namespace Common.Data
         [EnumMember] Sm,
         [EnumMember] SnipC,
         [EnumMember] SnipFi,
-        [EnumMember] So4,
         [EnumMember] So4ByPartialAnalyse,
         [EnumMember] So4MgEqv,
         [EnumMember] SolidDensityFormat,

@@ -39,9 +39,13 @@ namespace Common.Data
 
         [EnumMember]
         Ca2 = 6,
+        Sup6 = Ca2,
+        HardnessTrilB = Ca2,
 
         [EnumMember]
         Mg2 = 7,
+        InfMg = Mg2,
+        HardnessHclConcentration = Mg2,
 
         [EnumMember]
         Fe = 8,
@@ -54,12 +58,15 @@ namespace Common.Data
 
         [EnumMember]
         Hco3 = 11,
+        InfHco3 = Hco3,
+        AlkalinityHclForOrange = Hco3,
 
         [EnumMember]
         So42 = 12,
 
         [EnumMember]
         Cl = 13,
+        InfCl = Cl,
 
         [EnumMember]
         No3 = 14,
@@ -93,6 +100,7 @@ namespace Common.Data
 
         [EnumMember]
         Nh4 = 23,
+        Nh4Conc = Nh4,
 
         [EnumMember]
         Fe2 = 24,
@@ -137,7 +145,6 @@ namespace Common.Data
         [EnumMember] Al,
         [EnumMember] Al3plus,
         [EnumMember] AlkalinityHclConcentration,
-        [EnumMember] AlkalinityHclForOrange,
         [EnumMember] AnionicSurfactants,
         [EnumMember] Ba,
         [EnumMember] CO2,
@@ -162,15 +169,10 @@ namespace Common.Data
         [EnumMember] H2S,
         [EnumMember] H2SiO3,
         [EnumMember] Hardness,
-        [EnumMember] HardnessHclConcentration,
         [EnumMember] HardnessPermanent,
         [EnumMember] HardnessTemporary,
-        [EnumMember] HardnessTrilB,
         [EnumMember] Hco3minus,
         [EnumMember] Humus,
-        [EnumMember] InfCl,
-        [EnumMember] InfHco3,
-        [EnumMember] InfMg,
         [EnumMember] KMnO4,
         [EnumMember] Kp,
         [EnumMember] Kplus,
@@ -182,7 +184,6 @@ namespace Common.Data
         [EnumMember] NP,
         [EnumMember] NaK,
         [EnumMember] Naplus,
-        [EnumMember] Nh4Conc,
         [EnumMember] Nh4plus,
         [EnumMember] No2minus,
         [EnumMember] No3minus,
@@ -192,6 +193,7 @@ namespace Common.Data
         [EnumMember] Odor_60C,
         [EnumMember] OilProducts,
         [EnumMember] Oxidability,
+        SolubleHumusOxidabilKMnO4Conc = Oxidability,
         [EnumMember] Pb,
         [EnumMember] PhenolicSubstances,
         [EnumMember] Po43minus,
@@ -201,10 +203,8 @@ namespace Common.Data
         [EnumMember] So42minus,
         [EnumMember] SolidResidueIgniting,
         [EnumMember] SolubleHumusKgNorm,
-        [EnumMember] SolubleHumusOxidabilKMnO4Conc,
         [EnumMember] Sr,
         [EnumMember] SumOfSalts,
-        [EnumMember] Sup6,
         [EnumMember] SupCo3,
         [EnumMember] Turbidity,
         [EnumMember] WaterHardness,

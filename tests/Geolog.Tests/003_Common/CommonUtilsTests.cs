@@ -124,5 +124,23 @@ namespace Geolog.Tests.Common
             Assert.False(SoilProbeUtils.IsShiftParam(SoilProbeParams.GaMore200));
             Assert.True(SoilProbeUtils.IsGaFractionsParam(SoilProbeParams.Ga1To2));
         }
+
+        [Fact]
+        public void ChangesAreReportedUnderTheNamesTheirReadersTest()
+        {
+            // The chemistry calculations report Cl, So4, InfCl, Sup6, InfMg, InfHco3, Nh4 and
+            // Oxidability; the aggressiveness checks test CL, SO42, Cl, HardnessTrilB,
+            // HardnessHclConcentration, AlkalinityHclForOrange, Nh4Conc and
+            // SolubleHumusOxidabilKMnO4Conc. The ρs test reports Ps; the relations manager handles Ps_WH.
+            Assert.Equal(SoilProbeParams.Cl, SoilProbeParams.CL);
+            Assert.Equal(SoilProbeParams.So4, SoilProbeParams.SO42);
+            Assert.Equal(SoilProbeParams.Ps, SoilProbeParams.Ps_WH);
+            Assert.Equal(WaterProbeParams.InfCl, WaterProbeParams.Cl);
+            Assert.Equal(WaterProbeParams.Sup6, WaterProbeParams.HardnessTrilB);
+            Assert.Equal(WaterProbeParams.InfMg, WaterProbeParams.HardnessHclConcentration);
+            Assert.Equal(WaterProbeParams.InfHco3, WaterProbeParams.AlkalinityHclForOrange);
+            Assert.Equal(WaterProbeParams.Nh4, WaterProbeParams.Nh4Conc);
+            Assert.Equal(WaterProbeParams.Oxidability, WaterProbeParams.SolubleHumusOxidabilKMnO4Conc);
+        }
     }
 }

@@ -1405,11 +1405,13 @@ namespace Geolog.ViewModels.Probes
         }
 
         /// <summary>
-        /// Write-only; null is ignored. It copies the Kd factors and genesis from the rocky-type
-        /// catalog entry, each through its own undoable setter.
+        /// Reads null, so the picker shows no other probe's pick; setting null is ignored. It copies
+        /// the Kd factors and genesis from the rocky-type catalog entry, each through its own
+        /// undoable setter.
         /// </summary>
         public RockyTypeVM RockyTypeVM
         {
+            get { return null; }
             set
             {
                 if (value == null)

@@ -68,6 +68,9 @@ namespace Geolog.ViewModels.Probes
             AddParam(AdditionalSoilParams.GaLess01);
             AddParam(AdditionalSoilParams.MaxDensParams);
             AddParam(AdditionalSoilParams.ComprSr1Sr2);
+            AddParam(SoilProbeParams.EMinCalcRes);
+            AddParam(SoilProbeParams.EMaxCalcRes);
+            AddParam(SoilProbeParams.IdCalcRes);
             // The frozen-state ratios are queued only when the current probe is frozen, so a
             // thawed probe leaves them untouched.
             if (_probeUpdater.IsFrozen())
@@ -297,6 +300,9 @@ namespace Geolog.ViewModels.Probes
                     AddParam(SoilProbeParams.Esw_W);
                     AddParam(SoilProbeParams.Kd);
                     AddParam(SoilProbeParams.PoreRatio);
+                    AddParam(SoilProbeParams.PdMinCalcRes);
+                    AddParam(SoilProbeParams.PdMaxCalcRes);
+                    AddParam(SoilProbeParams.IdCalcRes);
                     if (_probeUpdater.HasLoadSwellExperiment())
                     {
                         AddParam(AdditionalSoilParams.SwellWDependParams);

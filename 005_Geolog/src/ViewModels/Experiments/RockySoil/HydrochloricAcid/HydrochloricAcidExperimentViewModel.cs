@@ -55,6 +55,7 @@ namespace Geolog.ViewModels.Experiments.RockySoil.HydrochloricAcid
                 CopyObjStateBeforeEdit();
                 exp.AcidReactionsType = value.Value;
                 RaisePropertyChanged(() => AcidReactionType);
+                RaisePropertyChanged(() => AcidReactionTypeDescription);
                 ModifyExperiment();
             }
         }
