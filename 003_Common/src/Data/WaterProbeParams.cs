@@ -152,7 +152,6 @@ namespace Common.Data
         [EnumMember] Ca2plus,
         [EnumMember] ClMinus,
         [EnumMember] Co,
-        [EnumMember] Co2,
         [EnumMember] Co32minus,
         [EnumMember] Cr6plus,
         [EnumMember] Cu,
@@ -224,6 +223,8 @@ namespace Common.Data
         NH4 = Nh4,
         KAT = KatSum,
         CO2agg = Co2Aggr,
+        // The aggressive CO2 calculation reports its result under this name.
+        Co2 = Co2Aggr,
         CO2free = Co2Free,
         CO3 = Co32,
         HCO3 = Hco3,

@@ -135,7 +135,6 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.IonSum:
                     return exp => exp.CalcIonSumInUnit(units);
                 case WaterProbeParams.Co2Aggr:
-                case WaterProbeParams.Co2:
                     return exp => exp.Co2Aggr.Result.Value;
                 case WaterProbeParams.Co2Free:
                 case WaterProbeParams.FreeCO2:

@@ -153,6 +153,8 @@ namespace Geolog.ViewModels.Probes
             public static readonly string N = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.N);
             public static readonly string E = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.E);
             public static readonly string Wsat = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Wsat);
+            public static readonly string Ilsat = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Ilsat);
+            public static readonly string Psat = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Psat);
             public static readonly string Sr = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Sr);
             public static readonly string Eswo = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Eswo);
             public static readonly string Wsw = CommonHelpers.GetTypePropertyName((SoilProbeVM i) => i.Wsw);
@@ -3142,7 +3144,7 @@ namespace Geolog.ViewModels.Probes
                         _probeVm.RaisePropertyChanged(PropertyNames.K2);
                         break;
 
-                    case SoilProbeParams.Kfr:
+                    case SoilProbeParams.K1:
                         _probeVm.RaisePropertyChanged(PropertyNames.K1);
                         break;
 
@@ -3249,6 +3251,8 @@ namespace Geolog.ViewModels.Probes
 
                     case SoilProbeParams.Wsat:
                         _probeVm.RaisePropertyChanged(PropertyNames.Wsat);
+                        _probeVm.RaisePropertyChanged(PropertyNames.Ilsat);
+                        _probeVm.RaisePropertyChanged(PropertyNames.Psat);
                         break;
 
                     case SoilProbeParams.Sr:

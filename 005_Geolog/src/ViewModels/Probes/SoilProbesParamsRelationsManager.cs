@@ -295,6 +295,7 @@ namespace Geolog.ViewModels.Probes
                 case SoilProbeParams.Wp:
                 case SoilProbeParams.W:
                     AddParam(SoilProbeParams.W_WL);
+                    AddParam(SoilProbeParams.Ip);
                     AddParam(SoilProbeParams.Rd);
                     AddParam(SoilProbeParams.M);
                     AddParam(SoilProbeParams.Esw_W);
@@ -406,6 +407,7 @@ namespace Geolog.ViewModels.Probes
                     AddParam(AdditionalSoilParams.ComprMk);
                     AddParam(AdditionalSoilParams.ComprSr1Sr2);
                     AddParam(AdditionalSoilParams.ConsolTable);
+                    AddParam(SoilProbeParams.IdCalcRes);
                     UpdateClassification();
                     break;
 
@@ -628,6 +630,7 @@ namespace Geolog.ViewModels.Probes
                 case SoilProbeParams.Zs_1:
                 case SoilProbeParams.Zs_2:
                     AddParam(SoilProbeParams.Zs_cd);
+                    AddParam(SoilProbeParams.U);
                     break;
 
                 case SoilProbeParams.Zs_cd:
@@ -652,8 +655,10 @@ namespace Geolog.ViewModels.Probes
                     AddParam(SoilProbeParams.Zs_cp_raw);
                     break;
 
+                case SoilProbeParams.W95:
                 case SoilProbeParams.Rd:
                     AddParam(SoilProbeParams.Ro_zd);
+                    AddParam(SoilProbeParams.U);
                     AddParam(SoilProbeParams.Zs_cd);
                     AddParam(SoilProbeParams.Zp_cp_raw);
                     AddParam(SoilProbeParams.Zs);
@@ -745,11 +750,11 @@ namespace Geolog.ViewModels.Probes
         }
 
         /// <summary>
-        /// The update runs in two passes. The first refreshes everything queued, so Type is
-        /// classified from fresh values. The params that depend on the new classification are
+        /// The update runs in two passes. The first refreshes everything queued, so the soil name
+        /// (P3) is classified from fresh values. The params that depend on the new classification are
         /// queued next and refreshed in the second pass. Because the first pass cleared the sets, a
         /// param such as Wca can be refreshed twice in one change, the second time against the new
-        /// Type.
+        /// classification.
         /// </summary>
         private void UpdateDependParams()
         {
@@ -759,7 +764,7 @@ namespace Geolog.ViewModels.Probes
                 // The flag is cleared before the AddParam calls below, because those calls can set
                 // it again. It is not checked a second time in this call.
                 _needUpdateClassification = false;
-                _probeUpdater.UpdateParam(SoilProbeParams.Type);
+                _probeUpdater.UpdateParam(SoilProbeParams.P3);
                 AddParam(AdditionalSoilParams.Wadm);
                 AddParam(AdditionalSoilParams.ComprMk);
                 AddParam(AdditionalSoilParams.ComprB);

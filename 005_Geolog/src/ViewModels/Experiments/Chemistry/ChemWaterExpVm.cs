@@ -736,6 +736,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry
                 case WaterProbeParams.Na:
                 case WaterProbeParams.Ca2Mg2:
                 case WaterProbeParams.Nh4Conc:
+                case WaterProbeParams.Co2Aggr:
                     RaisePropertyChanged(PropertyNames.AggrBySpTabB3);
                     break;
             }
