@@ -159,11 +159,8 @@ namespace Common.Data
         [EnumMember] DissolvedOxygen,
         [EnumMember] Dsal,
         [EnumMember] DsalCalced,
-        [EnumMember] Fe2plus,
-        [EnumMember] Fe3plus,
         [EnumMember] Felog,
         [EnumMember] Fminus,
-        [EnumMember] FreeCO2,
         [EnumMember] GrossAlphaActivity,
         [EnumMember] GrossBetaActivity,
         [EnumMember] H2S,
@@ -173,13 +170,11 @@ namespace Common.Data
         [EnumMember] HardnessTemporary,
         [EnumMember] Hco3minus,
         [EnumMember] Humus,
-        [EnumMember] KMnO4,
         [EnumMember] Kp,
         [EnumMember] Kplus,
         [EnumMember] Ksum,
         [EnumMember] Li,
         [EnumMember] Mg2plus,
-        [EnumMember] Mineralisation,
         [EnumMember] Mn,
         [EnumMember] NP,
         [EnumMember] NaK,
@@ -211,7 +206,6 @@ namespace Common.Data
         [EnumMember] WaterTemperature,
         [EnumMember] Zn,
         [EnumMember] Zr,
-        [EnumMember] pH,
         // The options' parameter catalog (ProbeWaterParamsInfo) and the water probe grid's column ids:
         // the quantities the view model and the model name by a member of their own.
         Number = Name,
@@ -241,7 +235,15 @@ namespace Common.Data
         HardnessPerm = PermHardness,
         Class = Classification,
         // The horizon formula reads the temperature under this name.
-        Temperature = T
+        Temperature = T,
+        // The default water groups' names (WaterProbeParamGroupCollection) of the grid's columns:
+        // Fe²⁺, Fe³⁺, pH, free CO2, the permanganate oxidability and the ion sum (mineralisation).
+        Fe2plus = Fe2,
+        Fe3plus = Fe3,
+        pH = Ph,
+        FreeCO2 = Co2Free,
+        KMnO4 = Oxid,
+        Mineralisation = IonSum
     }
  
 }

@@ -73,7 +73,6 @@ namespace Sybedor.WaterHorizons
             switch (param)
             {
                 case WaterProbeParams.Ph:
-                case WaterProbeParams.pH:
                     return exp => exp.Ph.Value;
                 case WaterProbeParams.K:
                 case WaterProbeParams.Kplus:
@@ -98,10 +97,8 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.Felog:
                     return exp => exp.Fe.Result.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Fe2:
-                case WaterProbeParams.Fe2plus:
                     return exp => exp.Fe2.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Fe3:
-                case WaterProbeParams.Fe3plus:
                     return exp => exp.Fe3.Value?.GetResultInUnit(units);
                 case WaterProbeParams.Co32:
                 case WaterProbeParams.Co32minus:
@@ -138,7 +135,6 @@ namespace Sybedor.WaterHorizons
                 case WaterProbeParams.Co2:
                     return exp => exp.Co2Aggr.Result.Value;
                 case WaterProbeParams.Co2Free:
-                case WaterProbeParams.FreeCO2:
                     return exp => exp.Co2Free.Result.Value;
                 case WaterProbeParams.GenHardness:
                 case WaterProbeParams.OH:

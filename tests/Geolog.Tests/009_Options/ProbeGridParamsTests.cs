@@ -119,6 +119,15 @@ namespace Geolog.Tests.Settings
             Assert.Equal(8, igeGroups[2].Params.Count(ige.ContainsKey));
             Assert.Equal(new[] { IgeParams.lambda_f, IgeParams.lambda_th, IgeParams.Cv_f, IgeParams.Cv_th, IgeParams.dth, IgeParams.df, IgeParams.Trp_bf },
                 igeGroups[3].Params.Where(ige.ContainsKey).Cast<IgeParamHolder>().Select(h => h.Param));
+            // Every default IGE name has its entry, so the options' group lists show its caption.
+            Assert.All(igeGroups.SelectMany(g => g.Params), h => Assert.True(ige.ContainsKey(h),
+                h is IgeParamHolder i ? i.Param.ToString() : ((SoilProbeParamHolder)h).Param.ToString()));
+
+            // The water list's default groups name Fe²⁺, Fe³⁺, pH, free CO2, the oxidability and the
+            // mineralisation as the water catalogue's Fe2, Fe3, Ph, CO2free, Perm and IonSum columns.
+            var water = ParamsInfoHolder.WaterParams.ParamsDictionary;
+            Assert.All(new[] { WaterProbeParams.Fe2plus, WaterProbeParams.Fe3plus, WaterProbeParams.pH, WaterProbeParams.FreeCO2,
+                WaterProbeParams.KMnO4, WaterProbeParams.Mineralisation }, p => Assert.True(water.ContainsKey(p), p.ToString()));
         }
 
         [Fact]
