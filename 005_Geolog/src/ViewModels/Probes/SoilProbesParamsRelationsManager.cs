@@ -70,7 +70,6 @@ namespace Geolog.ViewModels.Probes
             AddParam(AdditionalSoilParams.ComprSr1Sr2);
             AddParam(SoilProbeParams.EMinCalcRes);
             AddParam(SoilProbeParams.EMaxCalcRes);
-            AddParam(SoilProbeParams.IdCalcRes);
             // The frozen-state ratios are queued only when the current probe is frozen, so a
             // thawed probe leaves them untouched.
             if (_probeUpdater.IsFrozen())
@@ -303,7 +302,6 @@ namespace Geolog.ViewModels.Probes
                     AddParam(SoilProbeParams.PoreRatio);
                     AddParam(SoilProbeParams.PdMinCalcRes);
                     AddParam(SoilProbeParams.PdMaxCalcRes);
-                    AddParam(SoilProbeParams.IdCalcRes);
                     if (_probeUpdater.HasLoadSwellExperiment())
                     {
                         AddParam(AdditionalSoilParams.SwellWDependParams);
