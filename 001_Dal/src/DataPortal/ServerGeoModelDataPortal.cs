@@ -36,6 +36,7 @@ namespace Dal.DataPortal
                 .SelectMany(syncCollection => syncCollection.Elements.Where(item => item.IsAddedOrModified && !item.HasSavingConflict));
             foreach (var so in savedObjects)
                 so.Version--;
+            _isObjectsVersionChanged = false;
         }
 
         protected override bool OnModelSaving(ref ModelParts parts)
@@ -79,9 +80,9 @@ namespace Dal.DataPortal
             if (parts.HasFlag(ModelParts.ProjectModel) && !IsProjectExists(Model.Project.Guid))
             {
                 _projectNotExistsAction();
-                // XOR toggles the flags: if ProjectCollection was not requested, it becomes set
-                // and the project list gets loaded.
-                parts ^= ModelParts.ProjectCollection | ModelParts.ProjectModel;
+                // ProjectModel is dropped and ProjectCollection is set, so the project list
+                // gets loaded.
+                parts = (parts | ModelParts.ProjectCollection) & ~ModelParts.ProjectModel;
             }
             base.OnModelRefreshing(parts);
         }
