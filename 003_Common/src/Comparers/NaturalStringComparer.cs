@@ -67,8 +67,8 @@ namespace Common.Comparers
                     }
                     c2 = s2[n2];
                 } while (Char.IsDigit(c2) == Char.IsDigit(sa2[0]));
-                var str1 = new String(sa1);
-                var str2 = new String(sa2);
+                var str1 = new String(sa1, 0, num1);
+                var str2 = new String(sa2, 0, num2);
 
                 int result;
 
@@ -76,10 +76,10 @@ namespace Common.Comparers
                 // letter run falls through to ordinal.
                 if (Char.IsDigit(sa1[0]) && Char.IsDigit(sa2[0]))
                 {
-                    // Char.IsDigit accepts any Unicode decimal digit, and Double.Parse uses the
-                    // current culture.
-                    double a1 = Double.Parse(str1);
-                    double a2 = Double.Parse(str2);
+                    // Char.IsDigit accepts any Unicode decimal digit, so each digit's numeric value
+                    // is read directly.
+                    double a1 = ParseDigits(str1);
+                    double a2 = ParseDigits(str2);
                     result = a1.CompareTo(a2);
                 }
                 else
@@ -102,6 +102,16 @@ namespace Common.Comparers
         public int Compare(string x, string y)
         {
             return CompareStrings(x, y);
+        }
+
+        private static double ParseDigits(string s)
+        {
+            double value = 0;
+            foreach (char c in s)
+            {
+                value = value * 10 + Char.GetNumericValue(c);
+            }
+            return value;
         }
     }
 }

@@ -102,6 +102,12 @@ namespace Geolog.Tests.Common
         }
 
         [Fact]
+        public void NaturalOrderIgnoresLengthOfEqualLetterRuns()
+        {
+            Assert.True(NaturalStringComparer.CompareStrings("H9-1", "H10") < 0);
+        }
+
+        [Fact]
         public void EnumDescriptionsLookUpBothWays()
         {
             Assert.Equal("Грунт-бетон", FreezingSchemes.Sc.GetDescription());
