@@ -619,10 +619,9 @@ namespace Common.Data
         Ss = 1 << 2,
 
         /// <summary>
-        /// Only three bits are defined here (1, 2 and 4, sum 7), yet this value is 63, so it also
-        /// sets three bits with no named member.
+        /// Union of the three freezing-scheme bits (1, 2 and 4), 0b111 = 7.
         /// </summary>
-        AllSchemes = 63,
+        AllSchemes = Sm | Sc | Ss,
         // Names the other parts use.
         None = 0
     }
