@@ -19,10 +19,10 @@ namespace Common.Data
 		[EnumDescription("Консолидированно-дренированное сжатие")]
 		Kd = 4,
 		/// <summary>
-		/// AllSchemes is 63, which sets bits 8, 16 and 32 beyond the three defined schemes, so
-		/// comparing a combination to it by equality fails unless those bits are set too.
+		/// AllSchemes is the combination of the three defined schemes, so
+		/// comparing a combination of all of them to it by equality succeeds.
 		/// </summary>
-		AllSchemes = 63,
+		AllSchemes = Nn | Kn | Kd,
 		// Names the other parts use.
 		KnAndKv = 64,
 		None = 0,
