@@ -19,9 +19,9 @@ namespace Common.Utils
                     throw new ArgumentException(Resources.ResourceIsNotExist, name);
                 }
 
-                // OpenWrite does not truncate, so bytes past the new length are left behind when
+                // Create truncates, so no bytes past the new length are left behind when
                 // the existing file is longer.
-                using (FileStream fs = File.OpenWrite(path))
+                using (FileStream fs = File.Create(path))
                 {
                     st.CopyTo(fs);
                 }
