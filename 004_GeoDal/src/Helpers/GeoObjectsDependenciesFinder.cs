@@ -80,6 +80,7 @@ namespace GeoDal.Helpers {
       // changes on the next one.
       _objectDependencies = _objectDependencies ?? new List<Tuple<Type, List<SyncObject>>>();
       _objectDependencies.Clear();
+      _lastDependecies = null;
       // Passing the object's current Guid finds records that still point at it, which is how
       // dependents are listed before any key change.
       ProcessDependentObjects(parent, parent.Guid);

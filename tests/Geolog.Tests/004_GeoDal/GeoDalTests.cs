@@ -12,6 +12,7 @@ using Dal.DbConnectionBuilders;
 using Dal.ObjectMappers;
 using Dal.SavingConflicts;
 using GeoDal;
+using GeoDal.Helpers;
 using GeoDal.TempProject;
 using Sybedor.Experiments;
 using Sybedor.Experiments.Physical.W;
@@ -145,6 +146,22 @@ namespace Geolog.Tests.GeoDal
             buffer.InsertDataFromTempProject(new ImportInputData(), new CollectionNamesValidator(other.Model.ProjectData));
             Assert.True(other.SaveModel());
             AssertHoleWithProbes(Open("other.sdf"), "H1");
+        }
+
+        [Fact]
+        public void DependentsAreFoundForEachHoleInTurn()
+        {
+            var model = CreateLocal("p.sdf").Model;
+            var first = model.ProjectData.HoleCol.Create();
+            var second = model.ProjectData.HoleCol.Create();
+            model.ProjectData.SoilProbeCol.Create().ParentGuid = first.Guid;
+            var probe = model.ProjectData.SoilProbeCol.Create();
+            probe.ParentGuid = second.Guid;
+            var finder = new GeoObjectsDependenciesFinder(() => model);
+
+            finder.GetObjectDependencies(first);
+
+            Assert.Same(probe, Assert.Single(Assert.Single(finder.GetObjectDependencies(second)).Item2));
         }
 
         [Fact]
