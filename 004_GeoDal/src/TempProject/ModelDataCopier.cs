@@ -47,10 +47,9 @@ namespace GeoDal.TempProject
 			SyncObject first = targetObjs.FirstOrDefault();
 			if (first == null)
 				return;
-			// The project key is overwritten on the passed objects themselves before saving.
-			SetTmpProjectKey(targetObjs);
+			// The project key is set to the temporary key only while saving, then restored.
 			var type = first.GetType();
-			_database.SaveNonStateSyncObjects(targetObjs, type);
+			SaveWithTmpProjectKey(targetObjs, type);
 			// Probe experiments are always copied. Other dependencies are copied only when the
 			// copier was created with copyDependencies.
 			CopyRequiredDependencies(targetObjs, type);
@@ -89,8 +88,7 @@ namespace GeoDal.TempProject
 			var grouped = probes.SelectMany(helper.GetProbeExperiments).GroupBy(item => item.GetType());
 			foreach (IGrouping<Type,SyncObject> group in grouped)
 			{
-				SetTmpProjectKey(group);
-				_database.SaveNonStateSyncObjects(group.ToArray(), group.Key);
+				SaveWithTmpProjectKey(group.ToArray(), group.Key);
 			}
 		}
 
@@ -156,6 +154,21 @@ namespace GeoDal.TempProject
 		{
 			// A key matches at most one element, so duplicate keys do not copy an element twice.
 			CopyData(contentColl.Elements.Where(item => contentKeys.Distinct().Any(key => key == item.Guid)));
+		}
+
+		private void SaveWithTmpProjectKey(SyncObject[] syncObjects, Type type)
+		{
+			var originalKeys = syncObjects.Select(item => item.ProjectGuid).ToArray();
+			SetTmpProjectKey(syncObjects);
+			try
+			{
+				_database.SaveNonStateSyncObjects(syncObjects, type);
+			}
+			finally
+			{
+				for (int i = 0; i < syncObjects.Length; i++)
+					syncObjects[i].ProjectGuid = originalKeys[i];
+			}
 		}
 
 		private void SetTmpProjectKey(IEnumerable<SyncObject> syncObjects)

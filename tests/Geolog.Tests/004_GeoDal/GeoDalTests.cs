@@ -149,6 +149,21 @@ namespace Geolog.Tests.GeoDal
         }
 
         [Fact]
+        public void CopyingToTheBufferLeavesTheProjectKeysOfTheSource()
+        {
+            var source = CreateLocal("source.sdf");
+            var hole = source.Model.ProjectData.HoleCol.Single();
+            var projectKey = hole.ProjectGuid;
+            var buffer = TempProjectWork.Instance;
+            buffer.ApplicationDirectory = _dir;
+            buffer.Model = () => source.Model;
+
+            buffer.CopyDataToTempProject(new[] { hole }, false);
+
+            Assert.Equal(projectKey, hole.ProjectGuid);
+        }
+
+        [Fact]
         public void DependentsAreFoundForEachHoleInTurn()
         {
             var model = CreateLocal("p.sdf").Model;
