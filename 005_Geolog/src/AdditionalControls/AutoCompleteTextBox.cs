@@ -82,6 +82,7 @@ namespace Geolog.AdditionalControls
         private ScrollBar _itemsSelectorScrollBar;
         private ScrollViewer _itemsSelectorScrollViewer;
         private IInputElement _focused;
+        private int _suggestionsVersion;
 
         #endregion
         #region Properties
@@ -780,6 +781,7 @@ namespace Geolog.AdditionalControls
         private void OpenDropDown(bool allSuggestions)
         {
             this._itemsSelector.Width = double.NaN;
+            int version = ++this._suggestionsVersion;
             var suggestions = GetSuggestions(allSuggestions ? null : this._editor.Text).ToArray();
             this._itemsSelector.Items.Clear();
             for (int i = 0; i < Math.Min(25, suggestions.Length); i++)
@@ -819,6 +821,10 @@ namespace Geolog.AdditionalControls
 
                         this.Dispatcher.Invoke(DispatcherPriority.Background, new Action(() =>
                         {
+                            if (version != this._suggestionsVersion)
+                            {
+                                return;
+                            }
                             // The vertical offset is saved and restored around each batch so the
                             // list does not jump while the user scrolls during loading.
                             var offset = this._itemsSelectorScrollViewer.VerticalOffset;
@@ -1065,7 +1071,7 @@ namespace Geolog.AdditionalControls
         /// </summary>
         private IEnumerable<object> GetSuggestions(string filter)
         {
-            IEnumerable<object> result = ItemsSource.Cast<object>();
+            IEnumerable<object> result = ItemsSource == null ? Enumerable.Empty<object>() : ItemsSource.Cast<object>();
             if (!string.IsNullOrEmpty(filter))
             {
                 result = from c in result.Select(item => new { item, value = GetDisplayText(item) })
