@@ -157,7 +157,7 @@ namespace Geolog.AdditionalControls
 			if (headerBtn != null)
 				headerBtn.ParentCollectionView = _extListCollView;
 
-			_isHeadersInited = true;
+			_isHeadersInited = IsVisible;
 			foreach (var col in Columns)
 			{
 				var headerLable = col.Header as Label;
