@@ -712,6 +712,18 @@ namespace Geolog.AdditionalControls.ExtendedSplitter
       // The first panel's size when the drag starts, so a click without any movement can be told
       // apart from a drag.
       _prevSize = IsVertical ? _panel1Label.ActualWidth : _panel1Label.ActualHeight;
+      // The open split is saved before the drag, so a drag that snaps to an edge can be restored.
+      if (!IsCollapsed)
+      {
+        if (IsVertical)
+        {
+          _vOld = Position;
+        }
+        else
+        {
+          _hOld = Position;
+        }
+      }
     }
 
     protected override void OnLostMouseCapture(System.Windows.Input.MouseEventArgs e)
