@@ -19,7 +19,18 @@ namespace Geolog.AdditionalControls
         /// Идентификатор зависимого свойства "Текст кнопки".
         /// </summary>
         public static readonly DependencyProperty CaptionProperty = DependencyProperty.Register("Caption",
-            typeof(string), typeof(GlyphButton), new PropertyMetadata(string.Empty));
+            typeof(string), typeof(GlyphButton), new PropertyMetadata(string.Empty, OnCaptionChanged));
+
+        private static void OnCaptionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var button = (GlyphButton)d;
+            if (button._captionTextBlock != null)
+            {
+                button._captionTextBlock.Visibility = string.IsNullOrEmpty((string)e.NewValue)
+                    ? Visibility.Collapsed
+                    : Visibility.Visible;
+            }
+        }
 
         private TextBlock _captionTextBlock;
 
@@ -50,8 +61,8 @@ namespace Geolog.AdditionalControls
             get => (string)GetValue(CaptionProperty);
             set
             {
-                // Visibility is updated only through this setter; a binding or style that sets
-                // CaptionProperty directly skips it.
+                // Visibility is also updated by the property-changed callback, so a binding or
+                // style that sets CaptionProperty directly is handled too.
                 SetValue(CaptionProperty, value);
                 if (_captionTextBlock != null)
                 {
