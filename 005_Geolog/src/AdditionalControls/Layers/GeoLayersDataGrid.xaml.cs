@@ -139,9 +139,9 @@ namespace Geolog.AdditionalControls.Layers
       new FrameworkPropertyMetadata(null, GeoLayersChangedCallback);
 
     /// <summary>
-    /// The hole is pushed into the collection only when GeoLayers goes from null to a value.
-    /// Replacing one non-null collection with another does not hand the new one the current hole. A
-    /// hole that arrives later is still passed on by ConnectedHoleChangedCallback.
+    /// The hole is pushed into the collection whenever GeoLayers is set to a value, including when
+    /// one non-null collection replaces another. A hole that arrives later is still passed on by
+    /// ConnectedHoleChangedCallback.
     /// </summary>
     private static void GeoLayersChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs args)
     {
@@ -149,7 +149,7 @@ namespace Geolog.AdditionalControls.Layers
       if (control == null)
         return;
   
-      if (args.OldValue != null)
+      if (control.GeoLayers == null)
         return;
       if (control.ConnectedHole != null)
         control.GeoLayers.Hole = control.ConnectedHole;
