@@ -25,7 +25,7 @@ namespace Geolog.Helpers.Behaviors
         {
             // Selection changed from code while focus is elsewhere must not pull focus into the
             // grid.
-            if (!AssociatedObject.IsKeyboardFocusWithin)
+            if (!AssociatedObject.IsKeyboardFocusWithin || AssociatedObject.CurrentColumn == null)
             {
                 return;
             }
