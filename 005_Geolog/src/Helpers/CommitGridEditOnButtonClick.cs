@@ -63,10 +63,12 @@ internal  sealed class CommitGridEditOnButtonClick
         object sender, MouseButtonEventArgs e)
     {
         // The focused element is cast to FrameworkElement. Focus on any other kind of element
-        // would throw here.
+        // is ignored here.
         if (Keyboard.FocusedElement == null)
             return;
-        var v = (FrameworkElement)Keyboard.FocusedElement;
+        var v = Keyboard.FocusedElement as FrameworkElement;
+        if (v == null)
+            return;
         // Commits only when keyboard focus is inside a cell that is currently in edit mode. The
         // preview event fires before the clicked control acts on stale values.
         var cell = WpfTreeHelpers.FindVisualUiParent<DataGridCell>(v);
