@@ -78,6 +78,13 @@ namespace Geolog.Helpers
         /// </summary>
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs args)
         {
+            if (AutoFilter == false && _lastFilteredItems != null && args.Action == NotifyCollectionChangedAction.Add)
+            {
+                foreach (var newObject in args.NewItems)
+                {
+                    _lastFilteredItems.Add(newObject);
+                }
+            }
             base.OnCollectionChanged(args);
             if (AutoFilter == false)
             {
@@ -86,10 +93,7 @@ namespace Geolog.Helpers
                     switch (args.Action)
                     {
                         case NotifyCollectionChangedAction.Add:
-                            foreach (var newObject in args.NewItems)
-                            {
-                                _lastFilteredItems.Add(newObject);
-                            }
+                            // Added items already joined the frozen set before the base call.
                             break;
                         case NotifyCollectionChangedAction.Remove:
                             foreach (var oldObject in args.OldItems)
