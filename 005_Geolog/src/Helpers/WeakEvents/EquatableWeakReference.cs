@@ -45,12 +45,17 @@ namespace Geolog.Helpers.WeakEvents
         }
 
         /// <summary>
-        /// Equality compares hash codes only, so two distinct targets with the same hash count as
-        /// the same subscriber.
+        /// Equality compares the live targets themselves, so two distinct targets with the same hash
+        /// are different subscribers.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return _targetHashCode == obj.GetHashCode();
+            if (ReferenceEquals(this, obj)) return true;
+            if (obj == null || _targetHashCode != obj.GetHashCode()) return false;
+            object target = Target;
+            if (target == null) return false;
+            var other = obj as EquatableWeakReference;
+            return object.Equals(target, other != null ? other.Target : obj);
         }
     }
 }
