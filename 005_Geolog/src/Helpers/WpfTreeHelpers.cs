@@ -102,8 +102,7 @@ namespace Geolog.Helpers
             // Confirm parent and childName are valid. 
             if (parent == null) return default(T);
 
-            // Children of type T are not searched recursively; only non-matching children are
-            // descended into.
+            // Children of type T whose name does not match are searched recursively as well.
             T foundChild = default(T);
 
             int childrenCount = VisualTreeHelper.GetChildrenCount(parent);
@@ -124,7 +123,12 @@ namespace Geolog.Helpers
                 {
                     var frameworkElement = child as FrameworkElement;
                     // If the child's name is set for search
-                    if (frameworkElement == null || frameworkElement.Name != childName) continue;
+                    if (frameworkElement == null || frameworkElement.Name != childName)
+                    {
+                        foundChild = FindVisualUiChild<T>(child, childName);
+                        if (foundChild != null) break;
+                        continue;
+                    }
                     // if the child's name is of the request name
                     foundChild = (T)child;
                     break;
