@@ -40,15 +40,21 @@ namespace Geolog
                 // The comparison avoids resetting the same value and queuing a requery for
                 // nothing.
                 var newCursor = msg.IsBusy ? Cursors.Wait : null;
-                if (Mouse.OverrideCursor != newCursor)
+                System.Action apply = () =>
                 {
-                    // The requery is queued on the dispatcher of the calling thread. When this
-                    // runs off the UI thread, that dispatcher may have no running loop, so the
-                    // requery might never happen.
-                    Mouse.OverrideCursor = newCursor;
-                    // Немедленное обновление состояния. Однако, получается часто и не всегда: где-то остается старый курсор.
-                    Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Input, new System.Action(CommandManager.InvalidateRequerySuggested));
-                }
+                    if (Mouse.OverrideCursor != newCursor)
+                    {
+                        // The requery is queued on the main window's dispatcher, which this code
+                        // always runs on.
+                        Mouse.OverrideCursor = newCursor;
+                        // Немедленное обновление состояния. Однако, получается часто и не всегда: где-то остается старый курсор.
+                        mainWindow.Dispatcher.BeginInvoke(DispatcherPriority.Input, new System.Action(CommandManager.InvalidateRequerySuggested));
+                    }
+                };
+                if (mainWindow.Dispatcher.CheckAccess())
+                    apply();
+                else
+                    mainWindow.Dispatcher.BeginInvoke(apply);
             }, false);
 
             // Запрос на показ диалоговых окон.
