@@ -53,9 +53,9 @@ namespace Geolog.ResourceDictionaries.ModernUI
                 if (string.IsNullOrEmpty(textbox.SelectedText))
                 {
                     textbox.Text = textbox.Text == null ? Environment.NewLine : textbox.Text.Insert(caretIndex, Environment.NewLine);
-                    // Steps the caret by one, although Environment.NewLine is two characters on
+                    // Steps the caret past the whole of Environment.NewLine, which is two characters on
                     // Windows.
-                    textbox.CaretIndex = caretIndex + 1;
+                    textbox.CaretIndex = caretIndex + Environment.NewLine.Length;
                 }
                 else
                 {
