@@ -13,12 +13,16 @@ namespace Geolog.ViewModels.BaseCode {
             if (app == null) {
                 return func();
             }
+            if (app.Dispatcher.CheckAccess()) {
+                return func();
+            }
             var res = false;
-            // The dispatcher call runs on a new thread, and this method returns without waiting
-            // for it.
-            new Thread(x => {
+            // The dispatcher call runs on a new thread, and this method waits for it to finish.
+            var thread = new Thread(x => {
                 res = app.Dispatcher.Invoke(func);
-            }).Start();
+            });
+            thread.Start();
+            thread.Join();
             return res;
         }
 
