@@ -658,6 +658,7 @@ namespace Geolog.ViewModels.BaseCode
                 foreach (var vmItem in itemsToDel)
                 {
                     ViewModelCollection.Remove(vmItem);
+                    RemoveFromBuffer(vmItem.Guid);
                     vmItem.UnsubscribeEvents();
                 }
             }
@@ -678,6 +679,10 @@ namespace Geolog.ViewModels.BaseCode
                     viewmodelItem.DataObject = modelItem;
                 }
             }
+            _suppressRaiseStateChanged = true;
+            foreach (var vm in ViewModelCollection)
+                AddOrRemoveError(vm);
+            _suppressRaiseStateChanged = false;
             CollectionViewer.SupressNotifyCurrentChanged = false;
             CollectionRefreshed();
             WarningsHelper.CheckAllItemsWarnings();
@@ -752,8 +757,8 @@ namespace Geolog.ViewModels.BaseCode
 
         /// <summary>
         /// Only found items are cached. A miss scans the collection again each time and caches
-        /// nothing. Entries are removed only through RemoveFromBuffer on delete, so an item removed
-        /// some other way, such as LoadChangesFromModel, stays in the cache.
+        /// nothing. Entries are removed through RemoveFromBuffer when an item is deleted or is
+        /// dropped by LoadChangesFromModel.
         /// </summary>
         public TItemViewModel FindViewModel(Guid guid)
         {
