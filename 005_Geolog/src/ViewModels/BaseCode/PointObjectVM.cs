@@ -76,7 +76,7 @@ namespace Geolog.ViewModels.BaseCode {
 
         /// <summary>
         /// A depth must be positive and lie strictly between its neighbours, which keeps the
-        /// collection strictly sorted. The first item only needs to be positive.
+        /// collection strictly sorted. The first item has no lower neighbour.
         /// </summary>
         public static bool CanSetDepth<T>(T itemVM, double value, IList<T> vmColl) where T : IDepth {
             if (value <= 0) {
@@ -87,7 +87,7 @@ namespace Geolog.ViewModels.BaseCode {
                 // The item must belong to the collection.
                 throw new InvalidOperationException();
             }
-            if (vmIndex == 0 || value > vmColl[vmIndex - 1].Depth && 
+            if ((vmIndex == 0 || value > vmColl[vmIndex - 1].Depth) && 
                 (vmColl.Count <= vmIndex + 1 || value < vmColl[vmIndex + 1].Depth)) {
                 return true;
             }
