@@ -54,12 +54,12 @@ namespace Geolog.ViewModels.BaseCode {
         }
 
         public override string NewValueToString {
-            // Throws when the value is null and T is a reference or nullable type.
-            get { return NewValue.ToString(); }
+            // Gives an empty string when the value is null and T is a reference or nullable type.
+            get { return NewValue == null ? string.Empty : NewValue.ToString(); }
         }
 
         public override string OldValueToString {
-            get { return OldValue.ToString(); }
+            get { return OldValue == null ? string.Empty : OldValue.ToString(); }
         }
 
         public T NewValue { get; private set; }
