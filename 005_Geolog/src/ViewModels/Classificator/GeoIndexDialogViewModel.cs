@@ -80,6 +80,7 @@ namespace Geolog.ViewModels.Classificator {
         /// </summary>
         public void UpdateGeneticIndexBindings() {
             RaisePropertyChanged(() => GeneticIndexesString);
+            RaisePropertyChanged(() => GeneticIndexRtf);
         }
 
         public string GeneticIndexesString {
