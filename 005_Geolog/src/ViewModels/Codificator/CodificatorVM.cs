@@ -346,11 +346,12 @@ namespace Geolog.ViewModels.Codificator
                DataObject.IgeSoilTypeDescription = string.Empty;
             }
             // Raises IsMainSoilType and IsWaterOrIceSoilType because both depend on the type.
-            // ClassificationString is refreshed only through the description setter.
+            // ClassificationString is raised as well, since it depends on the type and description.
             Modify(() => IgeSoilType, oldValue, DataObject.IgeSoilType);
             RaisePropertyChanged(() => IgeSoilTypeDescription);
             RaisePropertyChanged(() => IsMainSoilType);
             RaisePropertyChanged(() => IsWaterOrIceSoilType);
+            RaisePropertyChanged(() => ClassificationString);
          }
       }
 
