@@ -49,7 +49,8 @@ namespace Geolog.ViewModels.Common
 
         private void ObjectVersionConflictsCheckAll()
         {
-            // Throws when there were no version conflicts, since the array is then null.
+            // The array is null when there were no version conflicts.
+            if (ObjectVersionConflicts == null) return;
             foreach (var conflict in ObjectVersionConflicts)
             {
                 conflict.Overwrite = true;
@@ -68,6 +69,7 @@ namespace Geolog.ViewModels.Common
 
         private void ObjectVersionConflictsUnCheckAll()
         {
+            if (ObjectVersionConflicts == null) return;
             foreach (var conflict in ObjectVersionConflicts)
             {
                 conflict.Overwrite = false;
@@ -76,7 +78,8 @@ namespace Geolog.ViewModels.Common
 
         private void DeletedObjectsConflictsCheckAll()
         {
-            // Throws when there were no deleted conflicts, since the array is then null.
+            // The array is null when there were no deleted conflicts.
+            if (DeletedObjectsConflicts == null) return;
             foreach (var conflict in DeletedObjectsConflicts)
             {
                 conflict.Overwrite = true;
@@ -94,6 +97,7 @@ namespace Geolog.ViewModels.Common
 
         private void DeletedObjectsConflictsUnCheckAll()
         {
+            if (DeletedObjectsConflicts == null) return;
             foreach (var conflict in DeletedObjectsConflicts)
             {
                 conflict.Overwrite = false;
