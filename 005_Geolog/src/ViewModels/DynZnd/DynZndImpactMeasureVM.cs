@@ -141,7 +141,7 @@ namespace Geolog.ViewModels.DynZnd {
 				if (MathUtils.Equals(Measure.N, value)) return;				
 				if (MathUtils.LessZero(value)) return;
 
-				IEnumerable<DynZndImpactMeasure> oldMeasures = Parent.MakeMeasuresCopy();
+				IEnumerable<DynZndImpactMeasure> oldMeasures = Parent?.MakeMeasuresCopy();
 
 				Measure.N = value;
 				UpdateResults();
@@ -153,9 +153,9 @@ namespace Geolog.ViewModels.DynZnd {
 		public double H {
 			get { return Measure.H; }
 			set {
-				// The snapshot comes before the early return, so Parent must be set even when the
-				// value does not change.
-				IEnumerable<DynZndImpactMeasure> oldMeasures = Parent.MakeMeasuresCopy();
+				// The snapshot comes before the early return; without a Parent there is no
+				// snapshot.
+				IEnumerable<DynZndImpactMeasure> oldMeasures = Parent?.MakeMeasuresCopy();
 
 				if (MathUtils.Equals(Measure.H, value)) return;
 				Measure.H = value;
