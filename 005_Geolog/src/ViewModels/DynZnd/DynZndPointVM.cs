@@ -69,8 +69,8 @@ public sealed class DynZndPointVM : LayerObjectVM<DynZndPoint, DynZndPoint.DynZn
                 return;
             }
 
+            var oldValue = GeoHoleVM;
             DataObject.HoleGuid = value?.Guid ?? Guid.Empty;
-            var oldValue = _geoHoleVMCached;
             _geoHoleVMCached = value;
 
             // Unlinking needs a fresh local layer collection built from the point's own layers,
@@ -563,17 +563,18 @@ public sealed class DynZndPointVM : LayerObjectVM<DynZndPoint, DynZndPoint.DynZn
             if (_geoLayers is null)
             {
                 _geoLayers = new GeoLayerCollectionVM(DataObject.Layers);
+                _geoLayers.LayersChanged += GeoLayers_OnChanged;
             }
             else
             {
                 _geoLayers.RefreshLayers(DataObject.Layers);
             }
         }
+        // The cached hole is dropped after reload because HoleGuid may now be different.
+        _geoHoleVMCached = null;
         ImpactMeasureColVM.GeoLayers_OnChanged();
         ImpactMeasureColVM.UpdateMeasuresAndIntervals();
         ReconstructPlot();
-        // The cached hole is dropped after reload because HoleGuid may now be different.
-        _geoHoleVMCached = null;
         WGS84Coordinates.Refresh(DataObject.WGS84Coordinates);
     }
 
