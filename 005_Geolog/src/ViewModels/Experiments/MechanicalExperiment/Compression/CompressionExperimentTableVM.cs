@@ -111,9 +111,12 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 
 		public void RewriteCompressionExperimentTable(IEnumerable<CompressionExperimentTableItem> compressions)
 		{
-			// Throws if CollectionModel is still null, which is the case when no row has ever been
-			// added.
-			CollectionModel.Clear();
+			// CollectionModel is still null when no row has ever been added.
+			if (CollectionModel != null)
+			{
+				CollectionModel.Clear();
+			}
+
 			DataCollection.Clear();
 			LoadCompressionExperimentTable(compressions);
 		}
