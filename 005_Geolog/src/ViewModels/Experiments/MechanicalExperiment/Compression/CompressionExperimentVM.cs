@@ -38,14 +38,14 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
         public WExperimentAfterTestProps<CompressionExperimentVM> Wexperiment1 {
             get {
                 // The wrapper is created lazily on first access and only once an experiment
-                // exists. The lambda captures the experiment instance current at that moment, so
-                // later reads go to that instance's WAfterTest1.
+                // exists. The lambda reads the current experiment on each call, so later reads go
+                // to that experiment's WAfterTest1.
                 if(_w1 == null) {
                     CompressionExperiment exp = GetFunc();
                     if (exp is not null) {
                         _w1 = new WExperimentAfterTestProps<CompressionExperimentVM>(
                             this,
-                            () => exp.WAfterTest1,
+                            () => (GetFunc() ?? exp).WAfterTest1,
                             null,
                             restoreExpFunc,
                             RaiseExperimentChanged,
@@ -65,7 +65,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
                     if (exp is not null) {
                         _w2 = new WExperimentAfterTestProps<CompressionExperimentVM>(
                             this,
-                            () => exp.WAfterTest2,
+                            () => (GetFunc() ?? exp).WAfterTest2,
                             null,
                             restoreExpFunc,
                             RaiseExperimentChanged,
