@@ -37,7 +37,11 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
 
             // NewItemVm must already be set by CurrentItemVmChanging; a call before any probe was
             // selected would throw here.
-            if (NewItemVm.DataObject == null) return;
+            if (NewItemVm.DataObject == null)
+            {
+                Model.InvalidatePlot(true);
+                return;
+            }
             if (table != null)
             {
                 List<Point2D> copiedItems = new List<Point2D>();
