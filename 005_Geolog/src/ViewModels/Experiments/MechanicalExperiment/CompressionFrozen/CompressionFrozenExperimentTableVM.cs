@@ -166,9 +166,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
 		/// </summary>
 		public void RewriteCompressionFrozenExperimentTable(IEnumerable<CompressionFrozenExperimentTableItem> freezings)
 		{
-			// CollectionModel must be non-null here; it is cleared before DataCollection so the
+			// CollectionModel may still be null here; it is cleared before DataCollection so the
 			// Reset raised by Clear finds nothing left to remove.
-			CollectionModel.Clear();
+			if (CollectionModel != null)
+				CollectionModel.Clear();
 			DataCollection.Clear();
 			LoadCompressionFrozenExperimentTable(freezings);
 		}
