@@ -160,7 +160,11 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			_plotDataLineSeries1.Points.Clear();
 			// The curve is cleared first, so an experiment without a data object shows an empty
 			// chart rather than stale points.
-			if (NewItemVm.DataObject == null) return;
+			if (NewItemVm.DataObject == null)
+			{
+				Model.InvalidatePlot(true);
+				return;
+			}
 			if (table != null)
 			{
 				foreach (var vm in table.DataCollection)
