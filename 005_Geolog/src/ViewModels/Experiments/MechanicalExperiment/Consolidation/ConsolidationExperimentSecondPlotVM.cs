@@ -135,8 +135,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 
 		/// <summary>
 		/// Unlike the first chart, this method redraws the tangent, line and intersection only when
-		/// their inputs are present, so a series drawn for an earlier sample can remain until its
-		/// event fires.
+		/// their inputs are present; they are cleared first so no series from an earlier sample
+		/// remains.
 		/// </summary>
 		public void CurrentItemVmChanging(IItemViewModel oldItemVm, IItemViewModel newItemVm)
 		{
@@ -156,6 +156,9 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 				vm.ConsolidationSecondTangentChanged += ReconstructTangent;
 				vm.ConsolidationSecondLineChanged += ReconstructLine;
 				vm.ConsolidationSecondIntersectChanged += ReconstructIntersect;
+				_plotDataLineTangent.Points.Clear();
+				_plotDataLineTangent2.Points.Clear();
+				_plotDataPoint100.Points.Clear();
 				ReconstructPlot(vm.ConsolidationExperimentTable);
 				if (vm.EpsilonSecondTangent != null)
 				{
@@ -206,7 +209,11 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
 			_plotDataLineSeries1.Points.Clear();
 			_plotDataPointD0.Points.Clear();
 			// The D0 series is cleared with the curve, so a null table also removes D0.
-			if (table == null) return;
+			if (table == null)
+			{
+				Model.InvalidatePlot(true);
+				return;
+			}
 			foreach (var vm in table.DataCollection)
 			{
 				if (vm.Shrinkage != null && vm.TimeM != null)
