@@ -142,7 +142,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation.Impor
             if (CutFilter)
             {
                 // A null count skips the cut and falls through to the other filters.
-                if (ImportedItems.Count > CutFilterCount && CutFilterCount.HasValue)
+                if (ImportedItems.Count > CutFilterCount && CutFilterCount.HasValue && CutFilterCount.Value >= 1)
                 {
                     bool isClosed = true;
                     // Step between removals, e.g. 4000 rows with a limit of 1500 gives 2, so every
@@ -151,6 +151,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation.Impor
 
                     if (deleteInterval > CutFilterCount)
                         deleteInterval = (int)CutFilterCount;
+                    deleteInterval = Math.Max(deleteInterval, 2);
 
                     do
                     {
@@ -224,17 +225,22 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation.Impor
                 itemsInRange = ImportedItems.Where(item => item.TimeM.GreaterEqual(fromTime.Value) &&
                                                         item.TimeM.Less(toTime.Value)).ToList();
 
-            // Gaps are measured between neighbours in the snapshot, not against the last row kept,
-            // so a run of closely spaced readings can lose every second row only; e.g. times 0,
+            // Gaps are measured against the last row kept, so a run of closely spaced readings is
+            // thinned to the minimum gap; e.g. times 0,
             // 0.1, 0.2 with a gap of 0.25 drop 0.1 and 0.2, but 0, 0.1, 0.3 keep 0.3.
+            int kept = 0;
             for (int i = 0; i < itemsInRange.Count - 1; i++)
             {
                 double t2 = itemsInRange[i + 1].TimeM;
-                double t1 = itemsInRange[i].TimeM;
+                double t1 = itemsInRange[kept].TimeM;
 
                 if (Math.Abs(t2 - t1) < delta)
                 {
                     ImportedItems.Remove(itemsInRange[i + 1]);
+                }
+                else
+                {
+                    kept = i + 1;
                 }
             }
         }
