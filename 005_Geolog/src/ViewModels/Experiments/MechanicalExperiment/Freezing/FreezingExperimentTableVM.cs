@@ -106,7 +106,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Freezing
         /// </summary>
         public void RewriteFreezingExperimentTable(System.Collections.Generic.IEnumerable<FreezingExperimentTableItem> freezings)
         {
-            CollectionModel.Clear();
+            CollectionModel?.Clear();
             DataCollection.Clear();
             LoadFreezingExperimentTable(freezings);
         }
