@@ -138,13 +138,6 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 			private bool ChangeMeasures(GShift.ShiftData data)
 			{
 				string error = null;
-				if (!Results.CanChangeMeasures(data, ref error))
-				{
-					MsgSender.Error(error);
-
-					return false;
-				}
-
 				if (Results.IsMainWindow)
 				{
 					if (_shiftData != null)
@@ -161,6 +154,15 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 				{
 					MsgSender.Warning(string.Format(Resources.ImportAsisShiftWarning_IsNotPossibleSelectSampleForThisMeasure,
 						ImportAsisShiftResults.PToString(data.P)));
+
+					return false;
+				}
+				if (!Results.CanChangeMeasures(data, ref error))
+				{
+					MsgSender.Error(error);
+
+					if (Results.IsMainWindow && _shiftData != null)
+						Results.ChangeMeasures(true, _shiftData);
 
 					return false;
 				}
