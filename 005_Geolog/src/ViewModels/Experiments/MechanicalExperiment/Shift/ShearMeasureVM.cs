@@ -107,6 +107,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
             {
                 if (Model.P.Equals(value, 0.0000001))
                     return;
+                _expirement.CopyObjStateBeforeEdit();
                 Model.P = value;
                 RaisePropertyChanged(() => P);
                 OnChangeResExp();
