@@ -44,7 +44,14 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
 				return;
 
 			if (e.Action == NotifyCollectionChangedAction.Remove)
+			{
+				if (_selectedPoint != null && e.OldItems != null && e.OldItems.Contains(_selectedPoint))
+				{
+					SetSelectedPoint(null, false);
+					T = null;
+				}
 				Modify();
+			}
 		}
 
 		/// <summary>
