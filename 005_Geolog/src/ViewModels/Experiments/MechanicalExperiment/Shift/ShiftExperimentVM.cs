@@ -106,6 +106,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
             // The model is changed first and the view model then wraps the same measure instance,
             // so both collections refer to one object.
             if (exp == null) return;
+            CopyObjStateBeforeEdit();
             ShearMeasure newMeasureModel = new ShearMeasure();
             exp.Measures.Add(newMeasureModel);
 
@@ -127,6 +128,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
 
             var exp = GetFunc.Invoke();
             if (exp == null) return;
+
+            CopyObjStateBeforeEdit();
 
             //Удаяем из модели
             var measureModelToDelete = SelectedItem.Model;
@@ -268,9 +271,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift
         /// </summary>
         private void ModifyC_Phi()
         {
-            // Saves the state for undo before the results are recomputed and the experiment is
-            // marked modified.
-            CopyObjStateBeforeEdit();
+            // Recomputes the results for all three surfaces and marks the experiment modified.
             RaiseC1Phi1Changed();
             RaiseC2Phi2Changed();
             RaiseC3Phi3Changed();
