@@ -95,7 +95,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shrink
 		}
 		private void OnShrinkExpChanged()
 		{
-			// Listeners are not notified while no collection exists, including after deletion.
+			// Listeners are not notified while no collection exists; deletion notifies them itself.
 			if (CollectionData == null)
 				return;
 			_shrinkExpChanged.Invoke(this);
@@ -154,6 +154,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shrink
 			CopyObjStateBeforeEdit();
 			CollectionData = null;
 			RaiseExperimentChanged();
+			_shrinkExpChanged.Invoke(this);
 			base.OnDeleteExperiment();
 		}
 
