@@ -108,7 +108,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression.Me
         public void FilterItems()
         {
             // A null CutFilterCount makes this comparison false, so the cut is skipped.
-            if (CutFilter && ImportedItem.Count > CutFilterCount)
+            if (CutFilter && CutFilterCount >= 1 && ImportedItem.Count > CutFilterCount)
             {
                 var finish = true;
 
@@ -116,6 +116,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression.Me
                 // the count.
                 var cutStep = (int)(ImportedItem.Count / CutFilterCount);
                 cutStep = cutStep > (int)CutFilterCount ? (int)CutFilterCount : cutStep;
+                cutStep = Math.Max(cutStep, 2);
                 // Removal goes from the end backward, taking every cutStep-th reading, and repeats
                 // passes until exactly CutFilterCount readings remain.
                 while (finish)
