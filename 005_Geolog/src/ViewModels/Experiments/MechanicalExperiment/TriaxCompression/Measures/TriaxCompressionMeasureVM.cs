@@ -557,9 +557,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression.Me
         }
 
         /// <summary>
-        /// Toggles the same ManualDestroyLoad flag as DestroyLoad_Execute, but its CanExecute
-        /// checks only for any selection, not the one-mark limit. With several rows selected,
-        /// SingleSelected is read here.
+        /// Toggles the same ManualDestroyLoad flag as DestroyLoad_Execute, and its CanExecute
+        /// applies the same single-selection and one-mark rule.
         /// </summary>
         private void DestroyOnMaxLoad_Execute()
         {
@@ -570,7 +569,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression.Me
 
         private bool DestroyOnMaxLoad_CanExecute()
         {
-            return SelectionData.HasSelection;
+            return DestroyLoad_CanExecute();
         }
 
         /// <summary>
