@@ -16,7 +16,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Das
         public DasParallelViewModel()
         {
             // Used by the DataGrid new row, where no parent collection is set yet.
-            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, DasParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm.ParentViewModel);
+            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, DasParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm != null ? ParentCollectionVm.ParentViewModel : null);
         }
 
         public DasParallelViewModel(DasParallel item, DasParallelCollectionViewModel parentCollectionVm)
