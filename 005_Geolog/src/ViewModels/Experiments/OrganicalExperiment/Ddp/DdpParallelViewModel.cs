@@ -17,7 +17,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ddp
         public DdpParallelViewModel()
         {
             // Used by the DataGrid new row, where no parent collection is set yet.
-            TareData = new TareDataVm<CupViewModel, CupTare, CupTare.CupData, DdpParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm.ParentViewModel);
+            TareData = new TareDataVm<CupViewModel, CupTare, CupTare.CupData, DdpParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm == null ? null : ParentCollectionVm.ParentViewModel);
         }
 
         public DdpParallelViewModel(DdpParallel item, DdpParallelCollectionViewModel parentCollectionVm)
