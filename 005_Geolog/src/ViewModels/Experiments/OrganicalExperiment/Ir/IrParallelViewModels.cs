@@ -53,7 +53,7 @@ namespace Geolog.ViewModels.Experiments.OrganicalExperiment.Ir
         {
             // This constructor is the one the data grid uses for its new-row placeholder;
             // ParentCollectionVm is read here while building TareData.
-            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, IrParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm.ParentViewModel);
+            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, IrParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm?.ParentViewModel);
         }
 
         /// <summary>
