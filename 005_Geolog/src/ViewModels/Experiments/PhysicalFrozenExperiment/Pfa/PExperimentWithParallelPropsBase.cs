@@ -75,8 +75,9 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Pfa
                 CopyObjStateBeforeEdit();
                 experiment.Method = value;
                 // The method changes how each parallel is computed, so the average is recomputed
-                // and every row is refreshed.
-                Result = ParallelsHelper.Average(ParallelCollection.CollectionModel);
+                // unless manual mode is on, and every row is refreshed.
+                if (!IsManual)
+                    Result = ParallelsHelper.Average(ParallelCollection.CollectionModel);
                 ParallelCollection.RaiseItemsChanged();
                 RaisePropertyChanged(() => Method);
                 RaisePropertyChanged(() => Result);
