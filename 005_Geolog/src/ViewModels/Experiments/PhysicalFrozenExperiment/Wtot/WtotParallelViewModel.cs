@@ -18,8 +18,8 @@ namespace Geolog.ViewModels.Experiments.PhysicalFrozenExperiment.Wtot
         /// </summary>
         public WtotParallelViewModel()
         {
-            TareData = new TareDataVm<BuksaViewModel, BuksaTare, BuksaTare.BuksaData, WtotParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm.ParentViewModel);
-            BuksaForWMixed = new BuksaTare.BuksaData();
+            TareData = new TareDataVm<BuksaViewModel, BuksaTare, BuksaTare.BuksaData, WtotParallel>(() => ItemParallel, UpdateGeneralResult, ParentCollectionVm?.ParentViewModel);
+            ItemParallel.MixedTare = new BuksaTare.BuksaData();
         }
 
         public WtotParallelViewModel(WtotParallel item, WtotParallelCollectionViewModel parentCollectionVm)
