@@ -131,6 +131,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data.Base
             CollectionVM.Remove(measureVM);
             CollectionData.Remove(measureVM.Measurement);
 
+            CheckForErrors();
             OnChangeCollection();
         }
 
