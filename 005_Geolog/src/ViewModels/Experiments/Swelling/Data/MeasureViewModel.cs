@@ -133,11 +133,10 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data
             }
             set
             {
-                Parent.CopyObjStateBeforeEdit();
                 if (value == null)
-                    _measure.DeviceData = null;
-                else
-                   _measure.DeviceData.CopyData(value.DataObject);
+                    return;
+                Parent.CopyObjStateBeforeEdit();
+                _measure.DeviceData.CopyData(value.DataObject);
                 RiseRingTareChanged();
             }
         }
