@@ -34,6 +34,8 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data
             // Must be set before Wsw is read in Auto mode, because that branch invokes this
             // delegate without a null check.
             model.GetNaturalWaterContent = _getNaturalWaterContent;
+            if (measure == null)
+                model.WaterContentCalcType = _type;
             return model;
         }
 
@@ -46,7 +48,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data
         private SwellWetType _type;
         /// <summary>
         /// Setting this pushes the method onto every record already loaded; records created later
-        /// start with the default and are not updated here.
+        /// start with the method currently selected here.
         /// </summary>
         public SwellWetType Type
         {
