@@ -72,7 +72,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data.W
             set
             {
                 if (MathUtils.Equals(_measurement.WetGroundWeight, value)) return;
-                Parent.CopyObjStateBeforeEdit();
+                Parent?.CopyObjStateBeforeEdit();
                 _measurement.WetGroundWeight = value;
                 RaisePropertyChanged(PropertyNames.WetGroundWeight);
                 RaisePropertyChanged(PropertyNames.WaterContentResult);
@@ -90,7 +90,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.Data.W
             set
             {
                 if (MathUtils.Equals(_measurement.DryGroundWeight, value)) return;
-                Parent.CopyObjStateBeforeEdit();
+                Parent?.CopyObjStateBeforeEdit();
                 _measurement.DryGroundWeight = value;
                 RaisePropertyChanged(PropertyNames.DryGroundWeight);
                 RaisePropertyChanged(PropertyNames.WaterContentResult);
