@@ -31,7 +31,7 @@ namespace Geolog.ViewModels.Experiments.Swelling.LoadSwell
                 Title = @"ε swo",
                 Unit = @"д.е.",
                 Position = AxisPosition.Left,
-                AbsoluteMinimum = 0,
+                AbsoluteMinimum = double.MinValue,
                 IsZoomEnabled = false,
                 IsPanEnabled = false,
                 Key = @"eswLine",
