@@ -121,9 +121,9 @@ namespace Geolog.ViewModels.Helpers
                             // = 19.8 and 20.3, a mean of 20.05, and Ksi = 0.05. Each parallel then
                             // gets Di - Ksi (19.75 and 20.25), whose mean is exactly 20.
                             Ksi = MathUtils.Average(Di.ToArray()) - W;
-                            // This loop is bounded by MeasureCount, not by Di.Count, so Di[i]
-                            // throws if CalcDi skipped a null difference.
-                            for (int i = 0; i < dialogVm.WData.MeasureCount; i++)
+                            // This loop is bounded by Di.Count, since CalcDi may skip a null
+                            // difference.
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 // IsManual is cleared inside the loop, so a zero MeasureCount
                                 // leaves the experiment marked manual even though it was cleared.
@@ -152,7 +152,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(W, dialogVm.WlData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - W;
-                            for (int i = 0; i < dialogVm.WlData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.Wl.IsManual = false;
                                 RecalcWet(soil.Wl.AddParallel(), Ksi, Di[i], dialogVm.WlData.WeightFrom, dialogVm.WlData.WeightTo);
@@ -179,7 +179,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(W, dialogVm.WpData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - W;
-                            for (int i = 0; i < dialogVm.WpData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.Wp.IsManual = false;
                                 RecalcWet(soil.Wp.AddParallel(), Ksi, Di[i], dialogVm.WpData.WeightFrom, dialogVm.WpData.WeightTo);
@@ -209,7 +209,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(W, dialogVm.WCompressData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - W;
-                            for (int i = 0; i < dialogVm.WCompressData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.Compression.Wexperiment1.IsManual = false;
                                 RecalcWet(soil.Compression.Wexperiment1.AddParallel(), Ksi, Di[i], dialogVm.WCompressData.WeightFrom, dialogVm.WCompressData.WeightTo);
@@ -225,7 +225,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(W, dialogVm.WCompressData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - W;
-                            for (int i = 0; i < dialogVm.WCompressData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.Compression.Wexperiment2.IsManual = false;
                                 RecalcWet(soil.Compression.Wexperiment2.AddParallel(), Ksi, Di[i], dialogVm.WCompressData.WeightFrom, dialogVm.WCompressData.WeightTo);
@@ -315,7 +315,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(P, dialogVm.PData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - P;
-                            for (int i = 0; i < dialogVm.PData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.Pr.IsManual = false;
                                 RecalcPr(soil.Pr.AddParallel(), Ksi, Di[i]);
@@ -342,7 +342,7 @@ namespace Geolog.ViewModels.Helpers
                         if ((Di = CalcDi(Ps, dialogVm.PsData)) != null)
                         {
                             Ksi = MathUtils.Average(Di.ToArray()) - Ps;
-                            for (int i = 0; i < dialogVm.PsData.MeasureCount; i++)
+                            for (int i = 0; i < Di.Count; i++)
                             {
                                 soil.PsExp.IsManual = false;
                                 RecalcPs(soil.PsExp.AddParallel(), Ksi, Di[i], dialogVm.PsData.WeightFrom, dialogVm.PsData.WeightTo, dialogVm.PsData.TemperatureFrom, dialogVm.PsData.TemperatureTo);
