@@ -101,6 +101,11 @@ namespace Geolog.ViewModels.Helpers.WarningsChecking
         /// </summary>
         public void CheckAllItemsWarnings()
         {
+            if (_lastTaskCancelation != null)
+            {
+                _lastTaskCancelation.Cancel();
+            }
+
             foreach (var vm in _vmCollection.Where(vm => vm.HasWarnings))
             {
                 vm.WarningType = WarningsTypes.None;
