@@ -101,9 +101,9 @@ namespace Geolog.ViewModels.Holes.Layers
                 LayersCollectionModel.AddLayer(l);
             }
             RebuildLayersVmWithoutNotify();
-            // Unlike RebuildLayersVm, the new state is passed as the live model rather than a
-            // copy, so a listener that keeps it will see later edits.
-            _layersChanged.Invoke(oldLayers, LayersCollectionModel);
+            // As in RebuildLayersVm, the new state is passed as a deep copy so a listener that
+            // keeps it does not see later edits.
+            _layersChanged.Invoke(oldLayers, MakeLayersCopy());
 
             //Собираем информацию об новыхх ИГЭ 
             var allUnitsAfter = GetAllIges();
