@@ -160,8 +160,9 @@ namespace Geolog.ViewModels.Holes.Layers
             }
             set
             {
-                // Unlike Depth, Top has no null check on Layer and would throw for a row created
-                // by the parameterless constructor.
+                // As with Depth, a row created by the parameterless constructor ignores the edit.
+                if (Layer == null)
+                    return;
                 if (MathUtils.LessZero(value, 1e-07))
                 {
                     RaisePropertyChanged(() => Top);
@@ -213,6 +214,8 @@ namespace Geolog.ViewModels.Holes.Layers
             get { return Layer != null ? Layer.Description : string.Empty; }
             set
             {
+                if (Layer == null || ParentCollectionVm == null)
+                    return;
                 // The copy is taken before the description is assigned so that the parent receives
                 // the pre-edit state.
                 var oldState = ParentCollectionVm.MakeLayersCopy();
@@ -415,8 +418,10 @@ namespace Geolog.ViewModels.Holes.Layers
         {
             get
             {
-                // Subscribes the parent lazily. The null check present in the sibling getters is
-                // absent here.
+                // Subscribes the parent lazily, with the same null check as the sibling getters.
+                if (ParentCollectionVm == null)
+                    return string.Empty;
+
                 ParentCollectionVm.DelayedSubscription();
 
                 return CommonHelpers.AggregateDepths(ProbesInsideLayer);
