@@ -123,7 +123,7 @@ namespace Geolog.ViewModels.Iges
                 RaisePropertyChanged(() => Wcr);
             }
 
-            // Method flags, Efh and Description are notified whatever the method, including when
+            // Method flags, Ps, Efh and Description are notified whatever the method, including when
             // none matches.
             RaisePropertyChanged(() => IsCalcBySnipGuide);
             RaisePropertyChanged(() => IsCalcByParticularValues);
@@ -132,6 +132,7 @@ namespace Geolog.ViewModels.Iges
             RaisePropertyChanged(() => IsLoamySoilBySnipGuide);
             RaisePropertyChanged(() => IsSandOrLargeSoilBySnipGuide);
 
+            RaisePropertyChanged(() => Ps);
             RaisePropertyChanged(() => Efh);
             RaisePropertyChanged(() => Description);
         }
