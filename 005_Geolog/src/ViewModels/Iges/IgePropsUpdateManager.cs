@@ -19,6 +19,7 @@ namespace Geolog.ViewModels.Iges
 	{
         private static ProjectDataVMContainer ProjectData => VMLocator.ModelStatic.ProjectData;
         private int _transactionLevel;
+        private int _transactionGeneration;
 		/// <summary>
 		/// Hash sets collapse repeated requests for one element into a single update at commit.
 		/// </summary>
@@ -149,6 +150,7 @@ namespace Geolog.ViewModels.Iges
 		public void DropTransactions()
 		{
 			_transactionLevel = 0;
+			_transactionGeneration++;
             _probeUpdateTransactionGuids.Clear();
             _igeUpdateTransactionGuids.Clear();
 		}
@@ -158,10 +160,12 @@ namespace Geolog.ViewModels.Iges
 		{
 			private readonly IgePropsUpdateManager _manager;
 			private bool _disposed;
+			private readonly int _generation;
 
 			public TransactionHelper(IgePropsUpdateManager manager)
 			{
 				_manager = manager;
+				_generation = manager._transactionGeneration;
 				_manager._transactionLevel++;
 			}
 
@@ -170,6 +174,9 @@ namespace Geolog.ViewModels.Iges
 				// Guards against a double Dispose lowering the level twice.
 				if (_disposed) return;
 				_disposed = true;
+
+				// Handles opened before DropTransactions no longer count.
+				if (_generation != _manager._transactionGeneration) return;
 
 				_manager.CommitIgeStatisticsTransaction();
 			}
