@@ -166,11 +166,11 @@ namespace Geolog.ViewModels.Impeller
         {
           return;
         }
+        var oldHoleVm = GeoHoleVM;
         DataObject.GeoHoleGuid = value == null ? Guid.Empty : value.Guid;
 
-        // The previous hole is taken from the cache before it is overwritten, so undo gets the old
+        // The previous hole is read before the link changes, so undo gets the old
         // link.
-        var oldHoleVm = _geoHoleVMCached;
         _geoHoleVMCached = value;
 
         // The cache was just set to value, so this tests the new link. Unlinking builds a layer
@@ -389,7 +389,7 @@ namespace Geolog.ViewModels.Impeller
 
     private bool CreateLayersByGeoHole_CanExecute()
     {
-      return IsGeoHoleLink;
+      return IsGeoHoleLink && GeoHoleVM != null;
     }
 
     protected override List<BaseRule> CreateRules()
