@@ -2,6 +2,8 @@ namespace Geolog.ViewModels.LabDevices.Cb
 {
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Collections.Specialized;
+    using System.ComponentModel;
     using System.Linq;
     using System.Windows.Input;
     using GalaSoft.MvvmLight.CommandWpf;
@@ -36,6 +38,7 @@ namespace Geolog.ViewModels.LabDevices.Cb
             // The model list is updated before the base insert, keeping it at the same index as
             // the wrapper row.
             item.ConsistenceChange += OnChangeColl;
+            if (DepthConsistenceItems == null) DepthConsistenceItems = new List<global::Cb.DepthConsistenceItem>();
             DepthConsistenceItems.Insert(index, item.Item);
             base.InsertItem(index, item);
             OnChangeColl();
@@ -59,12 +62,13 @@ namespace Geolog.ViewModels.LabDevices.Cb
         public void LoadConsistenceCollection()
         {
             // Items is changed directly, bypassing InsertItem and RemoveItem, so loading neither
-            // writes to the model list nor raises ChangeColl; no collection reset notification is
-            // sent either.
+            // writes to the model list nor raises ChangeColl; a collection reset notification is
+            // sent once loading ends.
             Items.Clear();
             // A null table leaves the collection empty.
             if (DepthConsistenceItems == null)
             {
+                RaiseReset();
                 return;
             }
 
@@ -73,6 +77,14 @@ namespace Geolog.ViewModels.LabDevices.Cb
                 depthConsistence.ConsistenceChange += OnChangeColl;
                 Items.Add(depthConsistence);
             }
+            RaiseReset();
+        }
+
+        private void RaiseReset()
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         public List<global::Cb.DepthConsistenceItem> DepthConsistenceItems { get; set; }
