@@ -142,8 +142,8 @@ namespace Geolog.ViewModels.OptionsVm.App
 
         /// <summary>
         /// Accepts the value only if it is above zero and lies strictly between its neighbours. The
-        /// first row only needs to be above zero. Returns false without changing anything when the
-        /// value is out of order.
+        /// first row has no lower neighbour, so it only needs to stay below the next row. Returns
+        /// false without changing anything when the value is out of order.
         /// </summary>
         public bool TrySetValue(FloatVM vm, double value)
         {
@@ -158,7 +158,7 @@ namespace Geolog.ViewModels.OptionsVm.App
                 // never attached, is treated as a programming error.
                 throw new InvalidOperationException();
             }
-            if (idx == 0 || value > ViewModelCollection[idx - 1].Item && (ViewModelCollection.Count <= idx + 1 || value < ViewModelCollection[idx + 1].Item))
+            if ((idx == 0 || value > ViewModelCollection[idx - 1].Item) && (ViewModelCollection.Count <= idx + 1 || value < ViewModelCollection[idx + 1].Item))
             {
                 vm.Model.Value = value;
                 return true;
