@@ -27,6 +27,7 @@ namespace Geolog.ViewModels.OptionsVm.Other
         {
             if (value.HasValue)
             {
+                if (prevValue.HasValue) _set.Remove(prevValue.Value);
                 _set.Add(value.Value);
             }
             else if (prevValue.HasValue)
