@@ -115,9 +115,6 @@ namespace Geolog.ViewModels.OptionsVm.Other.RecentFiles
         /// </summary>
         public void AddFile(string fileName)
         {
-            if (FileViewModelsCollection.Count > 10)
-                FileViewModelsCollection.RemoveAt(9);
-
             var vm = new RecentFileViewModel(fileName);
             vm.OpenFile += OnOpenFile;
 
@@ -125,6 +122,9 @@ namespace Geolog.ViewModels.OptionsVm.Other.RecentFiles
             // from OnOpenFile.
             if (FileViewModelsCollection.FirstOrDefault(it => it.FileName == fileName) != null)
                 FileViewModelsCollection.RemoveAll(it => it.FileName == fileName);
+
+            while (FileViewModelsCollection.Count >= 10)
+                FileViewModelsCollection.RemoveAt(FileViewModelsCollection.Count - 1);
 
             FileViewModelsCollection.Insert(0, vm);
             _recentFiles.AddFile(fileName);
