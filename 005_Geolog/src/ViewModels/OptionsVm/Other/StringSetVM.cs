@@ -36,6 +36,7 @@ namespace Geolog.ViewModels.OptionsVm.Other
             }
             else if (!XMLValidationRule.HasInvalidXmlChars(trimmed))
             {
+                _set.Remove(prevValue);
                 _set.Add(trimmed);
             }
             return trimmed;
