@@ -56,8 +56,10 @@ namespace Geolog.ViewModels.Probes
             where TProbe : SyncObject, IGeoSyncObject, IBaseProbeProperties, IBaseProbeWork, new()
         {
             // The target is the single selected sample in the matching collection, not the sample
-            // that owns the experiment; the copy fails if nothing or several items are selected.
+            // that owns the experiment; nothing is copied if nothing or several items are selected.
             var targetViewModel = collection.SelectionData.SingleSelected;
+            if (targetViewModel == null)
+                return;
 
             CopyExperimentsVm viewModel;
             // Shows the modal source picker; a cancelled dialog or one with no source chosen stops
