@@ -217,10 +217,11 @@ namespace Geolog.ViewModels.Probes {
       }
 
       // Layers can change which samples fall under each unit, so all unit statistics and sample
-      // lists are rebuilt. Hole statistics are then raised once, for the first configured hole
-      // only.
+      // lists are rebuilt. Hole statistics are then raised for every configured hole.
       DataUpdateManager.Instance.IgePropsManager.UpdateAllIgeStatisticsAndProbeList();
-      VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged(vm.Holes.First().HoleVM);
+      foreach (HoleLayersConfigurationVM holeConfig in vm.Holes) {
+        VMLocator.ModelStatic.ProjectData.HoleCollectionVM.HoleStatisticsChanged(holeConfig.HoleVM);
+      }
     }
 
     protected override void OnAddNew(SoilProbeVM item) {
