@@ -316,7 +316,7 @@ namespace Geolog.ViewModels.Probes
                     AddParam(SoilProbeParams.W2);
                     AddParam(AdditionalSoilParams.ComprW);
                     AddParam(AdditionalSoilParams.ComprSr1Sr2);
-                    if (CanUpdateGranW(param))
+                    if (CanUpdateGranW(SoilProbeParams.W_WL))
                     {
                         AddParam(AdditionalSoilParams.GaW);
                     }
