@@ -169,9 +169,11 @@ namespace Geolog.ViewModels.Reports
 
         private void CreateIgesReport(string templateName, string reportPath)
         {
-            // Uses only the selected layers, in selection order, whatever GenerateReportFromAllCol
-            // says, unlike the LegendId-sorted IgeList.
-            var orderedIges = ProjectDataVM.IgeCollectionVM.SelectionData.Selected.Select(igeVm => igeVm.DataObject);
+            // Uses the LegendId-sorted IgeList when GenerateReportFromAllCol is set, otherwise only
+            // the selected layers, in selection order.
+            var orderedIges = GenerateReportFromAllCol
+                ? IgeList.AsEnumerable()
+                : ProjectDataVM.IgeCollectionVM.SelectionData.Selected.Select(igeVm => igeVm.DataObject);
 
             // Probes inside each layer are ordered by the user's last grid sort.
             var probesComparer = BaseProbeByIgeCollector.GetProbesComparer(GetProbeSortingType());
