@@ -215,6 +215,7 @@ namespace Geolog.ViewModels.Stamp
                 // and redo store the form the wrapper produces.
                 Modify(() => GeoApiNaturalMeasures, oldStr, NaturalMeasurements.DataString);
                 RaisePropertyChanged(() => NaturalMeasurements);
+                RaisePropertyChanged(() => WetMeasurements);
             }
         }
 
@@ -237,6 +238,7 @@ namespace Geolog.ViewModels.Stamp
 
                 Modify(() => GeoApiWetMeasures, oldStr, WetMeasurements.DataString);
                 RaisePropertyChanged(() => WetMeasurements);
+                RaisePropertyChanged(() => NaturalMeasurements);
             }
         }
 
@@ -286,9 +288,9 @@ namespace Geolog.ViewModels.Stamp
                 // Reselecting the same borehole does nothing. A null value always goes through and
                 // unlinks the test by storing Guid.Empty.
                 if (value != null && DataObject.ParentGuid == value.Guid) return;
+                HoleVM oldGeoHoleVMCached = GeoHoleVM;
                 DataObject.ParentGuid = value == null ? Guid.Empty : value.Guid;
 
-                HoleVM oldGeoHoleVMCached = _geoHoleVMCached;
                 _geoHoleVMCached = value;
 
                 // Undo for this property carries view model instances, unlike SoilProbe, whose
@@ -547,6 +549,8 @@ namespace Geolog.ViewModels.Stamp
                 RaisePropertyChanged(() => NaturalMk);
                 RaisePropertyChanged(() => WetE);
                 RaisePropertyChanged(() => WetMk);
+
+                UpdateIgeStampResults();
             }
         }
 
@@ -840,7 +844,8 @@ namespace Geolog.ViewModels.Stamp
                     {
                         Pressure = vm.StartingPressure + i*vm.PressureStep,
                         Shift = 0,
-                        StabilizationTime = vm.StabilizationTime
+                        StabilizationTime = vm.StabilizationTime,
+                        IsIncludedInCalculations = true
                     }, WetMeasurements);
                 WetMeasurements.Add(stampMeasVm);
             }
