@@ -122,12 +122,15 @@ namespace Geolog.ViewModels.StatZnd.CarryingCapacity
 		}
 
 		/// <summary>
-		/// Excluding the whole row only flips its active flag; the norm values are not recalculated
-		/// and no variant change is recorded.
+		/// Excluding the whole row flips its active flag; the norm values are recalculated
+		/// and the variant change is recorded.
 		/// </summary>
 		public void ToggleExcludeRow()
 		{
+			var oldString = _variant.DataString;
 			_result.ToggleValueExclude(Sybedor.StatZnd.Calculations.CarryingCapacity.CarryingCapacityValues.PileIsActive);
+			_variant.RequestNormRecalc();
+			_variant.Result_OnExcluded(oldString);
 			RaisePropertyChanged(() => ExcludedInfoAdapter);
 			RaisePropertyChanged(() => IsActive);
 		}
