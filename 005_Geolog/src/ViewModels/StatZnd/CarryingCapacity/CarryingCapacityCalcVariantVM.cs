@@ -295,6 +295,8 @@ namespace Geolog.ViewModels.StatZnd.CarryingCapacity
         public void RequestNormRecalc()
         {
             Statistics.Recalc(_results);
+            RaisePropertyChanged(() => Sum);
+            RaisePropertyChanged(() => SumWet);
         }
     }
 
