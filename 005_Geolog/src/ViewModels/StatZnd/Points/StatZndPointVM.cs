@@ -367,8 +367,8 @@ namespace Geolog.ViewModels.StatZnd.Points
 				if (value != null && DataObject.GeoHoleGuid == value.Guid)
 					return;
 
+				var oldValue = GeoHoleVM;
 				DataObject.GeoHoleGuid = (value == null) ? System.Guid.Empty : value.Guid;
-				var oldValue = _geoHoleVMCached;
 				_geoHoleVMCached = value;
 
 				// Read through the getter, so a Guid whose hole cannot be found also falls back to
@@ -518,9 +518,10 @@ namespace Geolog.ViewModels.StatZnd.Points
 			{
 				if (_geoLayers == null)
 				{
-					// A collection made here is not subscribed to LayersChanged, unlike the ones
+					// A collection made here is subscribed to LayersChanged, like the ones
 					// made in the constructor and the hole setter.
 					_geoLayers = new GeoLayerCollectionVM(DataObject.Layers);
+					_geoLayers.LayersChanged += GeoLayers_OnChanged;
 				}
 				else
 					_geoLayers.RefreshLayers(DataObject.Layers);
