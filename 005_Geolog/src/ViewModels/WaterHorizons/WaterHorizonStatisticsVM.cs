@@ -131,10 +131,11 @@ namespace Geolog.ViewModels.WaterHorizons
                 foreach (WaterProbeParams param in Sybedor.Probes.WaterProbeUtils.ExpResultEnumValues)
                 {
                     ParamNormResult paramStat = _parentWh.Statistics[param];
-                    // Parameters with no statistics keep their previous entry in Normatives rather
-                    // than being cleared.
+                    // Parameters with no statistics have their previous entry removed from
+                    // Normatives.
                     if (paramStat is null)
                     {
+                        norm.Normatives.Remove(param);
                         continue;
                     }
                     norm.Normatives[param] = paramStat[norm.ReferenceParam];
