@@ -548,7 +548,7 @@ namespace Sybedor.Calculates
             //выход за пределы mt
             if (mt > 0.6)
             {
-                return _interpolation.GetValue(0.6, kfr.Value);
+                return KeGet(0.6, kfr);
             }
 
             //выход за пределы kfr
@@ -612,7 +612,8 @@ namespace Sybedor.Calculates
         {
             if (mt.HasValue && kfr.HasValue)
             {
-                if (MathUtils.RangeLeftClosedRightClosed(mt.Value, 0, 1))
+                if (MathUtils.RangeLeftClosedRightClosed(mt.Value, 0, 1) &&
+                    MathUtils.RangeLeftClosedRightClosed(kfr.Value, 0, 0.4))
                 {
                     return _interpolation.GetValue(mt.Value, kfr.Value);
                 }
@@ -620,7 +621,7 @@ namespace Sybedor.Calculates
                 // Values of mt above 1 are clamped to the last column.
                 if (mt > 1)
                 {
-                    return _interpolation.GetValue(1, kfr.Value);
+                    return KfiGet(1, kfr);
                 }
 
                 if (mt < 0)

@@ -40,6 +40,20 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void KeClampsKfrWhenMtIsBeyondTable()
+        {
+            // mt 0.8 is read at 0.6 and kfr 0.05 at the first row 0.1.
+            Assert.Equal(1, KeCalculation.Instance.KeGet(0.8, 0.05).Value, 9);
+        }
+
+        [Fact]
+        public void KfiClampsKfrAboveTable()
+        {
+            // kfr 0.5 is read at the last row 0.4; mt 0.5 lies on the grid.
+            Assert.Equal(0.67, KfiCalculation.Instance.KfiGet(0.5, 0.5).Value, 9);
+        }
+
+        [Fact]
         public void StaticSoundingIlInterpolatesFlowRateTable()
         {
             // Il by side friction and cone resistance, between four table cells.
