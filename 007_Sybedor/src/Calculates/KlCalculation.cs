@@ -58,20 +58,20 @@ public sealed class KlCalculation
         {
             return _interpolation.GetValue(mt2, il2);
         }
+        // Any il above 0.75 gives no coefficient.
+        if (il > 0.75)
+        {
+            return null;
+        }
         // Values beyond the table are clamped to its last column or row instead of being
         // extrapolated.
         if (mt > 0.6)
         {
-            return _interpolation.GetValue(0.6, il2);
+            return _interpolation.GetValue(0.6, Math.Clamp(il2, 0, 0.6));
         }
         if (il > 0.6)
         {
             return _interpolation.GetValue(mt2, 0.6);
-        }
-        // Any il above 0.75 is also above 0.6, so the branch before has already returned for it.
-        if (il > 0.75)
-        {
-            return null;
         }
         // Negative il is read at il = 0, where the row is all 1, giving 1 when mt is inside the
         // grid.

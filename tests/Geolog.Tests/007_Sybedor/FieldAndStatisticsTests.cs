@@ -40,6 +40,13 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void ConsolidationCoefficientClampsIlBeyondTable()
+        {
+            // mt 0.8 and il 0.7 are both past the grid: read at its corner mt 0.6, il 0.6.
+            Assert.Equal(0.28, KlCalculation.Instance.KlGet(0.8, 0.7).Value, 9);
+        }
+
+        [Fact]
         public void KeClampsKfrWhenMtIsBeyondTable()
         {
             // mt 0.8 is read at 0.6 and kfr 0.05 at the first row 0.1.
