@@ -60,14 +60,14 @@ public sealed class KmCalculation
             return _interpolation.GetValue(cf2, t2);
         }
         // Out-of-range temperature is clamped to the nearest table edge before Cf is checked, so
-        // only temperature is clamped here.
+        // Cf is clamped to the grid edge here as well.
         if (t < -10)
         {
-            return _interpolation.GetValue(cf2, -10);
+            return _interpolation.GetValue(Math.Clamp(cf2, fromCf, toCf), -10);
         }
         if (t > -1)
         {
-            return _interpolation.GetValue(cf2, -1);
+            return _interpolation.GetValue(Math.Clamp(cf2, fromCf, toCf), -1);
         }
         // Reached only with temperature inside -10..-1; Cf is then clamped to the grid edge.
         if (cf > toCf)

@@ -47,6 +47,13 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void KmClampsCfWhenTemperatureIsBeyondTable()
+        {
+            // Cf 3e6 and t −12 are both past the grid: read at its corner Cf 2.5e6, t −10.
+            Assert.Equal(1.2, KmCalculation.Instance.KmGet(3e6, -12).Value, 9);
+        }
+
+        [Fact]
         public void KeClampsKfrWhenMtIsBeyondTable()
         {
             // mt 0.8 is read at 0.6 and kfr 0.05 at the first row 0.1.
