@@ -1,3 +1,4 @@
+using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Experiments.Chemistry;
@@ -54,6 +55,14 @@ namespace Geolog.Tests.Model
             probe.Wl.Result.Value = 0.2 + ip;
 
             Assert.Equal(type, probe.ClassificationHolder.GetDispersiveSoilType());
+        }
+
+        [Fact]
+        public void ZeroHeaveStrainIsNotHeaving()
+        {
+            var property = new SoilByEfn();
+            property.Calculate(new SoilParams { Efh = 0 });
+            Assert.Equal(SoilByEfn.Properties.NotHeaving, property.Type);
         }
     }
 }

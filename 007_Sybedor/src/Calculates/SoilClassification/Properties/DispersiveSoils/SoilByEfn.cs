@@ -24,7 +24,7 @@ namespace Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils
 			if (soilParams.Efh != null) 
 			{
 				// Непучинистый
-				if (soilParams.Efh.Value.RangeLeftOpenedRightOpened(0, 0.01))
+				if (soilParams.Efh.Value.RangeLeftClosedRightOpened(0, 0.01))
 					result = Properties.NotHeaving;
 
 				// Слабо пучинистый
