@@ -232,9 +232,9 @@ namespace Sybedor.Calculates.SoilClassification.Types
             base.ReadXmlAttributes(reader);
 
             var particlesOfSoilStr = reader.GetAttribute(ParticlesOfSoilXmlAttributeName);
-            // Missing or unparsable text leaves the value null. Parsing uses the current culture,
-            // just as ToString does in WriteXml.
-            ParticlesOfSoil = string.IsNullOrEmpty(particlesOfSoilStr) || !double.TryParse(particlesOfSoilStr, out var val) ? (double?)null : val;
+            // Missing or unparsable text leaves the value null. Parsing uses the invariant culture,
+            // just as ToString does in WriteXml; a comma decimal separator is also accepted.
+            ParticlesOfSoil = string.IsNullOrEmpty(particlesOfSoilStr) || !double.TryParse(particlesOfSoilStr.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var val) ? (double?)null : val;
         }
 
         public override void WriteXml(XmlWriter writer)
@@ -244,7 +244,7 @@ namespace Sybedor.Calculates.SoilClassification.Types
             // The attribute is left out when there is no value, which the reader turns back into
             // null.
             if (ParticlesOfSoil.HasValue)
-                writer.WriteAttributeString(ParticlesOfSoilXmlAttributeName, ParticlesOfSoil.ToString());
+                writer.WriteAttributeString(ParticlesOfSoilXmlAttributeName, ParticlesOfSoil.Value.ToString(CultureInfo.InvariantCulture));
         }
 
         #region Equals
