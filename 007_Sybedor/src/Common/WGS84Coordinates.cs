@@ -175,14 +175,14 @@ namespace Sybedor.Common
 
         /// <summary>
         /// Works on whole seconds, so fractions of a second are rounded away. Example: 37.61234
-        /// gives 135404 seconds, which is 37° 36' 44''. Only degrees carry the sign: -0.5 yields
-        /// degrees 0 and minutes 30, so the sign of values between -1 and 0 is lost.
+        /// gives 135404 seconds, which is 37° 36' 44''. Degrees are floored and minutes and seconds
+        /// are added to them: -0.5 yields degrees -1 and minutes 30.
         /// </summary>
         private static void ConvertDegreesToDms(double dec, out double? dergees, out double? minutes, out double? seconds)
         {
             int x = (int)Math.Round(dec * 3600);
-            int n = x / 3600;
-            x = Math.Abs(x % 3600);
+            int n = (int)Math.Floor(x / 3600.0);
+            x -= n * 3600;
             int m = x / 60;
             x %= 60;
             seconds = x;

@@ -1,6 +1,7 @@
 using System;
 using Sybedor.Calculates;
 using Sybedor.Calculates.SoilClassification;
+using Sybedor.Common;
 using Sybedor.DynZnd;
 using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Experiments.Physical.Ps;
@@ -65,6 +66,14 @@ namespace Geolog.Tests.Model
         {
             // kfr 0.5 is read at the last row 0.4; mt 0.5 lies on the grid.
             Assert.Equal(0.67, KfiCalculation.Instance.KfiGet(0.5, 0.5).Value, 9);
+        }
+
+        [Fact]
+        public void NegativeDecimalLatitudeKeepsItsSign()
+        {
+            var coordinates = new WGS84Coordinates();
+            Assert.True(coordinates.TrySetLatitudeDecimals(-0.5));
+            Assert.Equal(-0.5, coordinates.LatitudeDecimals.Value, 9);
         }
 
         [Fact]
