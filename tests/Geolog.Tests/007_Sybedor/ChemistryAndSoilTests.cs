@@ -2,6 +2,7 @@ using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Experiments.Chemistry;
+using Sybedor.Experiments.Chemistry.Calcs.Colorimeter;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Physical.Wl;
 using Sybedor.Experiments.Physical.Wp;
@@ -63,6 +64,16 @@ namespace Geolog.Tests.Model
             var property = new SoilByEfn();
             property.Calculate(new SoilParams { Efh = 0 });
             Assert.Equal(SoilByEfn.Properties.NotHeaving, property.Type);
+        }
+
+        [Fact]
+        public void ColorimeterLineThroughZeroIsLeastSquares()
+        {
+            var fit = new LeastSquaresMethodFromZeroPoint();
+            fit.Add(1, 0.1);
+            fit.Add(2, 0.5);
+            // Slope Σxy / Σx² = (0.1 + 1.0) / (1 + 4) = 0.22.
+            Assert.Equal(0.22, fit.GetY(1).Value, 9);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
             // Only densities up to the fitted density at the largest calibrated concentration are
             // converted; anything above that is outside the calibration and gives null. Example:
             // points (1, 0.2) and (2, 0.4) give a top density of 0.4, and a density of 0.3 gives
-            // 0.3 × 3 / 0.6 = 1.5.
+            // 0.3 × 1.0 / 0.2 = 1.5.
             if (inputOd.Value.LessEqual(calcer.GetLastY() ?? 0.0))
             {
                 return reversCalcer.GetY(inputOd.Value);

@@ -20,10 +20,10 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
                 this._maxX = x;
             }
 
-            // Only running sums are kept, so points cannot be removed one by one; use Reset to
-            // start over.
-            this._xSum += x;
-            this._ySum += y;
+            // Only running sums (of x·x in _xSum and of x·y in _ySum) are kept, so points cannot
+            // be removed one by one; use Reset to start over.
+            this._xSum += x * x;
+            this._ySum += x * y;
         }
 
         /// <summary>
@@ -33,15 +33,15 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Colorimeter
         /// <returns>оптическая плотность</returns>
         public double? GetY(double x)
         {
-            // With no points, or x values summing to zero, there is no slope and the result is
+            // With no points, or all x values equal to zero, there is no slope and the result is
             // null.
             if (this._xSum.IsZero())
             {
                 return null;
             }
 
-            // The line goes through the origin with slope ΣY/ΣX. Example: (1, 0.2) and (2, 0.4)
-            // give slope 0.6/3 = 0.2.
+            // The line goes through the origin with slope ΣXY/ΣX². Example: (1, 0.2) and (2, 0.4)
+            // give slope 1.0/5 = 0.2.
             return x * (this._ySum / this._xSum);
         }
 
