@@ -75,5 +75,14 @@ namespace Geolog.Tests.Model
             // Slope Σxy / Σx² = (0.1 + 1.0) / (1 + 4) = 0.22.
             Assert.Equal(0.22, fit.GetY(1).Value, 9);
         }
+
+        [Fact]
+        public void LowPhWaterIsHighlyAggressiveToMetal()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Ph.Value = 2;
+            exp.Cl.Result.Value.SetResultInUnit(1000, ChemistryResult.Units.MgLitr);
+            Assert.Equal("Сильноагрессивная", exp.AggrBySp.LiqAggrToMetalStructs.CalcAggrResult());
+        }
     }
 }

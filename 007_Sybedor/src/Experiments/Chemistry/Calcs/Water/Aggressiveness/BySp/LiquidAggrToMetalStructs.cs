@@ -17,13 +17,14 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Water.Aggressiveness.BySp {
                 return "Не определено";
             }
             var summ = (so42 ?? 0) + (cl ?? 0);
-            // pH 3-11 with a total at most 5 g/l is medium; pH at or below 3 with a total above 5
-            // is high; other combinations are undetermined.
+            // pH 3-11 with a total at most 5 g/l is medium; pH at or below 3, or pH 3-11 with a
+            // total above 5, is high; other combinations are undetermined.
             if (MathUtils.More(ph.Value, 3) && MathUtils.LessEqual(ph.Value, 11)) {
                 if (MathUtils.LessEqual(summ, 5)) {
                     return Medium;
                 }
-            } else if (MathUtils.LessEqual(ph.Value, 3) && MathUtils.More(summ, 5)) {
+                return High;
+            } else if (MathUtils.LessEqual(ph.Value, 3)) {
                 return High;
             }
             return "Не определено";
