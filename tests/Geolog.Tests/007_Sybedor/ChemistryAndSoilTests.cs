@@ -77,6 +77,14 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void PermanentHardnessIsNotNegativeWithoutCalciumMagnesium()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Hco3Co3.Hco3Result.Value.SetResultInUnit(2, ChemistryResult.Units.MgEqvLitr);
+            Assert.Equal(0, exp.Hardness.PermanentResult.Value, 9);
+        }
+
+        [Fact]
         public void LowPhWaterIsHighlyAggressiveToMetal()
         {
             var exp = new ChemistryWaterExperiment();

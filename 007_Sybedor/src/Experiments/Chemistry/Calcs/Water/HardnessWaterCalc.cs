@@ -55,7 +55,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Water
                 var h = GeneralResult;
                 var th = TemporaryResult;
                 // Null only when both parts are missing; a missing part counts as zero.
-                return h == null && th == null ? (double?)null : (h ?? 0.0) - (th ?? 0.0);
+                return h == null && th == null ? (double?)null : Math.Max(0.0, (h ?? 0.0) - (th ?? 0.0));
             }
         }
     }
