@@ -92,5 +92,14 @@ namespace Geolog.Tests.Model
             exp.Cl.Result.Value.SetResultInUnit(1000, ChemistryResult.Units.MgLitr);
             Assert.Equal("Сильноагрессивная", exp.AggrBySp.LiqAggrToMetalStructs.CalcAggrResult());
         }
+
+        [Fact]
+        public void WaterClassNamesDominantAnionLast()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Cl.Result.Value.SetResultInUnit(2, ChemistryResult.Units.MgEqvLitr);
+            exp.Hco3Co3.Hco3Result.Value.SetResultInUnit(1, ChemistryResult.Units.MgEqvLitr);
+            Assert.StartsWith("Вода гидрокарбонатно-хлоридная", exp.Classification);
+        }
     }
 }

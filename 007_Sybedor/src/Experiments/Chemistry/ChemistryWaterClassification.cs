@@ -63,10 +63,10 @@ namespace Sybedor.Experiments.Chemistry
 				list.Add(Tuple.Create<Anion, double?>(Anion.Cl, _parent.Cl));
 			if (_parent.SO4 > 20)
 				list.Add(Tuple.Create<Anion, double?>(Anion.SO4, _parent.SO4));
-			// The list is sorted in descending order, so the ion with the largest share comes last
+			// The list is sorted in ascending order, so the ion with the largest share comes last
 			// and gets the full adjective. The ions before it get hyphenated prefixes. For
 			// example, Cl 60 and HCO3 30 give "гидрокарбонатно-хлоридная".
-			list.Sort((x, y) => Nullable.Compare(y.Item2, x.Item2));
+			list.Sort((x, y) => Nullable.Compare(x.Item2, y.Item2));
 			int count = list.Count;
 			string description = string.Empty;
 			for (int i = 0; i < count; i++)
@@ -194,7 +194,7 @@ namespace Sybedor.Experiments.Chemistry
 				if (_parent.NaKSum > 20)
 					list.Add(Tuple.Create<Kation, double?>(Kation.Na, _parent.NaKSum));
 			}
-			list.Sort((x, y) => Nullable.Compare(y.Item2, x.Item2));
+			list.Sort((x, y) => Nullable.Compare(x.Item2, y.Item2));
 			int count = list.Count;
 			string description = string.Empty;
 			for (int i = 0; i < count; i++)
