@@ -4,7 +4,10 @@ using System.Linq;
 using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Shift;
+using Sybedor.Experiments.Physical.Wl;
+using Sybedor.Experiments.Physical.Wp;
 using Sybedor.LabDevices.DeformationCorrection;
+using Sybedor.Probes;
 using Xunit;
 
 namespace Geolog.Tests.Model
@@ -36,6 +39,19 @@ namespace Geolog.Tests.Model
             // A hand-entered settlement wins over the readings.
             items[1].ShrinkageProp = 0.024;
             Assert.Equal(4, exp.EkModule.Value, 6);
+        }
+
+        [Fact]
+        public void CompressionBetaByGost2010ForLoam()
+        {
+            var probe = new SoilProbe { Wl = new WlExperiment(), Wp = new WpExperiment() };
+            probe.Wp.Result.Value = 0.2;
+            probe.Wl.Result.Value = 0.32;
+            var exp = new CompressionExperiment { KoefBetaCalcType = KoefBetaCalcTypes.ByGost2010 };
+            exp.SetProbeLink(probe);
+
+            // Ip 0.12 is a loam, for which GOST 12248-2010 takes beta 0.5.
+            Assert.Equal(0.5, exp.KoefBeta.Value, 9);
         }
 
         [Fact]

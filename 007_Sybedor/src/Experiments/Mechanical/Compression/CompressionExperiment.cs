@@ -933,7 +933,7 @@ namespace Sybedor.Experiments.Mechanical.Compression
                     break;
 
                 case DispersiveSoilTypes.Loam:
-                    koefPuasson = 0.6;
+                    koefPuasson = 0.5;
                     break;
 
                 case DispersiveSoilTypes.SandyLoam:
