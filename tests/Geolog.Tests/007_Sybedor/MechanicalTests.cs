@@ -4,6 +4,9 @@ using System.Linq;
 using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Shift;
+using Sybedor.Experiments.Physical.Pr;
+using Sybedor.Experiments.Physical.Ps;
+using Sybedor.Experiments.Physical.W;
 using Sybedor.Experiments.Physical.Wl;
 using Sybedor.Experiments.Physical.Wp;
 using Sybedor.LabDevices.DeformationCorrection;
@@ -72,6 +75,26 @@ namespace Geolog.Tests.Model
             _ = exp.ConsolidationExperimentTable;
             Assert.Equal(83.22, exp.ConsolSqrtTimet90.Value, 2);
             Assert.Equal(0.017895, exp.ConsolSqrtTimeEpsilon90.Value, 6);
+        }
+
+        [Fact]
+        public void ConsolidationSqrtTimeCompressibilityUsesFullStrain()
+        {
+            var probe = new SoilProbe { WExp = new WExperiment(), Pr = new PrExperiment(), PsExperiment = new PsExperiment() };
+            probe.WExp.Result.Value = 0.3;
+            probe.Pr.Result.Value = 2.08;
+            probe.PsExperiment.Result.Value = 2.7;
+            var exp = new ConsolidationExperiment { EpsilonFirstTangent = 0.008, Load = 0.1 };
+            exp.SetProbeLink(probe);
+            var times = new[] { 0.25, 1, 2.25, 4, 9, 16, 25, 36, 49, 64, 81, 100, 144, 225, 400 };
+            exp.ConsolidationExperimentTable.ConsolidationExperimentTableItems = times
+                .Select(t => new ConsolidationExperimentTableItem { Time = TimeSpan.FromMinutes(t).Ticks, Shrinkage = 0.02 * U(t / 100) })
+                .ToList();
+            _ = exp.ConsolidationExperimentTable;
+
+            // e0 = 0.6875: (e(ε0) - e(ε100)) / (0.1 · p) = (ε90 / 0.9 - ε0) · 1.6875 / 0.01.
+            var expected = (exp.ConsolSqrtTimeEpsilon90.Value / 0.9 - exp.SqrtCalc.epsilon0.Value) * 1.6875 / 0.01;
+            Assert.Equal(expected, exp.ConsolSqrtTimed.Value, 6);
         }
 
         private static double U(double tv)

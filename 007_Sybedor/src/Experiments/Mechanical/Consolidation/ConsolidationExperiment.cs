@@ -321,7 +321,7 @@ namespace Sybedor.Experiments.Mechanical.Consolidation
                     // Both strains are converted to moduli through the probe's E. With no probe, E
                     // is null and so is the result.
                     double? E0 = ConsolidationExperimentTableItem.ECalc(SqrtCalc.epsilon0, E);
-                    double? E100 = ConsolidationExperimentTableItem.ECalc(SqrtCalc.epsilon90, E);
+                    double? E100 = ConsolidationExperimentTableItem.ECalc(SqrtCalc.epsilon90 / 0.9, E);
                     var diffE = E0 - E100;
                     // The modulus difference is divided by a tenth of the load. A null or zero
                     // Load gives null or a non-finite value.
