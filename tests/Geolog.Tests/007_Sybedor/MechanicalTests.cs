@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Shift;
+using Sybedor.Experiments.Mechanical.TriaxCompression.Importers;
 using Sybedor.Experiments.Physical.Pr;
 using Sybedor.Experiments.Physical.Ps;
 using Sybedor.Experiments.Physical.W;
@@ -101,6 +103,19 @@ namespace Geolog.Tests.Model
         {
             var a = 4 * tv / Math.PI;
             return Math.Sqrt(a) / Math.Pow(1 + Math.Pow(a, 2.8), 0.179);
+        }
+
+        [Fact]
+        public void TriaxLogReadsCommaDecimals()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, "Action\tVerticalPress_MPa\tVerticalDeformation_mm\tTopPorePress_MPa\tBottomPorePress_MPa\n"
+                + "WaitLimit\t0,25\t1,5\t0,1\t0,14\n");
+
+            var record = Assert.Single(new TriaxCompressionLogImporter().Import(path));
+
+            Assert.Equal((0.25, 1.5), (record.Sigma1.Value, record.DeltaH.Value));
+            Assert.Equal(0.12, record.U.Value, 9);
         }
 
         [Fact]

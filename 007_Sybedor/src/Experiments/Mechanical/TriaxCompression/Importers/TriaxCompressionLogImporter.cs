@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Common.Utils;
@@ -10,6 +11,10 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Importers
 {
 	public sealed class TriaxCompressionLogImporter
 	{
+		// The device writes its logs in the Russian culture (comma decimal separator), as the ASIS
+		// log readers read them.
+		private static readonly CultureInfo LogCulture = CultureInfo.GetCultureInfo("ru-RU");
+
 		/// <summary>
 		/// Rows are yielded lazily, so the file stays open and parse errors surface only while the
 		/// caller enumerates.
@@ -54,18 +59,18 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Importers
 							
 							// Старый формат
 							var sigma1Idx = Array.IndexOf(headers, "VerticalPress_MPa");
-							// double.Parse uses the current culture, so a log written with another
-							// decimal separator fails or misreads.
-							measureTableDataRecord.Sigma1 = sigma1Idx != -1 ? double.Parse(parts[sigma1Idx]) : (double?)null;
+							// Values are parsed with the log's culture, so they read the same on every
+							// machine.
+							measureTableDataRecord.Sigma1 = sigma1Idx != -1 ? double.Parse(parts[sigma1Idx], LogCulture) : (double?)null;
 							
 							var deltaHIdx = Array.IndexOf(headers, "VerticalDeformation_mm");
-							measureTableDataRecord.DeltaH = deltaHIdx != -1 ? double.Parse(parts[deltaHIdx]) : (double?)null;
+							measureTableDataRecord.DeltaH = deltaHIdx != -1 ? double.Parse(parts[deltaHIdx], LogCulture) : (double?)null;
 							
 							var deltaVIdx = Array.IndexOf(headers, "VolumeDeformation_cm3");
-							measureTableDataRecord.DeltaV = deltaVIdx != -1 ? double.Parse(parts[deltaVIdx]) : (double?)null;
+							measureTableDataRecord.DeltaV = deltaVIdx != -1 ? double.Parse(parts[deltaVIdx], LogCulture) : (double?)null;
 							
 							var uIdx = Array.IndexOf(headers, "PorePress_MPa");
-							measureTableDataRecord.U = uIdx != -1 ? double.Parse(parts[uIdx]) : (double?)null;
+							measureTableDataRecord.U = uIdx != -1 ? double.Parse(parts[uIdx], LogCulture) : (double?)null;
 							
 							// Новый формат
 							var topPorePressIdx = Array.IndexOf(headers, "TopPorePress_MPa");
@@ -75,8 +80,8 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Importers
 							// any U read from PorePress_MPa; for example 0.10 and 0.14 give 0.12.
 							if (topPorePressIdx != -1 && bottomPorePressIdx != -1)
 							{
-								if (double.TryParse(parts[topPorePressIdx], out var topPorePress) && 
-								    double.TryParse(parts[bottomPorePressIdx], out var bottomPorePress))
+								if (double.TryParse(parts[topPorePressIdx], NumberStyles.Float | NumberStyles.AllowThousands, LogCulture, out var topPorePress) && 
+								    double.TryParse(parts[bottomPorePressIdx], NumberStyles.Float | NumberStyles.AllowThousands, LogCulture, out var bottomPorePress))
 								{
 									// Среднее поровое давление
 									measureTableDataRecord.U = (topPorePress + bottomPorePress) / 2;
@@ -87,7 +92,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Importers
 							var verticalStrainIdx = Array.IndexOf(headers, "VerticalStrain");
 							// A parsed VerticalStrain replaces the absolute DeltaH, so a record
 							// carries either DeltaH or E1Prop, not both.
-							if (verticalStrainIdx != -1 && double.TryParse(parts[verticalStrainIdx], out var verticalStrain))
+							if (verticalStrainIdx != -1 && double.TryParse(parts[verticalStrainIdx], NumberStyles.Float | NumberStyles.AllowThousands, LogCulture, out var verticalStrain))
 							{
 								measureTableDataRecord.DeltaH = null;  // Новый формат
 								measureTableDataRecord.E1Prop = verticalStrain;
@@ -95,7 +100,7 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.Importers
 							
 							// VolumeStrain
 							var volumeStrainIdx = Array.IndexOf(headers, "VolumeStrain");
-							if (volumeStrainIdx != -1 && double.TryParse(parts[volumeStrainIdx], out var volumeStrain))
+							if (volumeStrainIdx != -1 && double.TryParse(parts[volumeStrainIdx], NumberStyles.Float | NumberStyles.AllowThousands, LogCulture, out var volumeStrain))
 							{
 								measureTableDataRecord.DeltaV = null;  // Новый формат
 								measureTableDataRecord.EvProp = volumeStrain;
