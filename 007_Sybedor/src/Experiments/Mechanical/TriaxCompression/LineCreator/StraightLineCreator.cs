@@ -82,6 +82,10 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.LineCreator {
             // Slope and intercept of the chord through the interpolated curve values at the two
             // chosen X.
             var k = (l2 - l1) / (xEnd - xStart);
+            if (k == 0) {
+                this.IsValid2Tangent = false;
+                return;
+            }
             var b = l1 - (l2 - l1) / (xEnd - xStart) * xStart;
 
             // между MinCoordX и HC_MaxX 
@@ -107,7 +111,6 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.LineCreator {
 
             // между  коорд. прямой 
             y = this.MaxCoordX * k + b;
-            // With k equal to zero, back-solving X divides by zero and gives NaN or infinity.
             if (y >= this.MinCoordY && y <= this.MaxCoordY)
                 x = (y - b) / k;
             else {
