@@ -5,6 +5,7 @@ using Sybedor.Common;
 using Sybedor.DynZnd;
 using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Experiments.Physical.Ps;
+using Sybedor.Experiments.Physical.Wh;
 using Sybedor.Impeller;
 using Sybedor.LabDevices.Pycnometer;
 using Sybedor.Stamp;
@@ -136,6 +137,24 @@ namespace Geolog.Tests.Model
             };
             // 15 g of soil displacing 15 - 9.4 = 5.6 g of water: 15 / 5.6 · ρw.
             Assert.Equal(15 / 5.6 * parallel.DeviceData.WaterDensity, parallel.CalcResult.Value, 3);
+        }
+
+        [Fact]
+        public void PycnometerWetMethodTakesDryMassWithoutTare()
+        {
+            var wh = new WhExperiment();
+            wh.Result.Value = 0.25;
+            var exp = new PsExperiment { Method = PsMethodType.Wet, WhExperiment = () => wh };
+            var parallel = new PsParallel
+            {
+                DeviceData = new PycnometerTare.PycnometerData { Weight = 30, WeightWithWater = 130, TarTemperature = 20 },
+                WeightWithSoil = 50,
+                WeightWithSoilAndWater = 139.4,
+                Temperature = 20,
+                Experiment = () => exp
+            };
+            // 20 g of moist soil at Wh 0.25 is 16 g dry, displacing 16 - 9.4 = 6.6 g of water.
+            Assert.Equal(16 / 6.6 * parallel.DeviceData.WaterDensity, parallel.CalcResult.Value, 3);
         }
     }
 }

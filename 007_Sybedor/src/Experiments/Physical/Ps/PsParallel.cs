@@ -138,7 +138,7 @@ namespace Sybedor.Experiments.Physical.Ps
                     }
                     // Dry mass from moist mass and moisture as a fraction, for example 20 / (1 +
                     // 0.25) = 16.
-                    densWaterByWhResult = WeightWithSoil / (1 + wh.Result.Value);
+                    densWaterByWhResult = (WeightWithSoil - DeviceData.Weight) / (1 + wh.Result.Value);
                 }
                 var i = waterDensityByTemperature * densWaterByWhResult;
                 // Mass of the water pushed out by the soil. It is the divisor for the particle
