@@ -13,6 +13,7 @@ namespace Sybedor.Experiments.PhysicalFrozen.Wtot
 		public WtotParallel()
 		{
 			DeviceData = new BuksaData();
+			MixedTare = new BuksaData();
 		}
 
 
