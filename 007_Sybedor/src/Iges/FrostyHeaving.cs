@@ -327,9 +327,9 @@ namespace Sybedor.Iges
         {
             get
             {
-                // When Pd equals 1.5 within Tolerance, the factor is 1.5. Otherwise it is Pd/1.5,
+                // When Pd equals 1.5 within Tolerance, the factor is 1.0. Otherwise it is Pd/1.5,
                 // which is null when Pd is null.
-                var nuPress = MathUtils.Equals(Pd, 1.5, Tolerance) ? 1.5 : PdDivOneAndHalf;
+                var nuPress = MathUtils.Equals(Pd, 1.5, Tolerance) ? 1.0 : PdDivOneAndHalf;
                 var m0 = M0;
 
                 // All inputs, Wsat included, must be present whichever method is chosen. M0 must
