@@ -112,9 +112,9 @@ namespace Sybedor.Iges
         {
             var guid = obj.IgeGuid();
 
-            // Parent.Parent and its Model were already checked non-null whenever the guid is
-            // non-empty, including in the own-layers branch only when Model is set.
-            return guid == Guid.Empty ? null : obj.Parent.Parent.Model.ProjectData.IgeCol.Find(guid);
+            // Parent.Parent was already checked non-null whenever the guid is non-empty; Model
+            // may still be null in the own-layers branch, which gives no result.
+            return guid == Guid.Empty ? null : obj.Parent.Parent.Model?.ProjectData.IgeCol.Find(guid);
         }
     }
 }
