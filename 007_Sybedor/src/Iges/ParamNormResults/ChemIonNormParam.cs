@@ -8,7 +8,8 @@ namespace Sybedor.Iges.ParamNormResults
         public ChemIonNormParam(IEnumerable<double?> values)
         {
             foreach (double? val in values)
-                StatisticValues.Add(val.GetValueOrDefault());
+                if (val.HasValue)
+                    StatisticValues.Add(val.Value);
         }
 
         public override double? this[NormParam param]
