@@ -792,10 +792,10 @@ namespace Sybedor.Iges
                 if (this.CalcType == CalcTypes.ManualCalc)
                     return this._parentIge.Q;
                 double? a  = null;
-                // The square root uses Cf in J and Timethc as stored. If any factor is null, a
-                // stays null and so does Q.
+                // The square root uses Cf in J and Timethc converted from hours to seconds. If any
+                // factor is null, a stays null and so does Q.
                 if (LambdaF != null && Cf != null && Timethc != null)
-                    a = (double?)Math.Sqrt(LambdaF.Value*Cf.Value*Timethc.Value);
+                    a = (double?)Math.Sqrt(LambdaF.Value*Cf.Value*(Timethc.Value * 3600));
 
                 double? result = ((0.25-(this.Timethc/this.Time1))*(this.T0-this.TbFrozen)*this.Km);
 
@@ -848,8 +848,7 @@ namespace Sybedor.Iges
                     && Q1 != null)
                     v1 = Q.Value / (2*Q1.Value);
 
-                // Timethc is multiplied by 3600 here, unlike in Q, where it is used without
-                // conversion.
+                // Timethc is multiplied by 3600 here, as in Q, to convert hours to seconds.
                 if (this.LambdaTh != null
                     && this.Tthc != null
                     && this.TbFrozen != null
