@@ -71,7 +71,10 @@ namespace Sybedor.Import
                 if (holeChanged)
                 {
                     if (Options.OverwriteDiameter)
+                    {
                         real.DrillDiameter = hole.DrillDiameter;
+                        real.Modify(SyncObjectState.Modified);
+                    }
 
                     if (Options.OverwriteCoordinatesXY)
                     {
