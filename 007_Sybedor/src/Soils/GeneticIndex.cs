@@ -183,7 +183,7 @@ namespace Sybedor.Soils
 
         public override int GetHashCode()
         {
-            return GeneticIndexes.GetHashCode();
+            return GeneticIndexes.Distinct().Aggregate(0, (h, i) => h ^ i.GetHashCode()) ^ (GeneticIndexRtf ?? string.Empty).GetHashCode();
         }
 
         /// <summary>
