@@ -236,6 +236,7 @@ namespace Sybedor.StatZnd.Calculations.CarryingCapacity
                     if (currentIge == null)
                     {
                         currentClassification = _defaultClassificationObj;
+                        lastIgeIndex = Guid.Empty;
                         igeName = "ИГЭ не найдено";
                     }
                     else if (currentIge.Guid != lastIgeIndex)
