@@ -496,7 +496,7 @@ namespace Sybedor.SubsidenceType
 
         private void CheckIntervalStep()
         {
-            if (Parameters.Step <= 0.0)
+            if (!Parameters.Step.HasValue || Parameters.Step <= 0.0)
                 throw new SubsidenceTypeException(string.Format("Значение шага разбивки должно быть больше нуля. Передано: {0}.", Parameters.Step));
         }
 
