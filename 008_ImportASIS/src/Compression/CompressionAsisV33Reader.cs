@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.XPath;
@@ -78,8 +79,8 @@ namespace ImportASIS.Compression
                 return null;
             }
 
-            // Parsed with the current culture.
-            var dateTimeStart = DateTime.Parse(startTimeNavigator.Value);
+            // Parsed with the invariant culture.
+            var dateTimeStart = DateTime.Parse(startTimeNavigator.Value, CultureInfo.InvariantCulture);
 
             var testColumnsNavigator = logProjectNavigator.SelectSingleNode("Logs/Log[@name='Test']/Columns");
             // The layout must declare every column that ReadTests reads.
