@@ -41,18 +41,17 @@ namespace ImportASIS.Database
         /// <param name="record">Данные</param>
         public SampleDatabaseInfo(IDataRecord record)
         {
-            // GetString throws on DBNull, so a row with an empty field fails the whole database
-            // read.
-            BuildingSite = record.GetString(0);
-            Hole = record.GetString(1);
-            Soil = record.GetString(2);
+            // GetString throws on DBNull, so an empty text field is read as null.
+            BuildingSite = record.IsDBNull(0) ? null : record.GetString(0);
+            Hole = record.IsDBNull(1) ? null : record.GetString(1);
+            Soil = record.IsDBNull(2) ? null : record.GetString(2);
 
             var idTest = record.GetInt32(3);
             // The project file name comes from the test ID, for example ID 42 gives Test42.xml.
             FileName = $"Test{idTest}.xml";
 
-            Name = record.GetString(4);
-            Note = FixString(record.GetString(5));
+            Name = record.IsDBNull(4) ? null : record.GetString(4);
+            Note = FixString(record.IsDBNull(5) ? null : record.GetString(5));
         }
 
         /// <summary>Площадка</summary>

@@ -84,6 +84,23 @@ namespace Geolog.Tests.ImportAsis
         }
 
         [Fact]
+        public void DatabaseRowWithoutNoteIsRead()
+        {
+            WriteDatabase();
+            using (var conn = new OleDbConnection(new OleDbConnectionStringBuilder { DataSource = Path.Combine(_root, "DB/geotek.asis.db2.mdb") }.ConnectionString))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "UPDATE Test SET Note = NULL";
+                cmd.ExecuteNonQuery();
+            }
+
+            var value = Assert.Single(new AsisDatabaseProjectReader<CompressionData, CompressionAsisV32Reader>().Read(_root));
+
+            Assert.Null(value.SampleDatabaseInfo.Note);
+        }
+
+        [Fact]
         public void ShiftFromDatabaseTakesPeakOfDistinctPoints()
         {
             WriteDatabase();
