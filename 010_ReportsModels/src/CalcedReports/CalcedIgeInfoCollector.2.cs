@@ -204,6 +204,7 @@ namespace Reports.Models.CalcedReports
 					}
 					else
 					{
+						cntGranDiamLess0005 ++;
 						val = prb.Gran.DiameterLess0005;
 						gsADiamLess0005.Add(val.Value);
 					}
@@ -217,13 +218,10 @@ namespace Reports.Models.CalcedReports
 					}
 					else
 					{
-						// Both sub-fractions of a probe go into the same statistic as separate
-						// samples. So gsADiamFrom005To0005.Count grows by two per accepted probe,
-						// and its mean is the mean of the sub-fractions. Example: 3.0 and 5.0 from
-						// one probe give a mean of 4.0 and a count of 2.
+						// Each accepted probe adds one sample, the sum of its two sub-fractions.
+						// Example: 3.0 and 5.0 from one probe give a sample of 8.0 and a count of 1.
 						cntGranDiamFrom005To0005 ++;
-						gsADiamFrom005To0005.Add(prb.Gran.DiameterFrom0005To001.Value);
-						gsADiamFrom005To0005.Add(prb.Gran.DiameterFrom001To005.Value);
+						gsADiamFrom005To0005.Add(val.Value);
 					}
 				}
 				// For this fraction only rejections are counted here. Its report statistics come
@@ -252,11 +250,10 @@ namespace Reports.Models.CalcedReports
 					}
 					else
 					{
-						// As with the finer fraction, each accepted probe adds two samples: the
-						// 0.5–1 and 1–2 sub-fractions.
+						// As with the finer fraction, each accepted probe adds one sample: the sum
+						// of its 0.5–1 and 1–2 sub-fractions.
 						cntGranDiamFrom05To2 ++;
-						gsADiamFrom05To2.Add(prb.Gran.DiameterFrom05To1.Value);
-						gsADiamFrom05To2.Add(prb.Gran.DiameterFrom1To2.Value);
+						gsADiamFrom05To2.Add(val.Value);
 					}
 				}
 				val = exclDataPrb.DiameterFrom2To5;
@@ -993,7 +990,7 @@ namespace Reports.Models.CalcedReports
 				cInfo.NormativeSigPr = Ige.Normatives[SoilProbeParams.CalcedIgeSigPr][NormParam.CountNormative1];
 				cInfo.NormativeKwrt = Ige.Normatives[SoilProbeParams.CalcedIgeKwrt][NormParam.CountNormative1];
 				cInfo.NormativeKfr = Ige.Normatives[SoilProbeParams.CalcedIgeKfr][NormParam.CountNormative1];
-				cInfo.ExlCountHumus = cntExcl_Humus;
+				cInfo.NormativeHumus = Ige.Normatives[SoilProbeParams.CalcedIgeHumus][NormParam.CountNormative1];
 
 				//  ---- Гранулометрия
 				cInfo.MaxDiameterLess0005 = gsADiamLess0005.Max;
