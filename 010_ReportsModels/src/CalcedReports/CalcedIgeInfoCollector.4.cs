@@ -206,8 +206,7 @@ namespace Reports.Models.CalcedReports
             dataInfo.Kwrt = ReportHelper.ExpResult(soilProbe.Kwrt);
 
             // If the whole sample is excluded, every column is flagged and the per-parameter
-            // states are not consulted. This branch sets no IsExludedIlLess2, so that column is
-            // flagged only through its own parameter.
+            // states are not consulted.
             if(Ige.ExcludedProbeParamsColl.GetProbeState(soilProbe.Guid) == true)
             {
                 dataInfo.IsExludedDiameterLess0005 = true;
@@ -224,6 +223,7 @@ namespace Reports.Models.CalcedReports
                 dataInfo.IsExludedWp = true;
                 dataInfo.IsExludedIp = true;
                 dataInfo.IsExludedIl = true;
+                dataInfo.IsExludedIlLess2 = true;
                 dataInfo.IsExludedP = true;
                 dataInfo.IsExludedPd = true;
                 dataInfo.IsExludedPs = true;
