@@ -255,12 +255,12 @@ namespace Reports.Models.DynZnd
 
 		/// <summary>
 		/// Recalculates the layer's sand results from the project's sounding points, layers and
-		/// holes each time a collector is built. The ige argument is dereferenced here without a
-		/// null check, although the Ige == null branches elsewhere allow for a null layer.
+		/// holes each time a collector is built. When the ige argument is null the recalculation
+		/// is skipped, matching the Ige == null branches elsewhere.
 		/// </summary>
 		public DynZndSandInfoCollector(Sybedor.Models.ProjectData projectData, TemplatesReports templateReports, string projectName, string projectDescription, Sybedor.Iges.Ige ige, Func<Common.Data.SoilProbeParams, int>? getSoilProbeParamPrecision) : base(projectData, templateReports, projectName, projectDescription, ige, getSoilProbeParamPrecision)
 		{
-			ige.DynZndSandCalcs.Recalculate(ige, (IEnumerable<Sybedor.DynZnd.DynZndPoint>)projectData.DynZndPointCol, projectData.IgeCol, projectData.HoleCol);
+			ige?.DynZndSandCalcs.Recalculate(ige, (IEnumerable<Sybedor.DynZnd.DynZndPoint>)projectData.DynZndPointCol, projectData.IgeCol, projectData.HoleCol);
 		}
 	}
 }
