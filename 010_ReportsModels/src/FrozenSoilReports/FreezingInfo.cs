@@ -162,8 +162,10 @@ namespace Reports.Models.FrozenSoilReports
                     LnTau = lnTau
                 });
 
-                // Rows whose logarithm is missing are shown but never fitted.
-                if (item.IsCopied && lnTau.HasValue && lnL.HasValue)
+                // Rows whose logarithm is missing or not finite are shown but never fitted.
+                if (item.IsCopied && lnTau.HasValue && lnL.HasValue
+                    && !double.IsNaN(lnTau.Value) && !double.IsInfinity(lnTau.Value)
+                    && !double.IsNaN(lnL.Value) && !double.IsInfinity(lnL.Value))
                 {
                     if (!afterPointFlag)
                     {
