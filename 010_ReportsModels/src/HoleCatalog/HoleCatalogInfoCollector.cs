@@ -291,6 +291,8 @@ namespace Reports.Models.HoleCatalog
 						AddDataSet("HoleCatalogDataSet", holeCatalogDataSet);
 					}
 				}
+
+				AddDataSet("HoleCatalogDataSet", holeCatalogDataSet);
 			}
 
 			var igeSpreadDataSet = new List<IgeSpreadInfo>();
