@@ -127,10 +127,11 @@ namespace Reports.Models.HoleCatalog.RtfReportConversion
                 // start for the next page.
                 var charfit = _rtf.Print(_lastChar, Text.Length, g,
                     new Rectangle(new Point(0, 0), new Size(_width, _height)));
-                _lastChar = charfit;
+                _lastChar = charfit > _lastChar ? charfit : Text.Length;
             }
             catch (SystemException ex)
             {
+                _lastChar = Text.Length;
                 g.DrawString(
                         $"Unable to render text. {ex.Message}",
                         new Font("Arial", 10),
@@ -167,8 +168,8 @@ namespace Reports.Models.HoleCatalog.RtfReportConversion
             var right = bmp.Width;
             var bottom = bmp.Height;
 
-            // Scans rows top-down; the first row with a differing pixel sets top, and left is the
-            // column of that first pixel only.
+            // Scans rows top-down; the first row with a differing pixel sets top, and left starts
+            // at the column of that first pixel.
             for (var i = 0; i < bmp.Height; i++)
             {
                 for (var j = 0; j < bmp.Width; j++)
@@ -183,6 +184,17 @@ namespace Reports.Models.HoleCatalog.RtfReportConversion
                 if (color.ToArgb() != background.ToArgb())
                 {
                     top = i;
+                    break;
+                }
+            }
+            for (var j = 0; j < left; j++)
+            {
+                var found = false;
+                for (var i = top; i < bmp.Height && !found; i++)
+                    found = bmp.GetPixel(j, i).ToArgb() != background.ToArgb();
+                if (found)
+                {
+                    left = j;
                     break;
                 }
             }
@@ -203,6 +215,17 @@ namespace Reports.Models.HoleCatalog.RtfReportConversion
                 if (color.ToArgb() != background.ToArgb())
                 {
                     right = i + 1;
+                    break;
+                }
+            }
+            for (var j = bmp.Height - 1; j >= bottom; j--)
+            {
+                var found = false;
+                for (var i = 0; i < right && !found; i++)
+                    found = bmp.GetPixel(i, j).ToArgb() != background.ToArgb();
+                if (found)
+                {
+                    bottom = j + 1;
                     break;
                 }
             }
