@@ -200,10 +200,10 @@ public partial class IgeInfo
     public double? AverageIrUnitFraction => _ige?.Normatives[SoilProbeParams.Ir][NormParam.Average] / 100;
 
     /// <summary>
-    /// Variation is divided by 100 here along with the values themselves, unlike the unscaled
+    /// Variation is a dimensionless ratio, so it is not divided by 100 and matches the unscaled
     /// VariationIr above.
     /// </summary>
-    public double? VariationIrUnitFraction => _ige?.Normatives[SoilProbeParams.Ir][NormParam.Variate] / 100;
+    public double? VariationIrUnitFraction => _ige?.Normatives[SoilProbeParams.Ir][NormParam.Variate];
 
     /// <summary>
     /// The design value is scaled to the same unit as NormativeIrUnitFraction, so the two can be
