@@ -118,9 +118,9 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.Ige == null
                     || !_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) &&
-                    !_soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Фiкзв1Град))
+                    !_soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.FiKzv2))
                     return null;
-                return RoundToStringExludedResult(ShiftFiKzv1, SoilProbeParams.Фiкзв1Град);
+                return RoundToStringExludedResult(ShiftFiKzv2, SoilProbeParams.FiKzv2);
             }
         }
 
@@ -173,9 +173,9 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.Ige == null ||
                     !_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) &&
-                    !_soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Фiкзв1Град))
+                    !_soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.FiKzv3))
                     return null;
-                return RoundToStringExludedResult(ShiftFiKzv1, SoilProbeParams.Фiкзв1Град);
+                return RoundToStringExludedResult(ShiftFiKzv3, SoilProbeParams.FiKzv3);
             }
         }
 
