@@ -418,7 +418,7 @@ namespace Reports.Models
                 if (allSigma == 0 && allP == 0)
                 {
                     chartData.Pmax = defaultStepX;
-                    chartData.SigmaMax = defaultStepY;
+                    chartData.SigmaMax = (chartData.SigmaMin.Value + defaultStepY).RemoveNoise(precision);
                 }
             }
             
