@@ -81,16 +81,12 @@ namespace Reports.Models.SoilProbeReports
                 this._gaFrom2To10.Add(probe.Gran.DiameterFrom2To10);
                 this._gaLess01.Add(probe.Gran.DiameterLess01);
                 this._gaLess0005.Add(probe.Gran.DiameterLess0005);
-                // This accumulator takes two values per probe, one from each sub-range, so its
-                // count is twice the number of probes. With 3 probes, CountGaFrom05To2 is 6. The
-                // two values are pooled as separate samples, not summed: a probe with 0.5 and 1.5
-                // adds two samples with mean 1, not one sample of 2.
-                this._gaFrom05To2.Add(probe.Gran.DiameterFrom05To1.Value);
-                this._gaFrom05To2.Add(probe.Gran.DiameterFrom1To2.Value);
-                // Pooled like the group above: two samples per probe, so the count doubles and the
-                // mean is taken over both sub-ranges together.
-                this._gaFrom0001To0005.Add(probe.Gran.DiameterFrom0001To0002.Value);
-                this._gaFrom0001To0005.Add(probe.Gran.DiameterFrom0002To0005.Value);
+                // This accumulator takes one value per probe, the sum of its two sub-ranges, so its
+                // count equals the number of probes. With 3 probes, CountGaFrom05To2 is 3. A probe
+                // with 0.5 and 1.5 adds one sample of 2.
+                this._gaFrom05To2.Add(probe.Gran.DiameterFrom05To2);
+                // Summed like the group above: one sample per probe, the total of both sub-ranges.
+                this._gaFrom0001To0005.Add(probe.Gran.DiameterFrom0001To0005);
             }
             // Mk and MkW are read straight from the layer, not from the probes.
             AddParam("Mk", Ige.Mk);
