@@ -71,8 +71,8 @@ namespace Reports.Models.StatZnd
 								.Select(layer => ProjectData.IgeCol.Find(layer.Ige)))
 							{
 								// Only the first match is used; a layer whose Ige is not found in
-								// IgeCol yields null here and would throw on Name.
-								info.SoilIge = gl.Name;
+								// IgeCol yields null here and leaves SoilIge unset.
+								info.SoilIge = gl?.Name;
 								break;
 							}
 						}
