@@ -60,7 +60,7 @@ namespace Reports.Models.StatZnd
 						                                         layer.Ige != Guid.Empty)
 							.Select(layer => ProjectData.IgeCol.Find(layer.Ige)))
 						{
-							info.SoilIge = gl.Name;
+							info.SoilIge = gl?.Name;
 							break;
 						}
 					}
