@@ -305,9 +305,9 @@ namespace Reports.Models.Subsidence
 						{
 							foreach (var soilProbeInfo in soilProbeInfos)
 							{
-								// Overwrites the layer-level value. This is harmless because the
-								// layer row for this pressure was already added.
-								startSubsidencePressure = soilProbeInfo.GetStartSubsidencePressure();
+								// Kept apart from the layer-level value so that later pressures
+								// still show the layer's start pressure.
+								double? probeStartSubsidencePressure = soilProbeInfo.GetStartSubsidencePressure();
 
 								var result = new SubsidenceTypeInfo();
 
@@ -333,7 +333,7 @@ namespace Reports.Models.Subsidence
 								}
 
 								result.SubsidencePressure = item;
-								result.StartSubsidencePressure = startSubsidencePressure;
+								result.StartSubsidencePressure = probeStartSubsidencePressure;
 								result.WaterSaturationDensity = calculationLayer.CalcWaterSaturationDensity(soilProbeInfo) ?? 0;
 								result.RowGroupId = rowGroupIndex;
 								result.ExtendedGroupId = valueOffset++;
