@@ -33,15 +33,16 @@ namespace XmlInteroperation.XmlAdapters.Common
         }
 
         /// <summary>
-        /// Uses the current culture's decimal separator with group separators from the invariant
-        /// defaults, so 1234.5 at precision 2 gives "1,234.50" where the separator is ".".
+        /// Uses the current culture's decimal and group separators, so 1234.5 at precision 2
+        /// gives "1,234.50" where the separators are "." and ",".
         /// </summary>
         internal static string Round(this double value, int precision = 3)
         {
             var numberFormat = new NumberFormatInfo()
             {
                 NumberDecimalDigits = precision,
-                NumberDecimalSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator
+                NumberDecimalSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator,
+                NumberGroupSeparator = NumberFormatInfo.CurrentInfo.NumberGroupSeparator
             };
 
             // Precision outside 0-15 skips rounding but still reaches NumberDecimalDigits, which

@@ -151,5 +151,30 @@ namespace Geolog.Tests.XmlExchange
             Assert.Equal("1.00", probeXml.Element("Cl_MgEqv").Value);
             Assert.Equal("Слабоагрессивная", probeXml.Element("PhToConcreteW4").Value);
         }
+
+        [Fact]
+        public void WaterPassportGroupsThousandsApartFromTheDecimalComma()
+        {
+            var ru = new CultureInfo("ru-RU");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = ru;
+            try
+            {
+                var probe = new WaterProbe { Name = "В-7", Depth = 3, ChemistryWaterExperiment = new ChemistryWaterExperiment() };
+                probe.ChemistryWaterExperiment.Cl.ProbeVol = 100;
+                probe.ChemistryWaterExperiment.Cl.AgNo3Concentration = 0.05;
+                probe.ChemistryWaterExperiment.Cl.AgNo3TitrVolume = 100;
+                probe.ChemistryWaterExperiment.Cl.CalcResults();
+
+                var probeXml = ReportsXml.GetWaterPassport("Объект", "Описание", new[] { probe }, new WaterHorizonCollection())
+                    .Root.Element("Probes").Element("Probe");
+
+                Assert.Equal("1" + ru.NumberFormat.NumberGroupSeparator + "772,64", probeXml.Element("Cl_MgLitr").Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
     }
 }
