@@ -405,7 +405,7 @@ internal sealed class CompressionExpXmlAdapter : DataObjectXmlAdapter<Compressio
 		{
 			// Measures are treated as water-start only when the report shows one curve or no
 			// second curve exists, and the starting state is Water.
-			bool isWaterStartingState = !IsOneCurveReport || !base.DataObject.IsSecondCurveExist;
+			bool isWaterStartingState = IsOneCurveReport || !base.DataObject.IsSecondCurveExist;
 			isWaterStartingState = isWaterStartingState && base.DataObject.StartingState == ProbeStartingStateNames.Water;
 			// Deferred query: adapters are created when the serializer enumerates, using flag
 			// values current at that time.
