@@ -119,10 +119,16 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
                     {
                         // Both sides are divided by their common divisor to reduce the ratio. For
                         // example, 10 g and 50 ml give a divisor of 10 and print "1:5"; 20 and 100
-                        // print the same "1:5". The numbers are printed with default double
-                        // formatting under the current culture.
-                        double GCD = gcd(dryGroundWeight.Value, extractVolume.Value);
-                        return $"{dryGroundWeight.Value / GCD}:{extractVolume.Value / GCD}";
+                        // print the same "1:5". The numbers are converted to decimal so that
+                        // decimal fractions reduce exactly, and are printed with default decimal
+                        // formatting under the current culture. If both are zero, the element is
+                        // omitted.
+                        decimal weight = (decimal)dryGroundWeight.Value;
+                        decimal volume = (decimal)extractVolume.Value;
+                        decimal GCD = gcd(weight, volume);
+                        if (GCD == 0)
+                            return null;
+                        return $"{weight / GCD}:{volume / GCD}";
                     }
 
                 }
@@ -140,6 +146,17 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         {
             // Each call recurses with the remainder, which is smaller than b, so the recursion
             // ends once the remainder reaches exactly zero.
+            if (b != 0)
+                return gcd(b, a % b);
+            else
+                return a;
+        }
+
+        /// <summary>
+        /// Euclid's algorithm on decimals, exact for decimal fractions.
+        /// </summary>
+        private static decimal gcd(decimal a, decimal b)
+        {
             if (b != 0)
                 return gcd(b, a % b);
             else
