@@ -153,6 +153,17 @@ namespace Geolog.Tests.XmlExchange
         }
 
         [Fact]
+        public void WaterPassportSaysKfIsBelowOneTenthWhenFlagged()
+        {
+            var probe = new WaterProbe { Name = "В-7", Depth = 3, ChemistryWaterExperiment = new ChemistryWaterExperiment { IsKfLess01 = true } };
+
+            var probeXml = ReportsXml.GetWaterPassport("Объект", "Описание", new[] { probe }, new WaterHorizonCollection())
+                .Root.Element("Probes").Element("Probe");
+
+            Assert.Equal("Кф<0,1", probeXml.Element("IsKfLess01").Value);
+        }
+
+        [Fact]
         public void WaterPassportGroupsThousandsApartFromTheDecimalComma()
         {
             var ru = new CultureInfo("ru-RU");

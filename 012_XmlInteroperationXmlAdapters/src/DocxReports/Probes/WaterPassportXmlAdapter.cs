@@ -74,7 +74,7 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         /// is no chemistry experiment.
         /// </summary>
         [DataMember(Name = "IsKfLess01", EmitDefaultValue = false)]
-        private string IsKfLess01 { get => DataObject.ChemistryWaterExperiment != null ? DataObject.ChemistryWaterExperiment.IsKfLess01 ? "Кф>0,1" : "Кф<0,1" : null; set { } }
+        private string IsKfLess01 { get => DataObject.ChemistryWaterExperiment != null ? DataObject.ChemistryWaterExperiment.IsKfLess01 ? "Кф<0,1" : "Кф>0,1" : null; set { } }
 
         /// <summary>
         /// Picks the aquifer name for the sample depth. The outer loop runs over the horizon
