@@ -62,7 +62,7 @@ namespace XmlInteroperation.XmlAdapters.Experiments.Consolidation
         {
             get
             {
-                return DataObject.Time;
+                return (double)DataObject.Time / TicksInMinute;
             }
             set
             {
