@@ -30,7 +30,7 @@ namespace XmlInteroperation.XmlAdapters.Experiments.Freezing
         [DataMember(Name = "TimeS", EmitDefaultValue = false, Order = 0)]
         private double? TimeS
         {
-            get { return DataObject.T; }
+            get { return DataObject.T * SecondsInHour; }
             set
             {
                 // A missing element leaves T untouched.
