@@ -69,9 +69,9 @@ namespace XmlInteroperation.XmlAdapters.Holes
 				{
 					currentHoleName = item.HoleName;
 
-					// A repeated HoleName adds a second hole, but Find returns the first one, so
-					// later rows merge into it.
-					Holes.Add(new Hole { Guid = Guid.NewGuid(), Name = currentHoleName });
+					// A repeated HoleName adds no second hole, so later rows merge into the first one.
+					if (Holes.Find(x => x.Name == currentHoleName) == null)
+						Holes.Add(new Hole { Guid = Guid.NewGuid(), Name = currentHoleName });
 				}
 
 				// Rows without a HoleName continue the last named hole. Rows before any named hole
@@ -109,28 +109,16 @@ namespace XmlInteroperation.XmlAdapters.Holes
 						if (!sybedorHole.DepthGso.HasValue)
 							sybedorHole.DepthGso = item.Frozen.GSO;
 					}
-					// The casing, drill-out and sidedness values sit directly on the row, yet they
-					// are read only when that row also has a Frozen element.
-					if (item.Frozen != null)
-					{
-						if (!sybedorHole.CasingDepth.HasValue)
-							sybedorHole.CasingDepth = item.CasingDepth;
-					}
-					if (item.Frozen != null)
-					{
-						if (!sybedorHole.CasingPipeDiameter.HasValue)
-							sybedorHole.CasingPipeDiameter = item.CasingPipeDiameter;
-					}
-					if (item.Frozen != null)
-					{
-						if (!sybedorHole.DrillOut.HasValue)
-							sybedorHole.DrillOut = item.DrillOut;
-					}
-					if (item.Frozen != null)
-					{
-						if (sybedorHole.Sidedness == null)
-							sybedorHole.Sidedness = item.Sidedness;
-                    }
+					// The casing, drill-out and sidedness values sit directly on the row, so they
+					// are read whether or not that row has a Frozen element.
+					if (!sybedorHole.CasingDepth.HasValue)
+						sybedorHole.CasingDepth = item.CasingDepth;
+					if (!sybedorHole.CasingPipeDiameter.HasValue)
+						sybedorHole.CasingPipeDiameter = item.CasingPipeDiameter;
+					if (!sybedorHole.DrillOut.HasValue)
+						sybedorHole.DrillOut = item.DrillOut;
+					if (sybedorHole.Sidedness == null)
+						sybedorHole.Sidedness = item.Sidedness;
 					if (item.Frozen != null)
 					{
 						if (!sybedorHole.DepthGsp.HasValue)

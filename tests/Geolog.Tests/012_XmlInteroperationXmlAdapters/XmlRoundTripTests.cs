@@ -109,5 +109,29 @@ namespace Geolog.Tests.XmlExchange
             var second = data.IgeCol.Single(i => i.Name == "ИГЭ-2");
             Assert.Equal(new[] { 3.0, 5.5 }, second.ProbesInside.Select(p => p.Depth.To).OrderBy(d => d));
         }
+
+        [Fact]
+        public void HoleNamedAgainIsTheSameHole()
+        {
+            var model = new GeoLabModel();
+            var path = Write("<Catalog><Hole><HoleName>C-1</HoleName><Depth>6</Depth>" +
+                "<SoilLayer><ВaseDepthLayer>2</ВaseDepthLayer><IgeName>ИГЭ-1</IgeName></SoilLayer></Hole>" +
+                "<Hole><HoleName>C-1</HoleName><SoilLayer><ВaseDepthLayer>6</ВaseDepthLayer><IgeName>ИГЭ-2</IgeName></SoilLayer></Hole></Catalog>");
+
+            ModelXmlInteroperation.ReadHolesReportXml(model, path, new ImportHoleDialogState(), new CollectionNamesValidator(model.ProjectData), null);
+
+            Assert.Equal(2, model.ProjectData.HoleCol.Single().GeoLayers.Count);
+        }
+
+        [Fact]
+        public void CasingDepthIsReadFromARowWithoutFrozen()
+        {
+            var model = new GeoLabModel();
+            var path = Write("<Catalog><Hole><HoleName>C-1</HoleName><Depth>6</Depth><CasingDepth>1.5</CasingDepth></Hole></Catalog>");
+
+            ModelXmlInteroperation.ReadHolesReportXml(model, path, new ImportHoleDialogState(), new CollectionNamesValidator(model.ProjectData), null);
+
+            Assert.Equal(1.5, model.ProjectData.HoleCol.Single().CasingDepth);
+        }
     }
 }
