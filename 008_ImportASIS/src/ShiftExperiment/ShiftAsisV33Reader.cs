@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.XPath;
@@ -103,9 +104,8 @@ namespace ImportASIS.ShiftExperiment
                 return null;
             }
 
-            // Parsed with the current culture, so the text format has to match the machine's
-            // regional settings.
-            var dateTimeStart = DateTime.Parse(startTimeNavigator.Value);
+            // Parsed with the invariant culture.
+            var dateTimeStart = DateTime.Parse(startTimeNavigator.Value, CultureInfo.InvariantCulture);
 
             // Only the column definition has to exist. Its value is never read.
             var sampleHeightNavigator =
