@@ -93,6 +93,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shrink
 			// data leaves an empty chart rather than stale points.
 			_line.Points.Clear();
 			_wSeries.Points.Clear();
+			_plotModel.InvalidatePlot(true);
 			var collection = experimentVm.CollectionData;
 			if (collection == null) return;
 			double? wValue, wYValue;
