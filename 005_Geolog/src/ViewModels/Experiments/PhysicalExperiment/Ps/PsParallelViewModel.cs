@@ -18,7 +18,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
       TareData = new TareDataVm<PycnometerViewModel, PycnometerTare, PycnometerTare.PycnometerData, PsParallel>(
         () => ItemParallel,
         UpdateGeneralResult,
-        ParentCollectionVm.ParentViewModel);
+        ParentCollectionVm?.ParentViewModel);
     }
 
     public PsParallelViewModel(PsParallel item, PsParallelCollectionViewModel parentCollectionVm)
