@@ -93,9 +93,10 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
 
         exp.Method = value;
 
-        // A change of method changes every parallel's value, so the mean is recomputed and every
-        // row is told to refresh.
-        Result = ParallelCollection.CollectionModel.Average();
+        // A change of method changes every parallel's value, so the mean is recomputed unless the
+        // result is entered by hand, and every row is told to refresh.
+        if (!IsManual)
+          Result = ParallelCollection.CollectionModel.Average();
 
         ParallelCollection.RaiseItemsChanged();
 
