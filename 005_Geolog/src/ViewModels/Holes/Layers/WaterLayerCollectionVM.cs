@@ -69,7 +69,7 @@ namespace Geolog.ViewModels.Holes.Layers
             foreach (var l in waterLayers)
                 _modelCollection.AddLayer(l);
             CreateViewModels();
-            OnLayersChanged(oldLayers, LayersCollectionModel);
+            OnLayersChanged(oldLayers, MakeLayersCopy());
         }
 
         /// <summary>
