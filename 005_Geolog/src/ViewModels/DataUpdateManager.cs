@@ -22,6 +22,7 @@ namespace Geolog.ViewModels
 
         private IDisposable _igePropsTransaction;
         private int _transactionLevel;
+        private int _transactionGeneration;
 
         public static DataUpdateManager Instance
         {
@@ -87,13 +88,14 @@ namespace Geolog.ViewModels
 
         /// <summary>
         /// This resets all nesting and discards pending events without raising them. Helpers still
-        /// undisposed afterwards will throw on Dispose because the level is already zero.
+        /// undisposed afterwards no longer count.
         /// </summary>
         public void DropTransactions()
         {
             IgePropsManager.DropTransactions();
             _igePropsTransaction = null;
             _transactionLevel = 0;
+            _transactionGeneration++;
             _needRaiseDataRefreshed = false;
             _needRaiseObjectsDuplicated = false;
             _needRaiseObjectsPastedFromTmp = false;
@@ -151,8 +153,7 @@ namespace Geolog.ViewModels
         {
             if (_transactionLevel == 0)
             {
-                // This is reached when Dispose calls outnumber BeginTransaction calls, or after
-                // DropTransactions.
+                // This is reached when Dispose calls outnumber BeginTransaction calls.
                 throw new GeologException("Нет начатой транзакции.");
             }
             --_transactionLevel;
@@ -194,10 +195,12 @@ namespace Geolog.ViewModels
             private readonly DataUpdateManager _manager;
 
             private bool _disposed;
+            private readonly int _generation;
 
             public TransactionHelper(DataUpdateManager manager)
             {
                 _manager = manager;
+                _generation = manager._transactionGeneration;
                 // The level rises only when the helper is created, so every BeginTransaction must
                 // be paired with exactly one Dispose of the returned object.
                 ++_manager._transactionLevel;
@@ -211,6 +214,11 @@ namespace Geolog.ViewModels
                     return;
                 }
                 _disposed = true;
+                // Helpers opened before DropTransactions no longer count.
+                if (_generation != _manager._transactionGeneration)
+                {
+                    return;
+                }
                 _manager.EndTransaction();
             }
         }
