@@ -47,15 +47,15 @@ namespace Reports.Models.IgeReport
         /// statistic were a dimensionless ratio, this column would not be a kilopascal figure, so
         /// check what VariationValue holds before relying on this one.
         /// </summary>
-        public double? VariationShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.VariationValue] * 1000;
+        public double? VariationShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.VariationValue];
         public double? VariationShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.VariationValue];
         public double? VariationShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.VariationValue];
         public double? VariationShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.VariationValue];
-        public double? VariationShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.VariationValue] * 1000;
+        public double? VariationShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.VariationValue];
         public double? VariationShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.VariationValue];
         public double? VariationShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.VariationValue];
         public double? VariationShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.VariationValue];
-        public double? VariationShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.VariationValue] * 1000;
+        public double? VariationShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.VariationValue];
         public double? VariationShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.VariationValue];
         public double? VariationShiftTanFiKv3 => _ige?.Normatives[SoilProbeParams.TanFiKv3][NormParam.VariationValue];
         /// <summary>

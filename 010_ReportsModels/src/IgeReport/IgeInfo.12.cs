@@ -458,11 +458,11 @@ namespace Reports.Models.IgeReport
         }
 
         /// <summary>
-        /// The variation is scaled by 1000 just like the cohesion values.
+        /// The variation is a dimensionless ratio, so it is not scaled like the cohesion values.
         /// </summary>
         public double? VariationShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Variation] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Variation];
         }
 
         public double? VariationShiftFiKzv1
@@ -482,7 +482,7 @@ namespace Reports.Models.IgeReport
 
         public double? VariationShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Variation] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Variation];
         }
 
         public double? VariationShiftFiKzv2
@@ -501,7 +501,7 @@ namespace Reports.Models.IgeReport
         }
         public double? VariationShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Variation] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Variation];
         }
 
         public double? VariationShiftFiKzv3

@@ -98,21 +98,21 @@ namespace Reports.Models.IgeReport
         /// The Variation properties read the NormParam.upper entry of Normatives.
         /// </summary>
         public double? VariationShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.upper];
-        public double? VariationShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.upper] * 1000;
+        public double? VariationShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.upper];
         public double? VariationShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.upper];
         public double? VariationShiftTanFiNp1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.upper];
         #endregion
 
         #region - НП-2
         public double? VariationShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.upper];
-        public double? VariationShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.upper] * 1000;
+        public double? VariationShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.upper];
         public double? VariationShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.upper];
         public double? VariationShiftTanFiNp2 => _ige?.Normatives[SoilProbeParams.TanFisand][NormParam.upper];
         #endregion
 
         #region - НП-3
         public double? VariationShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.upper];
-        public double? VariationShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.upper] * 1000;
+        public double? VariationShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.upper];
         public double? VariationShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.upper];
         public double? VariationShiftTanFiNp3 => _ige?.Normatives[SoilProbeParams.TanFiknp3][NormParam.upper];
         #endregion

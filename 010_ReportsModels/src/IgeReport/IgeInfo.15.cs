@@ -427,7 +427,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.6", NameKind.Sign),
         Description("Коэффициент вариации с, кН/м2"),
         Cached]
-        public double? VariationShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Var] * 1000;
+        public double? VariationShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Var];
         /// <summary>
         /// 1.6.6	Коэффициент вариации φ для ПН1, °
         /// </summary>
@@ -639,7 +639,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.6", NameKind.Sign),
         Description("Коэффициент вариации с, кН/м2"),
         Cached]
-        public double? VariationShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Var] * 1000;
+        public double? VariationShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Var];
         /// <summary>
         /// 1.6.6	Коэффициент вариации φ для ПН2, °
         /// </summary>
@@ -844,7 +844,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.6", NameKind.Sign),
         Description("Коэффициент вариации с, кН/м2"),
         Cached]
-        public double? VariationShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Var] * 1000;
+        public double? VariationShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Var];
         /// <summary>
         /// 1.6.6	Коэффициент вариации φ для ПН3, °
         /// </summary>

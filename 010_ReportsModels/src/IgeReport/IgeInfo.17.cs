@@ -114,7 +114,7 @@ namespace Reports.Models.IgeReport
         /// consistent if the stored variation has the same units as cohesion.
         /// </summary>
         public double? VariationShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVVariation];
-        public double? VariationShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVVariation] * 1000;
+        public double? VariationShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVVariation];
 
         /// <summary>
         /// Friction angle and its tangent have no kPa variant, because only cohesion takes a unit
@@ -124,12 +124,12 @@ namespace Reports.Models.IgeReport
         public double? VariationShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVVariation];
 
         public double? VariationShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVVariation];
-        public double? VariationShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVVariation] * 1000;
+        public double? VariationShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVVariation];
         public double? VariationShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVVariation];
         public double? VariationShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVVariation];
 
         public double? VariationShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVVariation];
-        public double? VariationShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVVariation] * 1000;
+        public double? VariationShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVVariation];
         public double? VariationShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVVariation];
         public double? VariationShiftTanFiNzv3 => _ige?.Normatives[SoilProbeParams.TanFiNZV3][NormParam.FromNZVVariation];
 

@@ -25,15 +25,15 @@ namespace Reports.Models.IgeReport
 			null))))));
 
 		/// <summary>
-		/// Variation goes through the same ×1000 scaling and type priority as the mean.
+		/// Variation goes through the same type priority as the mean; as a dimensionless ratio it is not scaled.
 		/// </summary>
 		public Double? VariationShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Variation] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Variation] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Variation] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Variation] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Variation] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Variation] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Variation] :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Variation] :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Variation] :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Variation] :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Variation] :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Variation] :
 			null))))));
 
 		/// <summary>

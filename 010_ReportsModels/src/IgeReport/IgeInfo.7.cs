@@ -119,11 +119,10 @@ namespace Reports.Models.IgeReport
         public double? AverageCeqKgs => _ige?.Normatives[SoilProbeParams.Coh][NormParam.Average] * 10;
 
         /// <summary>
-        /// Variation is scaled like the other values here, although it is read from the same
-        /// NormParam.Variation slot as VariationCeq. If that slot holds a ratio rather than a
-        /// cohesion value, the two report fields will disagree by a factor of 10.
+        /// The variation is a dimensionless ratio, so it is not scaled like the other values here
+        /// and equals VariationCeq.
         /// </summary>
-        public double? VariationCeqKgs => _ige?.Normatives[SoilProbeParams.Coh][NormParam.Variation] * 10;
+        public double? VariationCeqKgs => _ige?.Normatives[SoilProbeParams.Coh][NormParam.Variation];
 
         public double? Calced085CeqKgs => _ige?.Normatives[SoilProbeParams.Coh][NormParam.Calced085] * 10;
 

@@ -564,9 +564,9 @@ namespace Reports.Models.IgeReport {
         /// Вариация сцепления Кр.1 (общих сёдел, по уплотнению песка) в кПа
         /// </summary>
         public double? VariationShiftCKp1Kpa {
-            // Applies the same unit factor to the variation entry as to the other cohesion
-            // statistics.
-            get => _ige?.Normatives[SoilProbeParams.CShiftKp1][NormParam.Variation] * Measure.MPAToKPA;
+            // The variation is a dimensionless ratio, so it takes no unit factor, unlike the
+            // other cohesion statistics.
+            get => _ige?.Normatives[SoilProbeParams.CShiftKp1][NormParam.Variation];
         }
 
         #endregion
@@ -599,7 +599,7 @@ namespace Reports.Models.IgeReport {
         /// Вариация сцепления Кр.2 (общих сёдел, по уплотнению песка) в кПа
         /// </summary>
         public double? VariationShiftCKp2Kpa {
-            get => _ige?.Normatives[SoilProbeParams.CShiftKp2][NormParam.Variation] * Measure.MPAToKPA;
+            get => _ige?.Normatives[SoilProbeParams.CShiftKp2][NormParam.Variation];
         }
 
         #endregion
@@ -632,7 +632,7 @@ namespace Reports.Models.IgeReport {
         /// Вариация сцепления Кр.3 (общих сёдел, по уплотнению песка) в кПа
         /// </summary>
         public double? VariationShiftCKp3Kpa {
-            get => _ige?.Normatives[SoilProbeParams.CShiftKp3][NormParam.Variation] * Measure.MPAToKPA;
+            get => _ige?.Normatives[SoilProbeParams.CShiftKp3][NormParam.Variation];
         }
 
         #endregion
