@@ -1,6 +1,8 @@
+using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Experiments.Chemistry;
+using Sybedor.Experiments.Chemistry.Calcs.Colorimeter;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Physical.Wl;
 using Sybedor.Experiments.Physical.Wp;
@@ -54,6 +56,50 @@ namespace Geolog.Tests.Model
             probe.Wl.Result.Value = 0.2 + ip;
 
             Assert.Equal(type, probe.ClassificationHolder.GetDispersiveSoilType());
+        }
+
+        [Fact]
+        public void ZeroHeaveStrainIsNotHeaving()
+        {
+            var property = new SoilByEfn();
+            property.Calculate(new SoilParams { Efh = 0 });
+            Assert.Equal(SoilByEfn.Properties.NotHeaving, property.Type);
+        }
+
+        [Fact]
+        public void ColorimeterLineThroughZeroIsLeastSquares()
+        {
+            var fit = new LeastSquaresMethodFromZeroPoint();
+            fit.Add(1, 0.1);
+            fit.Add(2, 0.5);
+            // Slope Σxy / Σx² = (0.1 + 1.0) / (1 + 4) = 0.22.
+            Assert.Equal(0.22, fit.GetY(1).Value, 9);
+        }
+
+        [Fact]
+        public void PermanentHardnessIsNotNegativeWithoutCalciumMagnesium()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Hco3Co3.Hco3Result.Value.SetResultInUnit(2, ChemistryResult.Units.MgEqvLitr);
+            Assert.Equal(0, exp.Hardness.PermanentResult.Value, 9);
+        }
+
+        [Fact]
+        public void LowPhWaterIsHighlyAggressiveToMetal()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Ph.Value = 2;
+            exp.Cl.Result.Value.SetResultInUnit(1000, ChemistryResult.Units.MgLitr);
+            Assert.Equal("Сильноагрессивная", exp.AggrBySp.LiqAggrToMetalStructs.CalcAggrResult());
+        }
+
+        [Fact]
+        public void WaterClassNamesDominantAnionLast()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Cl.Result.Value.SetResultInUnit(2, ChemistryResult.Units.MgEqvLitr);
+            exp.Hco3Co3.Hco3Result.Value.SetResultInUnit(1, ChemistryResult.Units.MgEqvLitr);
+            Assert.StartsWith("Вода гидрокарбонатно-хлоридная", exp.Classification);
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using Sybedor.Calculates;
 using Sybedor.Calculates.SoilClassification;
+using Sybedor.Common;
 using Sybedor.DynZnd;
 using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Experiments.Physical.Ps;
+using Sybedor.Experiments.Physical.Wh;
 using Sybedor.Impeller;
 using Sybedor.LabDevices.Pycnometer;
 using Sybedor.Stamp;
@@ -37,6 +39,42 @@ namespace Geolog.Tests.Model
             // Between the grid nodes mt 0.1..0.2 and il 0.1..0.2: the mean of 0.97, 0.96, 0.91, 0.89.
             Assert.Equal(0.9325, KlCalculation.Instance.KlGet(0.15, 0.15).Value, 9);
             Assert.Equal(1, KlCalculation.Instance.KlGet(0.9, 0).Value, 9);
+        }
+
+        [Fact]
+        public void ConsolidationCoefficientClampsIlBeyondTable()
+        {
+            // mt 0.8 and il 0.7 are both past the grid: read at its corner mt 0.6, il 0.6.
+            Assert.Equal(0.28, KlCalculation.Instance.KlGet(0.8, 0.7).Value, 9);
+        }
+
+        [Fact]
+        public void KmClampsCfWhenTemperatureIsBeyondTable()
+        {
+            // Cf 3e6 and t −12 are both past the grid: read at its corner Cf 2.5e6, t −10.
+            Assert.Equal(1.2, KmCalculation.Instance.KmGet(3e6, -12).Value, 9);
+        }
+
+        [Fact]
+        public void KeClampsKfrWhenMtIsBeyondTable()
+        {
+            // mt 0.8 is read at 0.6 and kfr 0.05 at the first row 0.1.
+            Assert.Equal(1, KeCalculation.Instance.KeGet(0.8, 0.05).Value, 9);
+        }
+
+        [Fact]
+        public void KfiClampsKfrAboveTable()
+        {
+            // kfr 0.5 is read at the last row 0.4; mt 0.5 lies on the grid.
+            Assert.Equal(0.67, KfiCalculation.Instance.KfiGet(0.5, 0.5).Value, 9);
+        }
+
+        [Fact]
+        public void NegativeDecimalLatitudeKeepsItsSign()
+        {
+            var coordinates = new WGS84Coordinates();
+            Assert.True(coordinates.TrySetLatitudeDecimals(-0.5));
+            Assert.Equal(-0.5, coordinates.LatitudeDecimals.Value, 9);
         }
 
         [Fact]
@@ -99,6 +137,24 @@ namespace Geolog.Tests.Model
             };
             // 15 g of soil displacing 15 - 9.4 = 5.6 g of water: 15 / 5.6 · ρw.
             Assert.Equal(15 / 5.6 * parallel.DeviceData.WaterDensity, parallel.CalcResult.Value, 3);
+        }
+
+        [Fact]
+        public void PycnometerWetMethodTakesDryMassWithoutTare()
+        {
+            var wh = new WhExperiment();
+            wh.Result.Value = 0.25;
+            var exp = new PsExperiment { Method = PsMethodType.Wet, WhExperiment = () => wh };
+            var parallel = new PsParallel
+            {
+                DeviceData = new PycnometerTare.PycnometerData { Weight = 30, WeightWithWater = 130, TarTemperature = 20 },
+                WeightWithSoil = 50,
+                WeightWithSoilAndWater = 139.4,
+                Temperature = 20,
+                Experiment = () => exp
+            };
+            // 20 g of moist soil at Wh 0.25 is 16 g dry, displacing 16 - 9.4 = 6.6 g of water.
+            Assert.Equal(16 / 6.6 * parallel.DeviceData.WaterDensity, parallel.CalcResult.Value, 3);
         }
     }
 }

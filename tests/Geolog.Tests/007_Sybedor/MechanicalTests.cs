@@ -1,10 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Shift;
+using Sybedor.Experiments.Mechanical.TriaxCompression.Importers;
+using Sybedor.Experiments.Physical.Pr;
+using Sybedor.Experiments.Physical.Ps;
+using Sybedor.Experiments.Physical.W;
+using Sybedor.Experiments.Physical.Wl;
+using Sybedor.Experiments.Physical.Wp;
 using Sybedor.LabDevices.DeformationCorrection;
+using Sybedor.Probes;
 using Xunit;
 
 namespace Geolog.Tests.Model
@@ -39,6 +47,19 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void CompressionBetaByGost2010ForLoam()
+        {
+            var probe = new SoilProbe { Wl = new WlExperiment(), Wp = new WpExperiment() };
+            probe.Wp.Result.Value = 0.2;
+            probe.Wl.Result.Value = 0.32;
+            var exp = new CompressionExperiment { KoefBetaCalcType = KoefBetaCalcTypes.ByGost2010 };
+            exp.SetProbeLink(probe);
+
+            // Ip 0.12 is a loam, for which GOST 12248-2010 takes beta 0.5.
+            Assert.Equal(0.5, exp.KoefBeta.Value, 9);
+        }
+
+        [Fact]
         public void ConsolidationSqrtTimeFindsT90()
         {
             // Terzaghi curve with Tv = t / 100 (t90 = 84.8 min in theory), final settlement 0.02.
@@ -58,10 +79,43 @@ namespace Geolog.Tests.Model
             Assert.Equal(0.017895, exp.ConsolSqrtTimeEpsilon90.Value, 6);
         }
 
+        [Fact]
+        public void ConsolidationSqrtTimeCompressibilityUsesFullStrain()
+        {
+            var probe = new SoilProbe { WExp = new WExperiment(), Pr = new PrExperiment(), PsExperiment = new PsExperiment() };
+            probe.WExp.Result.Value = 0.3;
+            probe.Pr.Result.Value = 2.08;
+            probe.PsExperiment.Result.Value = 2.7;
+            var exp = new ConsolidationExperiment { EpsilonFirstTangent = 0.008, Load = 0.1 };
+            exp.SetProbeLink(probe);
+            var times = new[] { 0.25, 1, 2.25, 4, 9, 16, 25, 36, 49, 64, 81, 100, 144, 225, 400 };
+            exp.ConsolidationExperimentTable.ConsolidationExperimentTableItems = times
+                .Select(t => new ConsolidationExperimentTableItem { Time = TimeSpan.FromMinutes(t).Ticks, Shrinkage = 0.02 * U(t / 100) })
+                .ToList();
+            _ = exp.ConsolidationExperimentTable;
+
+            // e0 = 0.6875: (e(ε0) - e(ε100)) / (0.1 · p) = (ε90 / 0.9 - ε0) · 1.6875 / 0.01.
+            var expected = (exp.ConsolSqrtTimeEpsilon90.Value / 0.9 - exp.SqrtCalc.epsilon0.Value) * 1.6875 / 0.01;
+            Assert.Equal(expected, exp.ConsolSqrtTimed.Value, 6);
+        }
+
         private static double U(double tv)
         {
             var a = 4 * tv / Math.PI;
             return Math.Sqrt(a) / Math.Pow(1 + Math.Pow(a, 2.8), 0.179);
+        }
+
+        [Fact]
+        public void TriaxLogReadsCommaDecimals()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, "Action\tVerticalPress_MPa\tVerticalDeformation_mm\tTopPorePress_MPa\tBottomPorePress_MPa\n"
+                + "WaitLimit\t0,25\t1,5\t0,1\t0,14\n");
+
+            var record = Assert.Single(new TriaxCompressionLogImporter().Import(path));
+
+            Assert.Equal((0.25, 1.5), (record.Sigma1.Value, record.DeltaH.Value));
+            Assert.Equal(0.12, record.U.Value, 9);
         }
 
         [Fact]
