@@ -140,9 +140,9 @@ namespace Geolog.Properties {
         /// <summary>
         ///   Looks up a localized string similar to При копировании координаты скважины будут перезаписаны. Продолжить?.
         /// </summary>
-        public static string CopyСoordinatesHole_Question {
+        public static string CopyCoordinatesHole_Question {
             get {
-                return ResourceManager.GetString("CopyСoordinatesHole_Question", resourceCulture);
+                return ResourceManager.GetString("CopyCoordinatesHole_Question", resourceCulture);
             }
         }
         

@@ -54,7 +54,7 @@ namespace Sybedor.Soils
         /// Values grow with age: 0 is the present, 32 is the oldest. Range checks and GeoAgeString
         /// depend on this ordering, so new epochs must be inserted in age order.
         /// </summary>
-        public enum Epoсh
+        public enum Epoch
         {
             #region Квартер
 
@@ -215,7 +215,7 @@ namespace Sybedor.Soils
         /// True when the epoch lies within the stored range, both ends inclusive. This holds
         /// whichever end is older.
         /// </summary>
-        public bool this[Epoсh epoch]
+        public bool this[Epoch epoch]
         {
             get
             {
@@ -238,16 +238,16 @@ namespace Sybedor.Soils
         /// <summary>
         /// Yields epochs from youngest to oldest.
         /// </summary>
-        public static IEnumerable<Epoсh> AllEpochs
+        public static IEnumerable<Epoch> AllEpochs
         {
-            get { return Enum.GetValues(typeof(Epoсh)).Cast<Epoсh>(); }
+            get { return Enum.GetValues(typeof(Epoch)).Cast<Epoch>(); }
         }
 
         [XmlElement("PeriodStart")]
-        public Epoсh? PeriodStart { get; set; }
+        public Epoch? PeriodStart { get; set; }
 
         [XmlElement("PeriodEnd")]
-        public Epoсh? PeriodEnd { get; set; }
+        public Epoch? PeriodEnd { get; set; }
 
         /// <summary>
         /// Formats the range as "older-younger" regardless of the order in which the ends were
@@ -261,12 +261,12 @@ namespace Sybedor.Soils
                 if (PeriodStart == null && PeriodEnd == null)
                     return string.Empty;
                 if (PeriodStart == null || PeriodEnd == null)
-                    return GetEpochMark(this.PeriodStart ?? this.PeriodEnd ?? Epoсh.Sovremennaya);
+                    return GetEpochMark(this.PeriodStart ?? this.PeriodEnd ?? Epoch.Sovremennaya);
                 if (PeriodStart > PeriodEnd)
-                    return GetEpochMark(this.PeriodStart.Value) + "-" + GetEpochMark(this.PeriodEnd ?? Epoсh.Sovremennaya);
+                    return GetEpochMark(this.PeriodStart.Value) + "-" + GetEpochMark(this.PeriodEnd ?? Epoch.Sovremennaya);
                 // Here Start <= End, so End is the older epoch. When Start equals End, the mark
                 // appears twice, as in "K2-K2".
-                return GetEpochMark(this.PeriodEnd.Value) + "-" + GetEpochMark(this.PeriodStart ?? Epoсh.Sovremennaya);
+                return GetEpochMark(this.PeriodEnd.Value) + "-" + GetEpochMark(this.PeriodStart ?? Epoch.Sovremennaya);
             }
         }
 
@@ -308,14 +308,14 @@ namespace Sybedor.Soils
             return 7;
         }
 
-        public static Color GetEpochColor(Epoсh epoch)
+        public static Color GetEpochColor(Epoch epoch)
         {
             // Returns transparent black if an epoch has no EpochColor attribute.
             var attrs = (EpochColor[])epoch.GetType().GetField(epoch.ToString()).GetCustomAttributes(typeof(EpochColor), false);
             return attrs.Any() ? attrs[0].Color : new Color();
         }
 
-        public static string GetEpochMark(Epoсh epoch)
+        public static string GetEpochMark(Epoch epoch)
         {
             // Returns an empty string if an epoch has no EpochMark attribute.
             var attrs = (EpochMark[])epoch.GetType().GetField(epoch.ToString()).GetCustomAttributes(typeof(EpochMark), false);

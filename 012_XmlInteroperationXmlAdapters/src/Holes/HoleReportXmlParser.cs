@@ -146,7 +146,7 @@ namespace XmlInteroperation.XmlAdapters.Holes
 						}
 						var internalLayer = new InternalLayer
 						{
-							Depth = new LayerDepth(item.SoilLayer.ВaseDepthLayer)
+							Depth = new LayerDepth(item.SoilLayer.BaseDepthLayer)
 						};
 						if (ige != null)
 							internalLayer.TypeGuid = ige.Guid;

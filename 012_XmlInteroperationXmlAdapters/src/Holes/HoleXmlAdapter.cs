@@ -49,8 +49,8 @@ namespace XmlInteroperation.XmlAdapters.Holes
 
         private string _descriptionLayerField;
 
-        [DataMember]
-        public double ВaseDepthLayer
+        [DataMember(Name = "ВaseDepthLayer")]
+        public double BaseDepthLayer
         {
             get { return _baseDepthLayerField; }
             set { _baseDepthLayerField = value; }

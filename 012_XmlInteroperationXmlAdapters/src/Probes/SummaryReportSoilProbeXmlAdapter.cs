@@ -992,11 +992,8 @@ namespace XmlInteroperation.XmlAdapters.Probes
       set { DataObject.Rw = CreateSimpleExperiment<RwExperiment>(value); }
     }
 
-    /// <summary>
-    /// The property name uses a non-ASCII letter, but the XML name stays "Rc".
-    /// </summary>
     [DataMember(Name = "Rc", EmitDefaultValue = false, Order = 60)]
-    private double? Rс
+    private double? Rc
     {
       get
       {

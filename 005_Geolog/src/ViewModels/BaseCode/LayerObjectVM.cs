@@ -28,7 +28,7 @@ namespace Geolog.ViewModels.BaseCode {
                 if (!_copyHoleCoordinates) {
                     return false;
                 }
-                return MsgSender.Question(Resources.CopyСoordinatesHole_Question, null);
+                return MsgSender.Question(Resources.CopyCoordinatesHole_Question, null);
             }
             set { _copyHoleCoordinates = value; }
         }

@@ -10,9 +10,9 @@ namespace Geolog.ViewModels.Classificator {
     /// </summary>
     internal sealed class GeoAgeEpochViewModel :ViewModelBase {
         private readonly GeoIndexDialogViewModel _dialogVm;
-        private readonly GeoAge.Epoсh _epoch;
+        private readonly GeoAge.Epoch _epoch;
 
-        public GeoAgeEpochViewModel(GeoAge.Epoсh epoch, GeoIndexDialogViewModel dialogVm) {
+        public GeoAgeEpochViewModel(GeoAge.Epoch epoch, GeoIndexDialogViewModel dialogVm) {
             _epoch = epoch;
             _dialogVm = dialogVm;
         }
@@ -34,7 +34,7 @@ namespace Geolog.ViewModels.Classificator {
             get { return GeoAge.GetEpochColor(_epoch);}
         }
 
-        public string EpoсhNameWithPeriod {
+        public string EpochNameWithPeriod {
             get { 
                 var res = _epoch.GetDescriptionPair();
                 return res.Item1 + " (" + res.Item2 + ")";

@@ -27,7 +27,7 @@ namespace Geolog.ViewModels.Classificator {
         /// set, it becomes the start. With both set, the range restarts at it. With one end set,
         /// clicking that same epoch clears it, and any other epoch fills the missing end.
         /// </summary>
-        public void CheckIt(GeoAge.Epoсh epoch) {
+        public void CheckIt(GeoAge.Epoch epoch) {
             if (GeoAge.PeriodStart == null && GeoAge.PeriodEnd == null) {
                 GeoAge.PeriodStart = epoch;
             } else if (GeoAge.PeriodStart != null && GeoAge.PeriodEnd != null) {

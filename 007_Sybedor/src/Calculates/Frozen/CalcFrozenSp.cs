@@ -102,7 +102,7 @@ public class CalcFrozenSp
         {
             var state = GroundState.State();
 
-            return state?.СpsW;
+            return state?.CpsW;
         }
     }
 

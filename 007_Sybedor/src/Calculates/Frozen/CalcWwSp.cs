@@ -6,7 +6,7 @@ using Sybedor.Probes;
 namespace Sybedor.Calculates.Frozen
 {
 	/// <summary>
-	/// Holds one trial of the frozen-or-chilled decision; СpsW keeps the moisture value used to
+	/// Holds one trial of the frozen-or-chilled decision; CpsW keeps the moisture value used to
 	/// compute Cps.
 	/// </summary>
 	public class GroundStatePropsSp
@@ -18,7 +18,7 @@ namespace Sybedor.Calculates.Frozen
 
 
 		public double? Cps { get; set; }
-		public double? СpsW { get; set; }
+		public double? CpsW { get; set; }
 
 		public double? Itot { get; set; }
 		public double? Ww { get; set; }
@@ -85,7 +85,7 @@ namespace Sybedor.Calculates.Frozen
 				// Pore solution concentration from salinity and moisture; e.g. Dsal 1 and moisture
 				// 0.2 give 1 / (1 + 20) ≈ 0.048. With zero salinity and zero moisture this is 0/0.
 				props.Cps = dsal / (dsal + (100 * xValue));
-				props.СpsW = xValue;
+				props.CpsW = xValue;
 
 				// Температура перехода в мёрзлое состояние при Cps.
 				props.Tbf = TbfCalc.Tbf(props.Cps);

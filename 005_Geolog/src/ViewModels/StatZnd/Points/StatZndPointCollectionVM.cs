@@ -89,15 +89,15 @@ namespace Geolog.ViewModels.StatZnd.Points
             RaiseCalcsDependenciesChanged();
         }
 
-        private readonly WeakEventImplAction _calcsDependсiesChanged = new WeakEventImplAction();
+        private readonly WeakEventImplAction _calcsDependenciesChanged = new WeakEventImplAction();
 
         /// <summary>
         /// Событие изменения зависимости расчетов от скважин. Например, добавление новой.
         /// </summary>
         public event Action CalcsDependсiesChanged
         {
-            add => _calcsDependсiesChanged.AddSubscriber(value);
-            remove => _calcsDependсiesChanged.RemoveSubscriber(value);
+            add => _calcsDependenciesChanged.AddSubscriber(value);
+            remove => _calcsDependenciesChanged.RemoveSubscriber(value);
         }
 
         /// <inheritdoc />
@@ -128,7 +128,7 @@ namespace Geolog.ViewModels.StatZnd.Points
         /// </summary>
         public void RaiseCalcsDependenciesChanged()
         {
-            _calcsDependсiesChanged.Invoke();
+            _calcsDependenciesChanged.Invoke();
         }
 
         /// <summary>
