@@ -11,7 +11,7 @@ namespace Geolog.Tests.GeoDal
     /// <summary>File › New project file: ProjectManager.OpenLocalProject(path, create: true, prj: null) over GeoDal and the Dal.</summary>
     public class NewProjectFileTests : IDisposable, IProjectMessagesReceiver
     {
-        private readonly string _dir = Directory.CreateTempSubdirectory("issue15").FullName;
+        private readonly string _dir = Directory.CreateTempSubdirectory("newproject").FullName;
 
         public void Dispose() => Directory.Delete(_dir, true);
 

@@ -55,7 +55,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression.ImportA
             var compressionExpData = res.TestCompressions.Select( item =>
                 new CompressionExperimentTableItem
                 {
-                    Load = Math.Round(item.Load, 3), //Нагрузка записывается в Геолог как описано в issue #1701. Решил не усложнять реализацию и ограничиться тремя знаками после запятой.
+                    Load = Math.Round(item.Load, 3), //Нагрузка записывается в Геолог с тремя знаками после запятой, чтобы не усложнять реализацию.
                     IsLoad = item.IsLoad,
                     N1 = item.N1,
                     N1W = item.N1W
