@@ -279,12 +279,12 @@ namespace Dal.Database
         /// Version every database must carry; it matches the value 1 written by the info table
         /// creator.
         /// </summary>
-        private const int NeaddInit = 1;
+        private const int RequiredDbVersion = 1;
 
         private void CheckDbVersion()
         {
             CheckDbConnection();
-            if (GetDbInfo().DbVersion != NeaddInit)
+            if (GetDbInfo().DbVersion != RequiredDbVersion)
                 throw new DifferentDbVersionException(Resources.DifferentDbVersion);
         }
 
