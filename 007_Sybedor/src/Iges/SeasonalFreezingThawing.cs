@@ -795,7 +795,7 @@ namespace Sybedor.Iges
                 // The square root uses Cf in J and Timethc converted from hours to seconds. If any
                 // factor is null, a stays null and so does Q.
                 if (LambdaF != null && Cf != null && Timethc != null)
-                    a = (double?)Math.Sqrt(LambdaF.Value*Cf.Value*(Timethc.Value * 3600));
+                    a = Math.Sqrt(LambdaF.Value*Cf.Value*(Timethc.Value * 3600));
 
                 double? result = ((0.25-(this.Timethc/this.Time1))*(this.T0-this.TbFrozen)*this.Km);
 

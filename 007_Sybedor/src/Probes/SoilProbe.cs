@@ -1347,7 +1347,7 @@ namespace Sybedor.Probes
 				if (WtotFrozen == null || WmFrozen == null) return null;
 
 				// The ice density constant is passed in so the volumetric iciness uses 0.9 g/cm3.
-				return CalcCmnFrozen.Ii(Ps, WtotFrozen.Result.Value, WwFrozen, WmFrozen.Result.Value, (double?)PiFrozen);
+				return CalcCmnFrozen.Ii(Ps, WtotFrozen.Result.Value, WwFrozen, WmFrozen.Result.Value, PiFrozen);
 			}
 		}
 

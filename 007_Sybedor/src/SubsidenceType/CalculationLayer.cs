@@ -340,7 +340,7 @@ namespace Sybedor.SubsidenceType
             if (probesInLayer <= 0)
                 return false;
 
-            pressure = result / ((double)probesInLayer);
+            pressure = result / probesInLayer;
             return true;
         }
 

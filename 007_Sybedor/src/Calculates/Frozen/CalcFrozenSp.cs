@@ -80,7 +80,7 @@ public class CalcFrozenSp
 
             // Суммарная объемная влажность
             // ReSharper disable once MergeConditionalExpression
-            var uion = w == null ? (double?)null : (double?)100 * w;
+            var uion = w == null ? (double?)null : 100 * w;
 
             // ReSharper disable once MergeConditionalExpression
             var itot = uion == null ? (double?)null : s + uion;
