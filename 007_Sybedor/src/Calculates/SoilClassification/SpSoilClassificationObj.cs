@@ -330,10 +330,10 @@ namespace Sybedor.Calculates.SoilClassification
             // Data that does not implement ISoilType gets no properties; this is not an error.
             if (!(Data is ISoilType iSoilType))
                 return;
-            Properties.AddRange(CalculateProperties1(iSoilType, soilParams));
+            Properties.AddRange(CalculateProperties(iSoilType, soilParams));
         }
 
-        private IEnumerable<BaseSoil> CalculateProperties1(ISoilType iSoilType, SoilParams soilParams)
+        private IEnumerable<BaseSoil> CalculateProperties(ISoilType iSoilType, SoilParams soilParams)
         {
             var properties = iSoilType.GetProperties();
             foreach (var property in properties)
