@@ -6,19 +6,19 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Water
     {
         protected override void OnCalcResults()
         {
-            var result = Hco3Result.Value;
-            var result2 = Co3Result.Value;
-            result.ResulMgLitr = null;
-            result2.ResulMgLitr = null;
+            var ionHco3 = Hco3Result.Value;
+            var ionCo3 = Co3Result.Value;
+            ionHco3.ResulMgLitr = null;
+            ionCo3.ResulMgLitr = null;
             if (!MathUtils.IsNotZero(ProbeVol)) return;
             // Bicarbonate titration volume includes the carbonate part, which is subtracted;
             // missing carbonate counts as zero.
             var calc = (HclTitrHco3Volume - (HclTitrCo3Volume ?? 0)) * HclConcentration * 1000 / ProbeVol;
-            if (calc != null) result.SetResultInUnit(calc);
+            if (calc != null) ionHco3.SetResultInUnit(calc);
             const double k = 2.0;
             // Carbonate uses twice its titration volume.
             var calc1 = k * HclConcentration * HclTitrCo3Volume * 1000 / ProbeVol;
-            if (calc1 != null) result2.SetResultInUnit(calc1);
+            if (calc1 != null) ionCo3.SetResultInUnit(calc1);
         }
     }
 }
