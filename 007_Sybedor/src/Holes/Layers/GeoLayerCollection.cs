@@ -53,7 +53,7 @@ namespace Sybedor.Holes.Layers
         {
             // A new bottom layer is placed 0.01 below the current bottom, or at 0.01 in an empty
             // collection, e.g. 5.0 gives 5.01.
-            return AddLayer(_layers.Count == 0 ? 1.0e-2 : _layers.Last().Depth + 1.0e-2);
+            return AddLayer(_layers.Count == 0 ? LayerDepth.DepthMinStep : _layers.Last().Depth + LayerDepth.DepthMinStep);
         }
 
         /// <summary>
