@@ -973,8 +973,9 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
                 var exp = GetFunc();
                 if (exp == null || value == null) return;
                 CopyObjStateBeforeEdit();
-                // An empty name removes the ring from the experiment altogether. Getters that use
-                // ?. only on exp, such as Ring1Height, would then dereference a null ring.
+                // An empty name removes the ring from the experiment altogether. The model's
+                // RingTare1 getter then makes a new, empty ring, so getters such as Ring1Height
+                // give null.
                 if (string.IsNullOrEmpty(value)) {
                     exp.RingTare1 = null;
                     UpdateTable();

@@ -168,8 +168,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
 					return;
 				CopyObjStateBeforeEdit();
 
-				// An empty name removes the ring entirely; after this the Ring getters read
-				// through a null RingTare.
+				// An empty name removes the ring entirely; the model's RingTare getter then makes
+				// a new, empty ring, so the Ring getters give null.
 				if (string.IsNullOrEmpty(value))
 				{
 					exp.RingTare = null;

@@ -284,8 +284,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
                 if (expProps == null || value == null) return;
                 CopyObjStateBeforeEdit();
                 // This branch is reached only on an empty string, because null has already
-                // returned. It drops the whole ring tare, so later reads of RingTare.Name or
-                // RingTare.Height through the null-conditional give null.
+                // returned. It drops the whole ring tare; the model's RingTare getter then makes
+                // a new, empty ring, so later reads of RingTare.Name or RingTare.Height give null.
                 if (string.IsNullOrEmpty(value))
                 {
                     expProps.RingTare = null;
@@ -310,8 +310,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation
             {
                 var expProps = GetFunc.Invoke();
                 if (expProps == null) return;
-                // RingTare is dereferenced without a null check, so this setter requires a ring
-                // tare to be present.
+                // RingTare needs no null check: the model's getter makes an empty ring when
+                // there is none.
                 if (expProps.RingTare.Height.Equals(value, 0.0000001)) return;
                 CopyObjStateBeforeEdit();
                 expProps.RingTare.Height = value;

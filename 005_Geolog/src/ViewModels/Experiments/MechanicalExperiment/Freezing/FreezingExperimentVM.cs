@@ -133,8 +133,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Freezing
             {
                 var experiment = GetFunc();
 
-                // Only the experiment is null-checked; a removed ring (RingTare set to null) is
-                // dereferenced here.
+                // Only the experiment is null-checked; after the ring is removed (RingTare set to
+                // null) the model's getter makes a new, empty ring, so this gives null.
                 return experiment?.RingTare.Height;
             }
             set
