@@ -136,9 +136,10 @@ namespace Geolog.ViewModels.Iges
 
         public double? Cf
         {
-            // The stored value is divided by 1,000,000 for display, but the setter stores the
-            // incoming value unscaled and compares it against the unscaled stored value. For
-            // example, a stored 2,000,000 reads back as 2.
+            // The model stores MJ per m3 and degree, and its getter gives J; dividing by
+            // 1,000,000 shows MJ again (a stored 2 reads back as 2). The setter stores the
+            // entered MJ as they are, but compares them with the model's J, so entering a
+            // nonzero shown value again is still taken as an edit.
             get { return DataObject.Cf / 1000000; }
             set
             {
@@ -160,8 +161,8 @@ namespace Geolog.ViewModels.Iges
 
         public double? Cth
         {
-            // Same display scaling as Cf: a stored 1,500,000 reads back as 1.5, while the setter
-            // writes and compares the unscaled value.
+            // Same as Cf: a stored 1.5 MJ reads back as 1.5, the setter stores the entered MJ
+            // and compares them with the model's J.
             get { return DataObject.Cth / 1000000; }
             set
             {
