@@ -52,8 +52,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                     if (item.T != null)
                         if (item.Shrinkage != null)
                         {
-                            _itLineSeries.Points.Add(new DataPoint((double)item.T.Value, (double)item.Shrinkage.Value));
-                            _itPointsSeries.Points.Add(new DataPoint((double)item.T.Value, (double)item.Shrinkage.Value));
+                            _itLineSeries.Points.Add(new DataPoint(item.T.Value, item.Shrinkage.Value));
+                            _itPointsSeries.Points.Add(new DataPoint(item.T.Value, item.Shrinkage.Value));
                         }
                 }
             }

@@ -54,8 +54,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                         if (item.P != null)
                             if (item.Shrinkage != null)
                             {
-                                copiedItems.Add(new Point2D() { X = (double)item.P.Value, Y = (double)item.Shrinkage.Value });
-                                _itPointsSeries.Points.Add(new DataPoint((double)item.P.Value, (double)item.Shrinkage.Value));
+                                copiedItems.Add(new Point2D() { X = item.P.Value, Y = item.Shrinkage.Value });
+                                _itPointsSeries.Points.Add(new DataPoint(item.P.Value, item.Shrinkage.Value));
                             }
                 }
                 // The fit gets only the collected points; when it returns null, for example on too
