@@ -585,8 +585,7 @@ public sealed class DynZndPointVM : LayerObjectVM<DynZndPoint, DynZndPoint.DynZn
 
     protected override List<BaseRule> CreateRules()
     {
-        var rules = base.CreateRules();
-        return rules;
+        return base.CreateRules();
     }
 
     #endregion Private

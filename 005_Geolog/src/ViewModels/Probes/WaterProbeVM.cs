@@ -328,14 +328,12 @@ namespace Geolog.ViewModels.Probes
 
         public IExpUndoRedoFuncs FindExistingExpProperty(ExpUndoProps undoInfo)
         {
-            var prop = ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type && ((IExpUndoProps)item).Guid == undoInfo.Guid);
-            return prop;
+            return ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type && ((IExpUndoProps)item).Guid == undoInfo.Guid);
         }
 
         public IExpUndoRedoFuncs FindDeletedExpProperty(ExpUndoProps undoInfo)
         {
-            var prop = ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type);
-            return prop;
+            return ExpProperties.FirstOrDefault(item => ((IExpUndoProps)item).Type == undoInfo.Type);
         }
 
         /// <summary>

@@ -96,8 +96,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.TriaxCompression
 		{
 			get
 			{
-				var triaxExp = GetFunc();
-				return triaxExp;
+				return GetFunc();
 			}
 		}
 
