@@ -38,18 +38,18 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.BallStamps
         {
             // The series number is computed over long and short series together, so numbers are
             // shared across both kinds.
-            ShortSeries.AddNewSeries( MathUtils.GetSeriesNumber( AllSeries1 ) );
+            ShortSeries.AddNewSeries( MathUtils.GetSeriesNumber( AllSeriesModels ) );
         }
 
         private void OnAddLongSeries()
         {
-            LongSeries.AddNewSeries( MathUtils.GetSeriesNumber( AllSeries1 ) );
+            LongSeries.AddNewSeries( MathUtils.GetSeriesNumber( AllSeriesModels ) );
         }
 
         /// <summary>
         /// Model lists of both kinds, used for numbering new series.
         /// </summary>
-        private List<SeriesDataCollection> AllSeries1 => LongSeries.CollectionDataModel.Concat( ShortSeries.CollectionDataModel ).ToList();
+        private List<SeriesDataCollection> AllSeriesModels => LongSeries.CollectionDataModel.Concat( ShortSeries.CollectionDataModel ).ToList();
 
         /// <summary>
         /// View models of both kinds ordered by series number, so results show long and short
