@@ -62,12 +62,12 @@ namespace Geolog.ViewModels.Codificator
 
       /// <summary>
       /// Opens the SP classification dialog on the row's own SP classification; the result comes
-      /// back through ClassificatorDialogCallback1.
+      /// back through SpClassificatorDialogCallback.
       /// </summary>
       private void ShowSpClassificatorDialog(object invocator)
       {
          var message = new ModalDialogMessage<SpClassificatorDlgVM>(
-            new SpClassificatorDlgVM(DataObject.SpClassification), ClassificatorDialogCallback1,
+            new SpClassificatorDlgVM(DataObject.SpClassification), SpClassificatorDialogCallback,
             invocator);
 
          Messenger.Default.Send(message);
@@ -85,7 +85,7 @@ namespace Geolog.ViewModels.Codificator
          Modify(() => ClassificationString);
       }
 
-      private void ClassificatorDialogCallback1(bool confirmed, SpClassificatorDlgVM dialogVm)
+      private void SpClassificatorDialogCallback(bool confirmed, SpClassificatorDlgVM dialogVm)
       {
          if (!confirmed)
             return;
