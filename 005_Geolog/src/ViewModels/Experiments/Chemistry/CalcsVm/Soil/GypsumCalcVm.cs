@@ -59,7 +59,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
             // none.
             Result = new SoilExpResVmProp<ChemistrySoilExperiment>(getExp, modifyProbeVm, () => !ReferenceEquals(getExp().Gypsum, null) ? getExp().Gypsum.Result : null, parent, Param, resultChanged, false);
             // ReSharper disable once VirtualMemberCallInConstructor
-            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, GypsumCalc>(GetCalc, ModifyExp1, parent);
+            TareData = new TareDataVm<TigelViewModel, TigelTare, TigelTare.TigelData, GypsumCalc>(GetCalc, RecalcAndModifyExp, parent);
             // Recalculates once on construction so a loaded sample shows a result before any edit.
             RecalcResult();
         }
@@ -105,7 +105,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
         private void ModifyExp(string propName)
         {
             RaisePropertyChanged(propName);
-            ModifyExp1();
+            RecalcAndModifyExp();
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
         /// the experiment and the probe modified. Tare edits call this directly with no property
         /// name.
         /// </summary>
-        private void ModifyExp1()
+        private void RecalcAndModifyExp()
         {
             RecalcResult();
             RaisePropertyChanged(PropertyNames.Result);
