@@ -80,7 +80,7 @@ namespace Geolog.ViewModels.DynZnd {
 				StartPosition = 0.0,
 				EndPosition = 1.0,
 				Minimum = 0.0,
-				Maximum = 2.0,
+				Maximum = DefaultMaxPd,
 				MajorGridlineStyle = LineStyle.Dot,
 				IsZoomEnabled = false,
 				IsPanEnabled = false,
@@ -174,7 +174,7 @@ namespace Geolog.ViewModels.DynZnd {
 			}
 			
 			_nAxis.Maximum = (nTotalStrokes == 0) ? DefaultMaxN : nTotalStrokes;
-			_pdAxis.Maximum = MathUtils.IsZero(maxPd) ? 2.0 : maxPd;
+			_pdAxis.Maximum = MathUtils.IsZero(maxPd) ? DefaultMaxPd : maxPd;
 			_depthAxis.Maximum = MathUtils.IsZero(maxDepth) ? DefaultMaxDepth : maxDepth;
 
 			_layers = layers;
@@ -190,7 +190,7 @@ namespace Geolog.ViewModels.DynZnd {
 			_plotModel.Annotations.Clear();
 			_depthAxis.Maximum = DefaultMaxDepth;
 			_nAxis.Maximum = DefaultMaxN;
-			_pdAxis.Maximum = 2.0;
+			_pdAxis.Maximum = DefaultMaxPd;
 
 			_plotModel.InvalidatePlot(true);
 		}
