@@ -32,13 +32,13 @@ namespace Geolog.AdditionalControls.Probes
 
       public object Convert(object value, Type targetType, object precision, CultureInfo culture)
       {
-        var str = value as Depth;
-        if (str == null)
+        var depth = value as Depth;
+        if (depth == null)
         {
           throw new TypeMismatchException("Переданный аргумент не является 'Depth'.");
         }
 
-        return str.InterfaceDepth;
+        return depth.InterfaceDepth;
       }
 
       public object ConvertBack(object value, Type targetType, object precision, CultureInfo culture)
@@ -53,13 +53,13 @@ namespace Geolog.AdditionalControls.Probes
         {
           // The split is limited to 2 parts. For example, "1.5-3" gives From 1.5 and To 3, while
           // "3" alone gives To 3 with no From.
-          var b = str.Split(new[]
+          var parts = str.Split(new[]
           {
             '-'
           }, 2, StringSplitOptions.RemoveEmptyEntries);
           double toDepth;
 
-          switch (b.Count())
+          switch (parts.Count())
           {
             case 1:
               if (DoubleHelper.TryParseDouble(str, out toDepth, _precision))
@@ -77,8 +77,8 @@ namespace Geolog.AdditionalControls.Probes
               double toDepthVar;
 
               // A second part that starts with a minus, as in "1--2", is rejected.
-              if (IsPositiveNumber(b[1]) && DoubleHelper.TryParseDouble(b[0], out fromDepth, _precision) &&
-                  DoubleHelper.TryParseDouble(b[1], out toDepthVar, _precision))
+              if (IsPositiveNumber(parts[1]) && DoubleHelper.TryParseDouble(parts[0], out fromDepth, _precision) &&
+                  DoubleHelper.TryParseDouble(parts[1], out toDepthVar, _precision))
               {
                 return new Depth
                 {
