@@ -133,9 +133,9 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
             {
                 // The main window refuses a fifth measure and refuses a load that is already
                 // present.
-                if (_measures.Count() >= 4)
+                if (_measures.Count() >= ShiftExperiment.MaxCountMeasures)
                 {
-                    errorMsg = string.Format(Properties.Resources.ImportAsisShiftWarning_MaxCountMeasures, 4);
+                    errorMsg = string.Format(Properties.Resources.ImportAsisShiftWarning_MaxCountMeasures, ShiftExperiment.MaxCountMeasures);
                     return false;
                 }
 
