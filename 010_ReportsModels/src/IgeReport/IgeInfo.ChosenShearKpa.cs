@@ -16,12 +16,12 @@ namespace Reports.Models.IgeReport
 		/// null when _ige is null or no type has valid results.
 		/// </summary>
 		public Double? AverageShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Average] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Average] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Average] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Average] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Average] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Average] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Average] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Average] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Average] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Average] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Average] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Average] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
@@ -41,72 +41,72 @@ namespace Reports.Models.IgeReport
 		/// scaling as AverageShiftC1Kpa.
 		/// </summary>
 		public Double? Calced085ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf085] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf085] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf085] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf085] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf085] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf085] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf085] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf085] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf085] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf085] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf085] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf085] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
 		/// Design value at the 0.90 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced090ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf090] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf090] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf090] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf090] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf090] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf090] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf090] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf090] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf090] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf090] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf090] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf090] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
 		/// Design value at the 0.95 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced095ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf095] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf095] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf095] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf095] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf095] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf095] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf095] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf095] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf095] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf095] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf095] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf095] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
 		/// Design value at the 0.975 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced0975ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf0975] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf0975] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf0975] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf0975] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf0975] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf0975] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf0975] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf0975] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf0975] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf0975] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf0975] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf0975] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
 		/// Design value at the 0.98 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced098ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf098] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf098] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf098] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf098] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf098] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf098] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf098] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf098] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf098] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf098] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf098] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf098] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>
 		/// Design value at the 0.99 level, with the same priority and scaling.
 		/// </summary>
 		public Double? Calced099ShiftC1Kpa => 
-			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf099] * 1000 :
-			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf099] * 1000 :
-			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf099] * 1000 :
-			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf099] * 1000 :
-			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf099] * 1000 :
-			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf099] * 1000 :
+			(ValidCountKp > 0 ? _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.C1Pdf099] * Measure.MPAToKPA :
+			(ValidCountKv > 0 ? _ige?.Normatives[SoilProbeParams.Kv][NormParam.C1Pdf099] * Measure.MPAToKPA :
+			(ValidCountKzv > 0 ? _ige?.Normatives[SoilProbeParams.Kzv][NormParam.C1Pdf099] * Measure.MPAToKPA :
+			(ValidCountNp > 0 ? _ige?.Normatives[SoilProbeParams.Np][NormParam.C1Pdf099] * Measure.MPAToKPA :
+			(ValidCountNv > 0 ? _ige?.Normatives[SoilProbeParams.Nv][NormParam.C1Pdf099] * Measure.MPAToKPA :
+			(ValidCountNzv > 0 ? _ige?.Normatives[SoilProbeParams.Nzv][NormParam.C1Pdf099] * Measure.MPAToKPA :
 			null))))));
 
 		/// <summary>

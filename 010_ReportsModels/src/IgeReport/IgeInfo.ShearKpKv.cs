@@ -17,7 +17,7 @@ namespace Reports.Models.IgeReport
         /// reads here as 25. If _ige is null, the lifted multiply keeps the result null rather than
         /// turning it into 0.
         /// </summary>
-        public double? Calced095ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced095] * 1000;
+        public double? Calced095ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced095] * Measure.MPAToKPA;
         /// <summary>
         /// The safety factor is read from the same parameter row as the Calced value above it,
         /// under the matching confidence key. It is never multiplied by 1000, even though the
@@ -44,7 +44,7 @@ namespace Reports.Models.IgeReport
         /// This follows the same 1000 scaling as the other Kpa properties. If the stored unit of
         /// cohesion changes, every Kpa property in this class must change together.
         /// </summary>
-        public double? Calced095ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced095] * 1000;
+        public double? Calced095ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.SafetyK095];
 
         public double? Calced095ShiftFiKp3 => _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.Calced095];
@@ -59,7 +59,7 @@ namespace Reports.Models.IgeReport
         /// definition, so renaming one breaks that binding silently.
         /// </summary>
         public double? Calced0975ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced0975];
-        public double? Calced0975ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.SafetyK0975];
 
         public double? Calced0975ShiftFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftFiKp1][NormParam.Calced0975];
@@ -69,7 +69,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftTanFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp1][NormParam.SafetyK0975];
 
         public double? Calced0975ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced0975];
-        public double? Calced0975ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.SafetyK0975];
 
         public double? Calced0975ShiftFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam.Calced0975];
@@ -79,7 +79,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK0975ShiftTanFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp2][NormParam.SafetyK0975];
 
         public double? Calced0975ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced0975];
-        public double? Calced0975ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.SafetyK0975];
 
         public double? Calced0975ShiftFiKp3 => _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.Calced0975];
@@ -93,7 +93,7 @@ namespace Reports.Models.IgeReport
         /// SafetyK098.
         /// </summary>
         public double? Calced098ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced098];
-        public double? Calced098ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.SafetyK098];
 
         public double? Calced098ShiftFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftFiKp1][NormParam.Calced098];
@@ -103,7 +103,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK098ShiftTanFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp1][NormParam.SafetyK098];
 
         public double? Calced098ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced098];
-        public double? Calced098ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.SafetyK098];
 
         public double? Calced098ShiftFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam.Calced098];
@@ -113,7 +113,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK098ShiftTanFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp2][NormParam.SafetyK098];
 
         public double? Calced098ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced098];
-        public double? Calced098ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.SafetyK098];
 
         public double? Calced098ShiftFiKp3 => _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.Calced098];
@@ -127,7 +127,7 @@ namespace Reports.Models.IgeReport
         /// SafetyK099.
         /// </summary>
         public double? Calced099ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced099];
-        public double? Calced099ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced099] * 1000;
+        public double? Calced099ShiftCKp1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.Calced099] * Measure.MPAToKPA;
         public double? SafetyK099ShiftCKp1 => _ige?.Normatives[SoilProbeParams.ShiftCKp1][NormParam.SafetyK099];
 
         public double? Calced099ShiftFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftFiKp1][NormParam.Calced099];
@@ -137,7 +137,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK099ShiftTanFiKp1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp1][NormParam.SafetyK099];
 
         public double? Calced099ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced099];
-        public double? Calced099ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced099] * 1000;
+        public double? Calced099ShiftCKp2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.Calced099] * Measure.MPAToKPA;
         public double? SafetyK099ShiftCKp2 => _ige?.Normatives[SoilProbeParams.ShiftCKp2][NormParam.SafetyK099];
 
         public double? Calced099ShiftFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftFiKp2][NormParam.Calced099];
@@ -147,7 +147,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK099ShiftTanFiKp2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKp2][NormParam.SafetyK099];
 
         public double? Calced099ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced099];
-        public double? Calced099ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced099] * 1000;
+        public double? Calced099ShiftCKp3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.Calced099] * Measure.MPAToKPA;
         public double? SafetyK099ShiftCKp3 => _ige?.Normatives[SoilProbeParams.ShiftCKp3][NormParam.SafetyK099];
 
         public double? Calced099ShiftFiKp3 => _ige?.Normatives[SoilProbeParams.ShiftFiKp3][NormParam.Calced099];
@@ -162,7 +162,7 @@ namespace Reports.Models.IgeReport
         /// ShiftFiKv and ShiftTanFiKv rows.
         /// </summary>
         public double? NormativeShiftCKv1 => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Normative];
-        public double? NormativeShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Normative] * 1000;
+        public double? NormativeShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Normative] * Measure.MPAToKPA;
         /// <summary>
         /// Normative friction angle is returned unscaled, unlike the cohesion just above it.
         /// </summary>
@@ -170,12 +170,12 @@ namespace Reports.Models.IgeReport
         public double? NormativeShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv1][NormParam.Normative];
 
         public double? NormativeShiftCKv2 => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Normative];
-        public double? NormativeShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Normative] * 1000;
+        public double? NormativeShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Normative] * Measure.MPAToKPA;
         public double? NormativeShiftFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftFiKv2][NormParam.Normative];
         public double? NormativeShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv2][NormParam.Normative];
 
         public double? NormativeShiftCKv3 => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Normative];
-        public double? NormativeShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Normative] * 1000;
+        public double? NormativeShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Normative] * Measure.MPAToKPA;
         public double? NormativeShiftFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftFiKv3][NormParam.Normative];
         public double? NormativeShiftTanFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv3][NormParam.Normative];
 
@@ -201,32 +201,32 @@ namespace Reports.Models.IgeReport
         /// in their stored units.
         /// </summary>
         public double? MaxShiftCKv1 => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Max];
-        public double? MaxShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Max] * 1000;
+        public double? MaxShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Max] * Measure.MPAToKPA;
         public double? MaxShiftFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam.Max];
         public double? MaxShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv1][NormParam.Max];
 
         public double? MaxShiftCKv2 => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Max];
-        public double? MaxShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Max] * 1000;
+        public double? MaxShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Max] * Measure.MPAToKPA;
         public double? MaxShiftFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftFiKv2][NormParam.Max];
         public double? MaxShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv2][NormParam.Max];
 
         public double? MaxShiftCKv3 => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Max];
-        public double? MaxShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Max] * 1000;
+        public double? MaxShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Max] * Measure.MPAToKPA;
         public double? MaxShiftFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftFiKv3][NormParam.Max];
         public double? MaxShiftTanFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv3][NormParam.Max];
 
         public double? MinShiftCKv1 => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Min];
-        public double? MinShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Min] * 1000;
+        public double? MinShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Min] * Measure.MPAToKPA;
         public double? MinShiftFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam.Min];
         public double? MinShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv1][NormParam.Min];
 
         public double? MinShiftCKv2 => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Min];
-        public double? MinShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Min] * 1000;
+        public double? MinShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv2][NormParam.Min] * Measure.MPAToKPA;
         public double? MinShiftFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftFiKv2][NormParam.Min];
         public double? MinShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv2][NormParam.Min];
 
         public double? MinShiftCKv3 => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Min];
-        public double? MinShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Min] * 1000;
+        public double? MinShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv3][NormParam.Min] * Measure.MPAToKPA;
         public double? MinShiftFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftFiKv3][NormParam.Min];
         public double? MinShiftTanFiKv3 => _ige?.Normatives[SoilProbeParams.ShiftTanFiKv3][NormParam.Min];
 
@@ -235,7 +235,7 @@ namespace Reports.Models.IgeReport
         /// is the raw value times 1000, and Fi is unscaled.
         /// </summary>
         public double? AverageShiftCKv1 => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Average];
-        public double? AverageShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Average] * 1000;
+        public double? AverageShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Average] * Measure.MPAToKPA;
         public double? AverageShiftFiKv1 => _ige?.Normatives[SoilProbeParams.ShiftFiKv1][NormParam.Average];
     }
 }

@@ -24,7 +24,7 @@ namespace Reports.Models.IgeReport
         /// stored in Normatives must be matched in every Kpa property, or the two columns will
         /// disagree by a factor.
         /// </summary>
-        public double? AverageShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.AverageMean] * 1000;
+        public double? AverageShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.AverageMean] * Measure.MPAToKPA;
         /// <summary>
         /// Friction angle and its tangent never get a Kpa variant: only cohesion is rescaled, and
         /// FiKv and TanFiKv values pass through as stored.
@@ -32,7 +32,7 @@ namespace Reports.Models.IgeReport
         public double? AverageShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.AverageMean];
         public double? AverageShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.AverageMean];
         public double? AverageShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.AverageMean];
-        public double? AverageShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.AverageMean] * 1000;
+        public double? AverageShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.AverageMean] * Measure.MPAToKPA;
         public double? AverageShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.AverageMean];
         public double? AverageShiftTanFiKv3 => _ige?.Normatives[SoilProbeParams.TanFiKv3][NormParam.AverageMean];
         /// <summary>
@@ -64,21 +64,21 @@ namespace Reports.Models.IgeReport
         /// gets a Kpa variant, so only the design value is rescaled for cohesion.
         /// </summary>
         public double? Calced085ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced085];
-        public double? Calced085ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced085] * 1000;
+        public double? Calced085ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced085] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.SafetyK085];
         public double? Calced085ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.Calced085];
         public double? SafetyK085ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.SafetyK085];
         public double? Calced085ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.Calced085];
         public double? SafetyK085ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.SafetyK085];
         public double? Calced085ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced085];
-        public double? Calced085ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced085] * 1000;
+        public double? Calced085ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced085] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.SafetyK085];
         public double? Calced085ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.Calced085];
         public double? SafetyK085ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.SafetyK085];
         public double? Calced085ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.Calced085];
         public double? SafetyK085ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.SafetyK085];
         public double? Calced085ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced085];
-        public double? Calced085ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced085] * 1000;
+        public double? Calced085ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced085] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.SafetyK085];
         public double? Calced085ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.Calced085];
         public double? SafetyK085ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.SafetyK085];
@@ -89,21 +89,21 @@ namespace Reports.Models.IgeReport
         /// on one level; mixing keys across levels still compiles but prints mismatched figures.
         /// </summary>
         public double? Calced090ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced090];
-        public double? Calced090ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced090] * 1000;
+        public double? Calced090ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced090] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.SafetyK090];
         public double? Calced090ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.Calced090];
         public double? SafetyK090ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.SafetyK090];
         public double? Calced090ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.Calced090];
         public double? SafetyK090ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.SafetyK090];
         public double? Calced090ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced090];
-        public double? Calced090ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced090] * 1000;
+        public double? Calced090ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced090] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.SafetyK090];
         public double? Calced090ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.Calced090];
         public double? SafetyK090ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.SafetyK090];
         public double? Calced090ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.Calced090];
         public double? SafetyK090ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.SafetyK090];
         public double? Calced090ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced090];
-        public double? Calced090ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced090] * 1000;
+        public double? Calced090ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced090] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.SafetyK090];
         public double? Calced090ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.Calced090];
         public double? SafetyK090ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.SafetyK090];
@@ -113,21 +113,21 @@ namespace Reports.Models.IgeReport
         /// Same layout, reading the 0.95 level statistics.
         /// </summary>
         public double? Calced095ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced095];
-        public double? Calced095ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced095] * 1000;
+        public double? Calced095ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.SafetyK095];
         public double? Calced095ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.Calced095];
         public double? SafetyK095ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.SafetyK095];
         public double? Calced095ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.Calced095];
         public double? SafetyK095ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.SafetyK095];
         public double? Calced095ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced095];
-        public double? Calced095ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced095] * 1000;
+        public double? Calced095ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.SafetyK095];
         public double? Calced095ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.Calced095];
         public double? SafetyK095ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.SafetyK095];
         public double? Calced095ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.Calced095];
         public double? SafetyK095ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.SafetyK095];
         public double? Calced095ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced095];
-        public double? Calced095ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced095] * 1000;
+        public double? Calced095ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.SafetyK095];
         public double? Calced095ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.Calced095];
         public double? SafetyK095ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.SafetyK095];
@@ -138,21 +138,21 @@ namespace Reports.Models.IgeReport
         /// The report field names must carry the same suffix.
         /// </summary>
         public double? Calced0975ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced0975];
-        public double? Calced0975ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.SafetyK0975];
         public double? Calced0975ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.Calced0975];
         public double? SafetyK0975ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.SafetyK0975];
         public double? Calced0975ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.Calced0975];
         public double? SafetyK0975ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.SafetyK0975];
         public double? Calced0975ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced0975];
-        public double? Calced0975ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.SafetyK0975];
         public double? Calced0975ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.Calced0975];
         public double? SafetyK0975ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.SafetyK0975];
         public double? Calced0975ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.Calced0975];
         public double? SafetyK0975ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.SafetyK0975];
         public double? Calced0975ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced0975];
-        public double? Calced0975ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced0975] * 1000;
+        public double? Calced0975ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.SafetyK0975];
         public double? Calced0975ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.Calced0975];
         public double? SafetyK0975ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.SafetyK0975];
@@ -163,21 +163,21 @@ namespace Reports.Models.IgeReport
         /// SafetyK members for all nine parameters, following this pattern.
         /// </summary>
         public double? Calced098ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced098];
-        public double? Calced098ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKv1Kpa => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKv1 => _ige?.Normatives[SoilProbeParams.CKv1][NormParam.SafetyK098];
         public double? Calced098ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.Calced098];
         public double? SafetyK098ShiftFiKv1 => _ige?.Normatives[SoilProbeParams.FiKv1][NormParam.SafetyK098];
         public double? Calced098ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.Calced098];
         public double? SafetyK098ShiftTanFiKv1 => _ige?.Normatives[SoilProbeParams.TanFiKv1][NormParam.SafetyK098];
         public double? Calced098ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced098];
-        public double? Calced098ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKv2Kpa => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKv2 => _ige?.Normatives[SoilProbeParams.CKv2][NormParam.SafetyK098];
         public double? Calced098ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.Calced098];
         public double? SafetyK098ShiftFiKv2 => _ige?.Normatives[SoilProbeParams.FiKv2][NormParam.SafetyK098];
         public double? Calced098ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.Calced098];
         public double? SafetyK098ShiftTanFiKv2 => _ige?.Normatives[SoilProbeParams.TanFiKv2][NormParam.SafetyK098];
         public double? Calced098ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced098];
-        public double? Calced098ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced098] * 1000;
+        public double? Calced098ShiftCKv3Kpa => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.Calced098] * Measure.MPAToKPA;
         public double? SafetyK098ShiftCKv3 => _ige?.Normatives[SoilProbeParams.CKv3][NormParam.SafetyK098];
         public double? Calced098ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.Calced098];
         public double? SafetyK098ShiftFiKv3 => _ige?.Normatives[SoilProbeParams.FiKv3][NormParam.SafetyK098];

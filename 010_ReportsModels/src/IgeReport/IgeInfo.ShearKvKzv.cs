@@ -29,7 +29,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced099ShiftCKv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Calced099ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.ShiftCKv1][NormParam.Calced099ShiftC] * Measure.MPAToKPA;
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced099ShiftCKv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K4][NormParam.Calced099ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K4][NormParam.Calced099ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK099ShiftCKv2
@@ -119,7 +119,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced099ShiftCKv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K7][NormParam.Calced099ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K7][NormParam.Calced099ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK099ShiftCKv3
@@ -163,7 +163,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? NormativeShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.NormativeS] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.NormativeS] * Measure.MPAToKPA;
         }
 
         public double? NormativeShiftFiKzv1
@@ -183,7 +183,7 @@ namespace Reports.Models.IgeReport
 
         public double? NormativeShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.NormativeS] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.NormativeS] * Measure.MPAToKPA;
         }
 
         public double? NormativeShiftFiKzv2
@@ -203,7 +203,7 @@ namespace Reports.Models.IgeReport
 
         public double? NormativeShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.NormativeS] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.NormativeS] * Measure.MPAToKPA;
         }
 
         public double? NormativeShiftFiKzv3
@@ -277,7 +277,7 @@ namespace Reports.Models.IgeReport
 
         public double? MaxShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Max] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Max] * Measure.MPAToKPA;
         }
 
         public double? MaxShiftFiKzv1
@@ -297,7 +297,7 @@ namespace Reports.Models.IgeReport
 
         public double? MaxShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Max] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Max] * Measure.MPAToKPA;
         }
 
         public double? MaxShiftFiKzv2
@@ -317,7 +317,7 @@ namespace Reports.Models.IgeReport
 
         public double? MaxShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Max] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Max] * Measure.MPAToKPA;
         }
 
         public double? MaxShiftFiKzv3
@@ -337,7 +337,7 @@ namespace Reports.Models.IgeReport
 
         public double? MinShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Min] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Min] * Measure.MPAToKPA;
         }
         public double? MinShiftFiKzv1
         {
@@ -356,7 +356,7 @@ namespace Reports.Models.IgeReport
 
         public double? MinShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Min] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Min] * Measure.MPAToKPA;
         }
 
         public double? MinShiftFiKzv2
@@ -376,7 +376,7 @@ namespace Reports.Models.IgeReport
 
         public double? MinShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Min] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Min] * Measure.MPAToKPA;
         }
 
         public double? MinShiftFiKzv3
@@ -396,7 +396,7 @@ namespace Reports.Models.IgeReport
 
         public double? AverageShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Average] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Average] * Measure.MPAToKPA;
         }
 
         public double? AverageShiftFiKzv1
@@ -416,7 +416,7 @@ namespace Reports.Models.IgeReport
 
         public double? AverageShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Average] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Average] * Measure.MPAToKPA;
         }
 
         public double? AverageShiftFiKzv2
@@ -435,7 +435,7 @@ namespace Reports.Models.IgeReport
         }
         public double? AverageShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Average] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Average] * Measure.MPAToKPA;
         }
 
         public double? AverageShiftFiKzv3
@@ -525,7 +525,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced085ShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Calced085ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Calced085ShiftC] * Measure.MPAToKPA;
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced085ShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Calced085ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Calced085ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK085ShiftCKzv2
@@ -599,7 +599,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced085ShiftCKzv3Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Calced085ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K3K1][NormParam.Calced085ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK085ShiftCKzv3
@@ -638,7 +638,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced090ShiftCKzv1Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Calced090ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K1K1][NormParam.Calced090ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK090ShiftCKzv1
@@ -680,7 +680,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced090ShiftCKzv2Kpa
         {
-            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Calced090ShiftC] * 1000;
+            get => _ige?.Normatives[SoilProbeParams.K2K1][NormParam.Calced090ShiftC] * Measure.MPAToKPA;
         }
 
         public double? SafetyK090ShiftCKzv2

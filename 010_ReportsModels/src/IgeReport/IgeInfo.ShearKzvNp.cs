@@ -45,7 +45,7 @@ namespace Reports.Models.IgeReport
         /// follows the same rule. Only cohesion entries (C1, C2, C3, CNp1, CNp2, CNp3) get a scaled
         /// twin; friction angles and tangents are passed through unscaled.
         /// </summary>
-        public double? Calced090ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced090Shift] * 1000; } }
+        public double? Calced090ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced090Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK090ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.SafetyK090Shift]; } }
 
@@ -65,7 +65,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? Calced095ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced095Shift]; } }
 
-        public double? Calced095ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced095Shift] * 1000; } }
+        public double? Calced095ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced095Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK095ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.SafetyK095Shift]; } }
 
@@ -79,7 +79,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced095ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced095Shift]; } }
 
-        public double? Calced095ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced095Shift] * 1000; } }
+        public double? Calced095ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced095Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK095ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.SafetyK095Shift]; } }
 
@@ -93,7 +93,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced095ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced095Shift]; } }
 
-        public double? Calced095ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced095Shift] * 1000; } }
+        public double? Calced095ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced095Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK095ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.SafetyK095Shift]; } }
 
@@ -107,7 +107,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced0975ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced0975Shift]; } }
 
-        public double? Calced0975ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced0975Shift] * 1000; } }
+        public double? Calced0975ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced0975Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK0975ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.SafetyK0975Shift]; } }
 
@@ -121,7 +121,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced0975ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced0975Shift]; } }
 
-        public double? Calced0975ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced0975Shift] * 1000; } }
+        public double? Calced0975ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced0975Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK0975ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.SafetyK0975Shift]; } }
 
@@ -135,7 +135,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced0975ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced0975Shift]; } }
 
-        public double? Calced0975ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced0975Shift] * 1000; } }
+        public double? Calced0975ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced0975Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK0975ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.SafetyK0975Shift]; } }
 
@@ -149,7 +149,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced098ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced098Shift]; } }
 
-        public double? Calced098ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced098Shift] * 1000; } }
+        public double? Calced098ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced098Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK098ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.SafetyK098Shift]; } }
 
@@ -163,7 +163,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced098ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced098Shift]; } }
 
-        public double? Calced098ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced098Shift] * 1000; } }
+        public double? Calced098ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced098Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK098ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.SafetyK098Shift]; } }
 
@@ -177,7 +177,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced098ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced098Shift]; } }
 
-        public double? Calced098ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced098Shift] * 1000; } }
+        public double? Calced098ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced098Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK098ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.SafetyK098Shift]; } }
 
@@ -191,7 +191,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced099ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced099Shift]; } }
 
-        public double? Calced099ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced099Shift] * 1000; } }
+        public double? Calced099ShiftCKzv1Kpa { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.Calced099Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK099ShiftCKzv1 { get { return _ige?.Normatives[SoilProbeParams.C1][NormParam.SafetyK099Shift]; } }
 
@@ -205,7 +205,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced099ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced099Shift]; } }
 
-        public double? Calced099ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced099Shift] * 1000; } }
+        public double? Calced099ShiftCKzv2Kpa { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.Calced099Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK099ShiftCKzv2 { get { return _ige?.Normatives[SoilProbeParams.C2][NormParam.SafetyK099Shift]; } }
 
@@ -219,7 +219,7 @@ namespace Reports.Models.IgeReport
 
         public double? Calced099ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced099Shift]; } }
 
-        public double? Calced099ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced099Shift] * 1000; } }
+        public double? Calced099ShiftCKzv3Kpa { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.Calced099Shift] * Measure.MPAToKPA; } }
 
         public double? SafetyK099ShiftCKzv3 { get { return _ige?.Normatives[SoilProbeParams.C3][NormParam.SafetyK099Shift]; } }
 
@@ -243,7 +243,7 @@ namespace Reports.Models.IgeReport
         /// <summary>
         /// Same scaling as the other Kpa properties: a stored 0.04 becomes 40, and null stays null.
         /// </summary>
-        public double? NormativeShiftCNp1Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp1][NormParam.NormativeShift] * 1000; } }
+        public double? NormativeShiftCNp1Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp1][NormParam.NormativeShift] * Measure.MPAToKPA; } }
 
         public double? NormativeShiftFiNp1 { get { return _ige?.Normatives[SoilProbeParams.FiNp1][NormParam.NormativeShift]; } }
 
@@ -256,7 +256,7 @@ namespace Reports.Models.IgeReport
 
         public double? NormativeShiftCNp2 { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.NormativeShift]; } }
 
-        public double? NormativeShiftCNp2Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.NormativeShift] * 1000; } }
+        public double? NormativeShiftCNp2Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.NormativeShift] * Measure.MPAToKPA; } }
 
         public double? NormativeShiftFiNp2 { get { return _ige?.Normatives[SoilProbeParams.FiNp2][NormParam.NormativeShift]; } }
 
@@ -264,7 +264,7 @@ namespace Reports.Models.IgeReport
 
         public double? NormativeShiftCNp3 { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.NormativeShift]; } }
 
-        public double? NormativeShiftCNp3Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.NormativeShift] * 1000; } }
+        public double? NormativeShiftCNp3Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.NormativeShift] * Measure.MPAToKPA; } }
 
         public double? NormativeShiftFiNp3 { get { return _ige?.Normatives[SoilProbeParams.FiNp3][NormParam.NormativeShift]; } }
 
@@ -299,7 +299,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         public double? MaxShiftCNp1 { get { return _ige?.Normatives[SoilProbeParams.CNp1][NormParam.MaximumShift]; } }
 
-        public double? MaxShiftCNp1Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp1][NormParam.MaximumShift] * 1000; } }
+        public double? MaxShiftCNp1Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp1][NormParam.MaximumShift] * Measure.MPAToKPA; } }
 
         public double? MaxShiftFiNp1 { get { return _ige?.Normatives[SoilProbeParams.FiNp1][NormParam.MaximumShift]; } }
 
@@ -307,7 +307,7 @@ namespace Reports.Models.IgeReport
 
         public double? MaxShiftCNp2 { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.MaximumShift]; } }
 
-        public double? MaxShiftCNp2Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.MaximumShift] * 1000; } }
+        public double? MaxShiftCNp2Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp2][NormParam.MaximumShift] * Measure.MPAToKPA; } }
 
         public double? MaxShiftFiNp2 { get { return _ige?.Normatives[SoilProbeParams.FiNp2][NormParam.MaximumShift]; } }
 
@@ -315,6 +315,6 @@ namespace Reports.Models.IgeReport
 
         public double? MaxShiftCNp3 { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.MaximumShift]; } }
 
-        public double? MaxShiftCNp3Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.MaximumShift] * 1000; } }
+        public double? MaxShiftCNp3Kpa { get { return _ige?.Normatives[SoilProbeParams.CNp3][NormParam.MaximumShift] * Measure.MPAToKPA; } }
     }
 }

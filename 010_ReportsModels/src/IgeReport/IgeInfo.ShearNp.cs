@@ -31,7 +31,7 @@ namespace Reports.Models.IgeReport
         /// becomes 25 kPa. The Kpa twin of each cohesion property repeats the same key and
         /// statistic, so changing one means changing both.
         /// </summary>
-        public double? MinShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.lower] * 1000;
+        public double? MinShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.lower] * Measure.MPAToKPA;
         /// <summary>
         /// The friction angle and its tangent are stored under separate keys and are read as they
         /// are. TanFi is never computed from fi here, so the two columns can differ if the stored
@@ -47,7 +47,7 @@ namespace Reports.Models.IgeReport
         /// the НП-1 and НП-2 columns come from separate rows of Normatives.
         /// </summary>
         public double? MinShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.lower];
-        public double? MinShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.lower] * 1000;
+        public double? MinShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.lower] * Measure.MPAToKPA;
         public double? MinShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.lower];
         public double? MinShiftTanFiNp2 => _ige?.Normatives[SoilProbeParams.TanFisand][NormParam.lower];
         #endregion
@@ -58,7 +58,7 @@ namespace Reports.Models.IgeReport
         /// use the same fiknp3 and TanFiknp3 keys, so they belong to the НП-3 column.
         /// </summary>
         public double? MinShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.lower];
-        public double? MinShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.lower] * 1000;
+        public double? MinShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.lower] * Measure.MPAToKPA;
         public double? MinShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.lower];
         public double? MinShiftTanFiNp3 => _ige?.Normatives[SoilProbeParams.TanFiknp3][NormParam.lower];
         #endregion
@@ -72,20 +72,20 @@ namespace Reports.Models.IgeReport
         /// NormParam.lower.
         /// </summary>
         public double? AverageShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.middle];
-        public double? AverageShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.middle] * 1000;
+        public double? AverageShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.middle] * Measure.MPAToKPA;
         public double? AverageShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.middle];
         public double? AverageShiftTanFiNp1 => _ige?.Normatives[SoilProbeParams.TanFi][NormParam.middle];
         #endregion
         #region - НП-2
         public double? AverageShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.middle];
-        public double? AverageShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.middle] * 1000;
+        public double? AverageShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.middle] * Measure.MPAToKPA;
         public double? AverageShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.middle];
         public double? AverageShiftTanFiNp2 => _ige?.Normatives[SoilProbeParams.TanFisand][NormParam.middle];
         #endregion
 
         #region - НП-3
         public double? AverageShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.middle];
-        public double? AverageShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.middle] * 1000;
+        public double? AverageShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.middle] * Measure.MPAToKPA;
         public double? AverageShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.middle];
         public double? AverageShiftTanFiNp3 => _ige?.Normatives[SoilProbeParams.TanFiknp3][NormParam.middle];
         #endregion
@@ -127,7 +127,7 @@ namespace Reports.Models.IgeReport
         /// level. Both are read as stored, and this class never derives one from the other.
         /// </summary>
         public double? Calced085ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k85];
-        public double? Calced085ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k85] * 1000;
+        public double? Calced085ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k85] * Measure.MPAToKPA;
         /// <summary>
         /// The safety factor has no kPa variant, because only cohesion values in the source unit
         /// are scaled by 1000.
@@ -141,7 +141,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-2
         public double? Calced085ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k85];
-        public double? Calced085ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k85] * 1000;
+        public double? Calced085ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k85] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.k85];
         public double? Calced085ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.calc_k85];
         public double? SafetyK085ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.k85];
@@ -151,7 +151,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-3
         public double? Calced085ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k85];
-        public double? Calced085ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k85] * 1000;
+        public double? Calced085ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k85] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.k85];
         public double? Calced085ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.calc_k85];
         public double? SafetyK085ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.k85];
@@ -169,7 +169,7 @@ namespace Reports.Models.IgeReport
         /// to them by name.
         /// </summary>
         public double? Calced090ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k90];
-        public double? Calced090ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k90] * 1000;
+        public double? Calced090ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k90] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.k90];
         public double? Calced090ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.calc_k90];
         public double? SafetyK090ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.k90];
@@ -179,7 +179,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-2
         public double? Calced090ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k90];
-        public double? Calced090ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k90] * 1000;
+        public double? Calced090ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k90] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.k90];
         public double? Calced090ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.calc_k90];
         public double? SafetyK090ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.k90];
@@ -189,7 +189,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-3
         public double? Calced090ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k90];
-        public double? Calced090ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k90] * 1000;
+        public double? Calced090ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k90] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.k90];
         public double? Calced090ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.calc_k90];
         public double? SafetyK090ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.k90];
@@ -205,7 +205,7 @@ namespace Reports.Models.IgeReport
         /// This block uses calc_k95 and k95 for the 0.95 level.
         /// </summary>
         public double? Calced095ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k95];
-        public double? Calced095ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k95] * 1000;
+        public double? Calced095ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k95] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.k95];
         public double? Calced095ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.calc_k95];
         public double? SafetyK095ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.k95];
@@ -215,7 +215,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-2
         public double? Calced095ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k95];
-        public double? Calced095ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k95] * 1000;
+        public double? Calced095ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k95] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.k95];
         public double? Calced095ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.calc_k95];
         public double? SafetyK095ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.k95];
@@ -225,7 +225,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-3
         public double? Calced095ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k95];
-        public double? Calced095ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k95] * 1000;
+        public double? Calced095ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k95] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.k95];
         public double? Calced095ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.calc_k95];
         public double? SafetyK095ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.k95];
@@ -242,7 +242,7 @@ namespace Reports.Models.IgeReport
         /// level as 0975.
         /// </summary>
         public double? Calced0975ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k975];
-        public double? Calced0975ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k975] * 1000;
+        public double? Calced0975ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.C][NormParam.calc_k975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCNp1 => _ige?.Normatives[SoilProbeParams.C][NormParam.k975];
         public double? Calced0975ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.calc_k975];
         public double? SafetyK0975ShiftFiNp1 => _ige?.Normatives[SoilProbeParams.fi][NormParam.k975];
@@ -252,7 +252,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-2
         public double? Calced0975ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k975];
-        public double? Calced0975ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k975] * 1000;
+        public double? Calced0975ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Csand][NormParam.calc_k975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCNp2 => _ige?.Normatives[SoilProbeParams.Csand][NormParam.k975];
         public double? Calced0975ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.calc_k975];
         public double? SafetyK0975ShiftFiNp2 => _ige?.Normatives[SoilProbeParams.fisand][NormParam.k975];
@@ -262,7 +262,7 @@ namespace Reports.Models.IgeReport
 
         #region - НП-3
         public double? Calced0975ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k975];
-        public double? Calced0975ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k975] * 1000;
+        public double? Calced0975ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.calc_k975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCNp3 => _ige?.Normatives[SoilProbeParams.Cknp3][NormParam.k975];
         public double? Calced0975ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.calc_k975];
         public double? SafetyK0975ShiftFiNp3 => _ige?.Normatives[SoilProbeParams.fiknp3][NormParam.k975];

@@ -17,7 +17,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.12.1", NameKind.Sign),
         Description("с, кН/м2") ]
-        public double? Calced098ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.Np1Shift][NormParam.Avg098Value] * 1000;
+        public double? Calced098ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.Np1Shift][NormParam.Avg098Value] * Measure.MPAToKPA;
         /// <summary>
         /// Коэффициент надежности для с, кН/м2 для НП1
         /// </summary>
@@ -63,7 +63,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.12.1", NameKind.Sign),
         Description("с, кН/м2")]
-        public double? Calced098ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Np2Shift][NormParam.Avg098Value] * 1000;
+        public double? Calced098ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Np2Shift][NormParam.Avg098Value] * Measure.MPAToKPA;
         /// <summary>
         /// Коэффициент надежности для с, тс/м2 для НП2
         /// </summary>
@@ -109,7 +109,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.12.1", NameKind.Sign),
         Description("с, кН/м2")]
-        public double? Calced098ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Np3Shift][NormParam.Avg098Value] * 1000;
+        public double? Calced098ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Np3Shift][NormParam.Avg098Value] * Measure.MPAToKPA;
         /// <summary>
         /// Коэффициент надежности для с, тс/м2 для НП3
         /// </summary>
@@ -155,7 +155,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.13.1", NameKind.Sign),
         Description("с, кН/м2") ]
-        public double? Calced099ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.Np1Shift][NormParam.Avg099Value] * 1000;
+        public double? Calced099ShiftCNp1Kpa => _ige?.Normatives[SoilProbeParams.Np1Shift][NormParam.Avg099Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.13.4 Коэффициент надежности для с, тс/м2 для НП1
         /// </summary>
@@ -201,7 +201,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.13.1", NameKind.Sign),
         Description("с, кН/м2")]
-        public double? Calced099ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Np2Shift][NormParam.Avg099Value] * 1000;
+        public double? Calced099ShiftCNp2Kpa => _ige?.Normatives[SoilProbeParams.Np2Shift][NormParam.Avg099Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.13.4 Коэффициент надежности для с, тс/м2 для НП2
         /// </summary>
@@ -247,7 +247,7 @@ namespace Reports.Models.IgeReport
         /// </summary>
         [Article("1.6.13.1", NameKind.Sign),
         Description("с, кН/м2")]
-        public double? Calced099ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Np3Shift][NormParam.Avg099Value] * 1000;
+        public double? Calced099ShiftCNp3Kpa => _ige?.Normatives[SoilProbeParams.Np3Shift][NormParam.Avg099Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.13.4 Коэффициент надежности для с, тс/м2 для НП3
         /// </summary>
@@ -294,7 +294,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.1", NameKind.Sign),
         Description("с, кН/м2"),
         Cached]
-        public double? NormativeShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Value] * 1000;
+        public double? NormativeShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.1	φ для ПН1, °
         /// </summary>
@@ -343,7 +343,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.3", NameKind.Sign),
         Description("Максимальный с, кН/м2"),
         Cached]
-        public double? MaxShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Max] * 1000;
+        public double? MaxShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Max] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.3	Максимальный φ для ПН1, °
         /// </summary>
@@ -371,7 +371,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.4", NameKind.Sign),
         Description("Минимальный с, кН/м2"),
         Cached]
-        public double? MinShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Min] * 1000;
+        public double? MinShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Min] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.4	Минимальный φ для ПН1, °
         /// </summary>
@@ -399,7 +399,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.5", NameKind.Sign),
         Description("Средний с, кН/м2"),
         Cached]
-        public double? AverageShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Avg] * 1000;
+        public double? AverageShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Avg] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.5	Средний φ для ПН1, °
         /// </summary>
@@ -455,7 +455,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.12.1", NameKind.Sign),
         Description("с, кН/м2") ,
         Cached]
-        public double? Calced085ShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Avg085Value] * 1000;
+        public double? Calced085ShiftCNv1Kpa => _ige?.Normatives[SoilProbeParams.Pn1Shift][NormParam.Avg085Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.12.4 Коэффициент надежности для с, тс/м2 для ПН1 (для НП1)
         /// </summary>
@@ -506,7 +506,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.1", NameKind.Sign),
         Description("с, кН/м2"),
         Cached]
-        public double? NormativeShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Value] * 1000;
+        public double? NormativeShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.1	φ для ПН2, °
         /// </summary>
@@ -555,7 +555,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.3", NameKind.Sign),
         Description("Максимальный с, кН/м2"),
         Cached]
-        public double? MaxShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Max] * 1000;
+        public double? MaxShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Max] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.3	Максимальный φ для ПН2, °
         /// </summary>
@@ -583,7 +583,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.4", NameKind.Sign),
         Description("Минимальный с, кН/м2"),
         Cached]
-        public double? MinShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Min] * 1000;
+        public double? MinShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Min] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.4	Минимальный φ для ПН2, °
         /// </summary>
@@ -611,7 +611,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.5", NameKind.Sign),
         Description("Средний с, кН/м2"),
         Cached]
-        public double? AverageShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Avg] * 1000;
+        public double? AverageShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Avg] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.5	Средний φ для ПН2, °
         /// </summary>
@@ -667,7 +667,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.12.1", NameKind.Sign),
         Description("с, кН/м2"),
         Cached]
-        public double? Calced085ShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Avg085Value] * 1000;
+        public double? Calced085ShiftCNv2Kpa => _ige?.Normatives[SoilProbeParams.Pn2Shift][NormParam.Avg085Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.12.4 Коэффициент надежности для с, тс/м2 для ПН2 (для НП2)
         /// </summary>
@@ -711,7 +711,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.1", NameKind.Sign),
         Description("с, кН/м2"),
         Cached]
-        public double? NormativeShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Value] * 1000;
+        public double? NormativeShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Value] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.1	φ для ПН3, °
         /// </summary>
@@ -760,7 +760,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.3", NameKind.Sign),
         Description("Максимальный с, кН/м2"),
         Cached]
-        public double? MaxShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Max] * 1000;
+        public double? MaxShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Max] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.3	Максимальный φ для ПН3, °
         /// </summary>
@@ -788,7 +788,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.4", NameKind.Sign),
         Description("Минимальный с, кН/м2"),
         Cached]
-        public double? MinShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Min] * 1000;
+        public double? MinShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Min] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.4	Минимальный φ для ПН3, °
         /// </summary>
@@ -816,7 +816,7 @@ namespace Reports.Models.IgeReport
         [Article("1.6.5", NameKind.Sign),
         Description("Средний с, кН/м2"),
         Cached]
-        public double? AverageShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Avg] * 1000;
+        public double? AverageShiftCNv3Kpa => _ige?.Normatives[SoilProbeParams.Pn3Shift][NormParam.Avg] * Measure.MPAToKPA;
         /// <summary>
         /// 1.6.5	Средний φ для ПН3, °
         /// </summary>

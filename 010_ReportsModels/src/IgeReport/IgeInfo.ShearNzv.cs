@@ -48,17 +48,17 @@ namespace Reports.Models.IgeReport
         /// by 1000. For example, a stored 0.025 is shown as 25 kPa. If _ige is null, the lifted
         /// multiplication keeps the result null instead of giving 0.
         /// </summary>
-        public double? MaxShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMax] * 1000;
+        public double? MaxShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMax] * Measure.MPAToKPA;
         public double? MaxShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVMax];
         public double? MaxShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVMax];
 
         public double? MaxShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMax];
-        public double? MaxShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMax] * 1000;
+        public double? MaxShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMax] * Measure.MPAToKPA;
         public double? MaxShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVMax];
         public double? MaxShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVMax];
 
         public double? MaxShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMax];
-        public double? MaxShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMax] * 1000;
+        public double? MaxShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMax] * Measure.MPAToKPA;
         public double? MaxShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVMax];
         public double? MaxShiftTanFiNzv3 => _ige?.Normatives[SoilProbeParams.TanFiNZV3][NormParam.FromNZVMax];
 
@@ -70,17 +70,17 @@ namespace Reports.Models.IgeReport
         /// differs.
         /// </summary>
         public double? MinShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMin];
-        public double? MinShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMin] * 1000;
+        public double? MinShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVMin] * Measure.MPAToKPA;
         public double? MinShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVMin];
         public double? MinShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVMin];
 
         public double? MinShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMin];
-        public double? MinShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMin] * 1000;
+        public double? MinShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVMin] * Measure.MPAToKPA;
         public double? MinShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVMin];
         public double? MinShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVMin];
 
         public double? MinShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMin];
-        public double? MinShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMin] * 1000;
+        public double? MinShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVMin] * Measure.MPAToKPA;
         public double? MinShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVMin];
         public double? MinShiftTanFiNzv3 => _ige?.Normatives[SoilProbeParams.TanFiNZV3][NormParam.FromNZVMin];
 
@@ -92,17 +92,17 @@ namespace Reports.Models.IgeReport
         /// 0.04 is reported as 40 kPa.
         /// </summary>
         public double? AverageShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVAverage];
-        public double? AverageShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVAverage] * 1000;
+        public double? AverageShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVAverage] * Measure.MPAToKPA;
         public double? AverageShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVAverage];
         public double? AverageShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVAverage];
 
         public double? AverageShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVAverage];
-        public double? AverageShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVAverage] * 1000;
+        public double? AverageShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVAverage] * Measure.MPAToKPA;
         public double? AverageShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVAverage];
         public double? AverageShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVAverage];
 
         public double? AverageShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVAverage];
-        public double? AverageShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVAverage] * 1000;
+        public double? AverageShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVAverage] * Measure.MPAToKPA;
         public double? AverageShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVAverage];
         public double? AverageShiftTanFiNzv3 => _ige?.Normatives[SoilProbeParams.TanFiNZV3][NormParam.FromNZVAverage];
 
@@ -142,7 +142,7 @@ namespace Reports.Models.IgeReport
         /// form. The safety factor is dimensionless and must not be multiplied.
         /// </summary>
         public double? Calced085ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK085];
-        public double? Calced085ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK085] * 1000;
+        public double? Calced085ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK085] * Measure.MPAToKPA;
         /// <summary>
         /// The safety factor reads the same parameter key as the calculated value beside it, with
         /// the matching FromNZVSafety key.
@@ -156,7 +156,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK085ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK085];
 
         public double? Calced085ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK085];
-        public double? Calced085ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK085] * 1000;
+        public double? Calced085ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK085] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVSafetyK085];
 
         public double? Calced085ShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVK085];
@@ -166,7 +166,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK085ShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVSafetyK085];
 
         public double? Calced085ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK085];
-        public double? Calced085ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK085] * 1000;
+        public double? Calced085ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK085] * Measure.MPAToKPA;
         public double? SafetyK085ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVSafetyK085];
 
         public double? Calced085ShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVK085];
@@ -183,7 +183,7 @@ namespace Reports.Models.IgeReport
         /// "090" while the keys use "09".
         /// </summary>
         public double? Calced090ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK09];
-        public double? Calced090ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK09] * 1000;
+        public double? Calced090ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK09] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK09];
@@ -193,7 +193,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK090ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK09];
-        public double? Calced090ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK09] * 1000;
+        public double? Calced090ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK09] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVK09];
@@ -203,7 +203,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK090ShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK09];
-        public double? Calced090ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK09] * 1000;
+        public double? Calced090ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK09] * Measure.MPAToKPA;
         public double? SafetyK090ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVSafetyK09];
 
         public double? Calced090ShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVK09];
@@ -219,7 +219,7 @@ namespace Reports.Models.IgeReport
         /// The 0.95 level repeats the same pattern with the K095 keys.
         /// </summary>
         public double? Calced095ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK095];
-        public double? Calced095ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK095] * 1000;
+        public double? Calced095ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK095];
@@ -229,7 +229,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK095ShiftTanFiNzv1 => _ige?.Normatives[SoilProbeParams.ShiftTanFiNzv1][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK095];
-        public double? Calced095ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK095] * 1000;
+        public double? Calced095ShiftCNzv2Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVK095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.CTauNZV2][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftFiNzv2 => _ige?.Normatives[SoilProbeParams.FiNZV2][NormParam.FromNZVK095];
@@ -239,7 +239,7 @@ namespace Reports.Models.IgeReport
         public double? SafetyK095ShiftTanFiNzv2 => _ige?.Normatives[SoilProbeParams.TanFiNZV2][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK095];
-        public double? Calced095ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK095] * 1000;
+        public double? Calced095ShiftCNzv3Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVK095] * Measure.MPAToKPA;
         public double? SafetyK095ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.CTauNZV3][NormParam.FromNZVSafetyK095];
 
         public double? Calced095ShiftFiNzv3 => _ige?.Normatives[SoilProbeParams.FiNZV3][NormParam.FromNZVK095];
@@ -256,7 +256,7 @@ namespace Reports.Models.IgeReport
         /// the first scheme's friction angle at this level.
         /// </summary>
         public double? Calced0975ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK0975];
-        public double? Calced0975ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK0975] * 1000;
+        public double? Calced0975ShiftCNzv1Kpa => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVK0975] * Measure.MPAToKPA;
         public double? SafetyK0975ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.CTauNZV1][NormParam.FromNZVSafetyK0975];
 
         public double? Calced0975ShiftFiNzv1 => _ige?.Normatives[SoilProbeParams.FiNZV1][NormParam.FromNZVK0975];

@@ -239,17 +239,17 @@ namespace Reports.Models.IgeReport
         /// has valid samples or when _ige is null.
         /// </summary>
         public double? NormativeShiftC1Kpa => ValidCountKp > 0
-            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Normative] * 1000
+            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Normative] * Measure.MPAToKPA
             : ValidCountKv > 0
-                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Normative] * 1000
+                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Normative] * Measure.MPAToKPA
                 : ValidCountKzv > 0
-                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Normative] * 1000
+                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Normative] * Measure.MPAToKPA
                     : ValidCountNp > 0
-                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Normative] * 1000
+                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Normative] * Measure.MPAToKPA
                         : ValidCountNv > 0
-                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Normative] * 1000
+                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Normative] * Measure.MPAToKPA
                             : ValidCountNzv > 0
-                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Normative] * 1000
+                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Normative] * Measure.MPAToKPA
                                 : null;
 
         /// <summary>
@@ -257,34 +257,34 @@ namespace Reports.Models.IgeReport
         /// these properties alone would mix statistics from different test kinds in one report row.
         /// </summary>
         public double? MaxShiftC1Kpa => ValidCountKp > 0
-            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Max] * 1000
+            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Max] * Measure.MPAToKPA
             : ValidCountKv > 0
-                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Max] * 1000
+                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Max] * Measure.MPAToKPA
                 : ValidCountKzv > 0
-                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Max] * 1000
+                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Max] * Measure.MPAToKPA
                     : ValidCountNp > 0
-                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Max] * 1000
+                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Max] * Measure.MPAToKPA
                         : ValidCountNv > 0
-                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Max] * 1000
+                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Max] * Measure.MPAToKPA
                             : ValidCountNzv > 0
-                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Max] * 1000
+                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Max] * Measure.MPAToKPA
                                 : null;
 
         /// <summary>
         /// Same source order and 1000 factor as NormativeShiftC1Kpa and MaxShiftC1Kpa.
         /// </summary>
         public double? MinShiftC1Kpa => ValidCountKp > 0
-            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Min] * 1000
+            ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihK][NormParam.Min] * Measure.MPAToKPA
             : ValidCountKv > 0
-                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Min] * 1000
+                ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihK][NormParam.Min] * Measure.MPAToKPA
                 : ValidCountKzv > 0
-                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Min] * 1000
+                    ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihK][NormParam.Min] * Measure.MPAToKPA
                     : ValidCountNp > 0
-                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Min] * 1000
+                        ? _ige?.Normatives[SoilProbeParams.IsspytOtsKsihN][NormParam.Min] * Measure.MPAToKPA
                         : ValidCountNv > 0
-                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Min] * 1000
+                            ? _ige?.Normatives[SoilProbeParams.TbvOtsKsihN][NormParam.Min] * Measure.MPAToKPA
                             : ValidCountNzv > 0
-                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Min] * 1000
+                                ? _ige?.Normatives[SoilProbeParams.TbzvOtsKsihN][NormParam.Min] * Measure.MPAToKPA
                                 : null;
 
         /// <summary>
