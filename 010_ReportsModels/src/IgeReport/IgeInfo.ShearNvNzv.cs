@@ -40,11 +40,10 @@ namespace Reports.Models.IgeReport
                 // Must read the same SoilProbeParams and NormParam pair as Calced085ShiftCNv3, so
                 // that the two columns always describe one value in two scales.
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced085];
-                double culc = 1000;
                 // Lifted nullable multiplication: when _ige is null, value is null and the result
                 // stays null rather than becoming 0. Keep it this way so empty report cells are
                 // not printed as zero.
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
 
         }
@@ -99,8 +98,7 @@ namespace Reports.Models.IgeReport
              get
              {
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv1][NormParam.Calced090];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK090ShiftCNv1
@@ -143,8 +141,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv2][NormParam.Calced090];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK090ShiftCNv2{
@@ -186,8 +183,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced090];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK090ShiftCNv3{
@@ -228,8 +224,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv1][NormParam.Calced095];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK095ShiftCNv1{
@@ -269,8 +264,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv2][NormParam.Calced095];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK095ShiftCNv2{
@@ -312,8 +306,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced095];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK095ShiftCNv3{
@@ -354,8 +347,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv1][NormParam.Calced0975];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK0975ShiftCNv1{
@@ -395,8 +387,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv2][NormParam.Calced0975];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK0975ShiftCNv2{
@@ -438,8 +429,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced0975];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK0975ShiftCNv3{
@@ -479,8 +469,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv1][NormParam.Calced098];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNv1{
@@ -520,8 +509,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv2][NormParam.Calced098];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNv2{
@@ -563,8 +551,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced098];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNv3{
@@ -604,8 +591,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv1][NormParam.Calced099];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNv1{
@@ -645,8 +631,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv2][NormParam.Calced099];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNv2{
@@ -687,8 +672,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNv3][NormParam.Calced099];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNv3{
@@ -734,8 +718,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNzv1][NormParam.Normative];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
 
@@ -762,8 +745,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNzv2][NormParam.Normative];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
 
@@ -790,8 +772,7 @@ namespace Reports.Models.IgeReport
         {
              get{
                 var value = _ige?.Normatives[SoilProbeParams.ShiftCNzv3][NormParam.Normative];
-                double culc = 1000;
-                return value * culc;
+                return value * Measure.MPAToKPA;
             }
         }
         public double? NormativeShiftFiNzv3

@@ -46,10 +46,9 @@ namespace Reports.Models.IgeReport
                 // This repeats the lookup of Calced0975ShiftCNzv2 rather than calling it, so the
                 // two must be kept on the same parameter and level.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.NormativeValAlpa0975];
-                const double kpa = 1000;
                 // Lifted multiplication on double? keeps null as null, so a missing layer prints
                 // as blank, not zero. Example: a stored 0.025 gives 25.
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK0975ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.SafetyK0975];
@@ -74,8 +73,7 @@ namespace Reports.Models.IgeReport
                 // This must stay on ShiftC_NZv3 and NormativeValAlpa0975 to agree with the
                 // unscaled property above.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.NormativeValAlpa0975];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK0975ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.SafetyK0975];
@@ -103,8 +101,7 @@ namespace Reports.Models.IgeReport
                 // This uses the same key pair as Calced098ShiftCNzv1, so a change there must be
                 // repeated here.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv1][NormParam.NormativeValAlpa098];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv1][NormParam.SafetyK098];
@@ -123,8 +120,7 @@ namespace Reports.Models.IgeReport
             {
                 // This must use the same key pair as Calced098ShiftCNzv2.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.NormativeValAlpa098];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.SafetyK098];
@@ -143,8 +139,7 @@ namespace Reports.Models.IgeReport
             {
                 // This must use the same key pair as Calced098ShiftCNzv3.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.NormativeValAlpa098];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK098ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.SafetyK098];
@@ -170,8 +165,7 @@ namespace Reports.Models.IgeReport
             {
                 // This must use the same key pair as Calced099ShiftCNzv1.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv1][NormParam.NormativeValAlpa099];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNzv1 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv1][NormParam.SafetyK099];
@@ -190,8 +184,7 @@ namespace Reports.Models.IgeReport
             {
                 // This must use the same key pair as Calced099ShiftCNzv2.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.NormativeValAlpa099];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNzv2 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv2][NormParam.SafetyK099];
@@ -210,8 +203,7 @@ namespace Reports.Models.IgeReport
             {
                 // This must use the same key pair as Calced099ShiftCNzv3.
                 var val = _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.NormativeValAlpa099];
-                const double kpa = 1000;
-                return val * kpa;
+                return val * Measure.MPAToKPA;
             }
         }
         public double? SafetyK099ShiftCNzv3 => _ige?.Normatives[SoilProbeParams.ShiftC_NZv3][NormParam.SafetyK099];
