@@ -214,10 +214,10 @@ namespace XmlInteroperation.XmlAdapters.Holes
 		/// Adds one water probe for every number found in the text, for example "2.5; 4" gives
 		/// probes at 2.5 and 4.
 		/// </summary>
-		private void ParseWaterProbes(string regularEx, Hole hole)
+		private void ParseWaterProbes(string text, Hole hole)
 		{
-			var strDepth = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(regularEx));
-			foreach (var depth in strDepth)
+			var depths = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(text));
+			foreach (var depth in depths)
 			{
 				var probe = new WaterProbe();
 				probe.ParentGuid = hole.Guid;
@@ -229,10 +229,10 @@ namespace XmlInteroperation.XmlAdapters.Holes
 		/// <summary>
 		/// Same as ParseProbes, but each probe is flagged as broken. Only the bottom depth is set.
 		/// </summary>
-		private void ParseBrokenProbes(string regularEx, Hole hole)
+		private void ParseBrokenProbes(string text, Hole hole)
 		{
-			var strDepth = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(regularEx));
-			foreach (var depth in strDepth)
+			var depths = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(text));
+			foreach (var depth in depths)
 			{
 				var probe = new SoilProbe();
 				probe.ParentGuid = hole.Guid;
@@ -242,10 +242,10 @@ namespace XmlInteroperation.XmlAdapters.Holes
 			}
 		}
 
-		private void ParseProbes(string regularEx, Hole hole)
+		private void ParseProbes(string text, Hole hole)
 		{
-			var strDepth = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(regularEx));
-			foreach (var depth in strDepth)
+			var depths = CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(text));
+			foreach (var depth in depths)
 			{
 				var probe = new SoilProbe();
 				probe.ParentGuid = hole.Guid;
@@ -259,21 +259,21 @@ namespace XmlInteroperation.XmlAdapters.Holes
 		/// Takes the first number as the depth and the first date that parses. If either is missing
 		/// it returns false and date keeps DateTime.Now.
 		/// </summary>
-		private bool ParseWaterLevel(string regularEx, out double depth, out DateTime date)
+		private bool ParseWaterLevel(string text, out double depth, out DateTime date)
 		{
 			depth = 0;
 			date = DateTime.Now;
-			if (regularEx == null)
+			if (text == null)
 				return false;
 			var depthCorrect = false;
 			var dateCorrect = false;
-			foreach (var item in CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(regularEx)))
+			foreach (var item in CultureTextParser.StringArrayToDouble(CultureTextParser.ExtractDouble(text)))
 			{
 				depth = item;
 				depthCorrect = true;
 				break;
 			}
-			foreach (var item in CultureTextParser.ExtractDate(regularEx))
+			foreach (var item in CultureTextParser.ExtractDate(text))
 			{
 				dateCorrect = CultureTextParser.ParseDateTime(item, out date);
 				if (dateCorrect)
