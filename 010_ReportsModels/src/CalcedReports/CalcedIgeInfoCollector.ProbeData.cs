@@ -118,8 +118,8 @@ namespace Reports.Models.CalcedReports
                 if (soilProbe.ShiftKp != null)
                 {
                     dataInfo.ShiftName = "КДП";
-                    dataInfo.ShiftFi = ((ShiftExperiment)soilProbe.ShiftKp).Fi1.Value;
-                    dataInfo.ShiftC = ((ShiftExperiment)soilProbe.ShiftKp).C1.Value;
+                    dataInfo.ShiftFi = soilProbe.ShiftKp.Fi1.Value;
+                    dataInfo.ShiftC = soilProbe.ShiftKp.C1.Value;
                 }
             }
             else if (ShiftName == "Kv")
@@ -127,8 +127,8 @@ namespace Reports.Models.CalcedReports
                 if (soilProbe.ShiftKv != null)
                 {
                     dataInfo.ShiftName = "КДВ";
-                    dataInfo.ShiftFi = ((ShiftExperiment)soilProbe.ShiftKv).Fi1.Value;
-                    dataInfo.ShiftC = ((ShiftExperiment)soilProbe.ShiftKv).C1.Value;
+                    dataInfo.ShiftFi = soilProbe.ShiftKv.Fi1.Value;
+                    dataInfo.ShiftC = soilProbe.ShiftKv.C1.Value;
                 }
             }
             else if (ShiftName == "Kzv")
@@ -136,8 +136,8 @@ namespace Reports.Models.CalcedReports
                 if (soilProbe.ShiftKzv != null)
                 {
                     dataInfo.ShiftName = "КДЗ";
-                    dataInfo.ShiftFi = ((ShiftExperiment)soilProbe.ShiftKzv).Fi1.Value;
-                    dataInfo.ShiftC = ((ShiftExperiment)soilProbe.ShiftKzv).C1.Value;
+                    dataInfo.ShiftFi = soilProbe.ShiftKzv.Fi1.Value;
+                    dataInfo.ShiftC = soilProbe.ShiftKzv.C1.Value;
                 }
             }
             else if (ShiftName == "Np")

@@ -148,27 +148,27 @@ namespace Reports.Models.Info
                     // This is a direct cast, unlike the "as" casts used for the freezing and
                     // compression properties. If a scheme slot holds an object that is not a
                     // ShiftExperiment, this throws instead of returning null.
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).C1.Value;
+                    return _soilProbe.ShiftKp.C1.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).C1.Value;
+                    return _soilProbe.ShiftKv.C1.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).C1.Value;
+                    return _soilProbe.ShiftKzv.C1.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).C1.Value;
+                    return _soilProbe.ShiftNp.C1.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).C1.Value;
+                    return _soilProbe.ShiftNv.C1.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).C1.Value;
+                    return _soilProbe.ShiftNzv.C1.Value;
                 }
                 else
                 {
@@ -189,27 +189,27 @@ namespace Reports.Models.Info
                 {
                     // The factor of 1000 is applied in each branch. The scheme priority and the
                     // unit scaling must stay in step with ShiftC1.
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).C1.Value * 1000;
+                    return _soilProbe.ShiftKp.C1.Value * 1000;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).C1.Value * 1000;
+                    return _soilProbe.ShiftKv.C1.Value * 1000;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).C1.Value * 1000;
+                    return _soilProbe.ShiftKzv.C1.Value * 1000;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).C1.Value * 1000;
+                    return _soilProbe.ShiftNp.C1.Value * 1000;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).C1.Value * 1000;
+                    return _soilProbe.ShiftNv.C1.Value * 1000;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).C1.Value * 1000;
+                    return _soilProbe.ShiftNzv.C1.Value * 1000;
                 }
                 else
                 {
@@ -224,27 +224,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).C2.Value;
+                    return _soilProbe.ShiftKp.C2.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).C2.Value;
+                    return _soilProbe.ShiftKv.C2.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).C2.Value;
+                    return _soilProbe.ShiftKzv.C2.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).C2.Value;
+                    return _soilProbe.ShiftNp.C2.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).C2.Value;
+                    return _soilProbe.ShiftNv.C2.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).C2.Value;
+                    return _soilProbe.ShiftNzv.C2.Value;
                 }
                 else
                 {
@@ -259,27 +259,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).C3.Value;
+                    return _soilProbe.ShiftKp.C3.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).C3.Value;
+                    return _soilProbe.ShiftKv.C3.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).C3.Value;
+                    return _soilProbe.ShiftKzv.C3.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).C3.Value;
+                    return _soilProbe.ShiftNp.C3.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).C3.Value;
+                    return _soilProbe.ShiftNv.C3.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).C3.Value;
+                    return _soilProbe.ShiftNzv.C3.Value;
                 }
                 else
                 {
@@ -294,27 +294,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).Fi1.Value;
+                    return _soilProbe.ShiftKp.Fi1.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).Fi1.Value;
+                    return _soilProbe.ShiftKv.Fi1.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).Fi1.Value;
+                    return _soilProbe.ShiftKzv.Fi1.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).Fi1.Value;
+                    return _soilProbe.ShiftNp.Fi1.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).Fi1.Value;
+                    return _soilProbe.ShiftNv.Fi1.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).Fi1.Value;
+                    return _soilProbe.ShiftNzv.Fi1.Value;
                 }
                 else
                 {
@@ -329,27 +329,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).Fi2.Value;
+                    return _soilProbe.ShiftKp.Fi2.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).Fi2.Value;
+                    return _soilProbe.ShiftKv.Fi2.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).Fi2.Value;
+                    return _soilProbe.ShiftKzv.Fi2.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).Fi2.Value;
+                    return _soilProbe.ShiftNp.Fi2.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).Fi2.Value;
+                    return _soilProbe.ShiftNv.Fi2.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).Fi2.Value;
+                    return _soilProbe.ShiftNzv.Fi2.Value;
                 }
                 else
                 {
@@ -364,27 +364,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).Fi3.Value;
+                    return _soilProbe.ShiftKp.Fi3.Value;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).Fi3.Value;
+                    return _soilProbe.ShiftKv.Fi3.Value;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).Fi3.Value;
+                    return _soilProbe.ShiftKzv.Fi3.Value;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).Fi3.Value;
+                    return _soilProbe.ShiftNp.Fi3.Value;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).Fi3.Value;
+                    return _soilProbe.ShiftNv.Fi3.Value;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).Fi3.Value;
+                    return _soilProbe.ShiftNzv.Fi3.Value;
                 }
                 else
                 {
@@ -403,27 +403,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).TanFi1;
+                    return _soilProbe.ShiftKp.TanFi1;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).TanFi1;
+                    return _soilProbe.ShiftKv.TanFi1;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).TanFi1;
+                    return _soilProbe.ShiftKzv.TanFi1;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).TanFi1;
+                    return _soilProbe.ShiftNp.TanFi1;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).TanFi1;
+                    return _soilProbe.ShiftNv.TanFi1;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).TanFi1;
+                    return _soilProbe.ShiftNzv.TanFi1;
                 }
                 else
                 {
@@ -438,27 +438,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).TanFi2;
+                    return _soilProbe.ShiftKp.TanFi2;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).TanFi2;
+                    return _soilProbe.ShiftKv.TanFi2;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).TanFi2;
+                    return _soilProbe.ShiftKzv.TanFi2;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).TanFi2;
+                    return _soilProbe.ShiftNp.TanFi2;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).TanFi2;
+                    return _soilProbe.ShiftNv.TanFi2;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).TanFi2;
+                    return _soilProbe.ShiftNzv.TanFi2;
                 }
                 else
                 {
@@ -473,27 +473,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).TanFi3;
+                    return _soilProbe.ShiftKp.TanFi3;
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).TanFi3;
+                    return _soilProbe.ShiftKv.TanFi3;
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).TanFi3;
+                    return _soilProbe.ShiftKzv.TanFi3;
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).TanFi3;
+                    return _soilProbe.ShiftNp.TanFi3;
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).TanFi3;
+                    return _soilProbe.ShiftNv.TanFi3;
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).TanFi3;
+                    return _soilProbe.ShiftNzv.TanFi3;
                 }
                 else
                 {
@@ -515,27 +515,27 @@ namespace Reports.Models.Info
                 {
                     // GetTValue is called with the same pressure and shift type on whichever
                     // scheme wins the priority order, so every scheme is treated alike.
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else
                 {
@@ -550,27 +550,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else
                 {
@@ -585,27 +585,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftKp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftKv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftKzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftNp.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftNv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
+                    return _soilProbe.ShiftNzv.GetTValue(ConstantPressForT._100kPa, Common.Data.ShiftType.KdpourRo);
                 }
                 else
                 {
@@ -624,27 +624,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKp.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftKzv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNp.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
+                    return _soilProbe.ShiftNzv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRn);
                 }
                 else
                 {
@@ -659,27 +659,27 @@ namespace Reports.Models.Info
             {
                 if (_soilProbe.ShiftKp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKp).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKp.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftKv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftKzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftKzv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftKzv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNp != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNp).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNp.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else if (_soilProbe.ShiftNzv != null)
                 {
-                    return ((ShiftExperiment)_soilProbe.ShiftNzv).GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
+                    return _soilProbe.ShiftNzv.GetTValue(ConstantPressForT._200kPa, Common.Data.ShiftType.KdpourRk);
                 }
                 else
                 {
