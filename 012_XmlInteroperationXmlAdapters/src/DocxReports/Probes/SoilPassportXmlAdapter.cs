@@ -138,25 +138,14 @@ namespace XmlInteroperation.XmlAdapters.DocxReports.Probes
         }
 
         /// <summary>
-        /// This is Euclid's algorithm applied to doubles using %. With whole-number inputs it
-        /// behaves like the integer version, for example gcd(50, 10) gives gcd(10, 0), which is 10.
-        /// When b is zero at the start, a is returned unchanged.
-        /// </summary>
-        private static double gcd(double a, double b)
-        {
-            // Each call recurses with the remainder, which is smaller than b, so the recursion
-            // ends once the remainder reaches exactly zero.
-            if (b != 0)
-                return gcd(b, a % b);
-            else
-                return a;
-        }
-
-        /// <summary>
-        /// Euclid's algorithm on decimals, exact for decimal fractions.
+        /// This is Euclid's algorithm applied to decimals using %, exact for decimal fractions.
+        /// With whole-number inputs it behaves like the integer version, for example gcd(50, 10)
+        /// gives gcd(10, 0), which is 10. When b is zero at the start, a is returned unchanged.
         /// </summary>
         private static decimal gcd(decimal a, decimal b)
         {
+            // Each call recurses with the remainder, which is smaller than b, so the recursion
+            // ends once the remainder reaches exactly zero.
             if (b != 0)
                 return gcd(b, a % b);
             else
