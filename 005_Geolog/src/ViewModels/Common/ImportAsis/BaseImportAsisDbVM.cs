@@ -57,7 +57,7 @@ namespace Geolog.ViewModels.Common.ImportAsis
             this.SelectProjectDirPathCmd = new RelayCommand(this.SelectProjectDirPath);
 
             // AutoFilter is off, so the building-site filter is applied only when
-            // SelectedBuildingSite calls Refresh, not on every change to the list.
+            // SelectedBuildingSite or Load calls Refresh, not on every change to the list.
             this.ProjectValues = new Geolog.Helpers.ExtendedListCollectionView<TValueVM>(this._projectValues)
             {
                 AutoFilter = false,
@@ -153,9 +153,11 @@ namespace Geolog.ViewModels.Common.ImportAsis
                 this.LoadProjectValues(projectValues);
 
                 this.ProjectDirPath = selectFolder;
-                // Setting the site after the values are loaded makes the setter refresh the filter
-                // over the new list; the first distinct site is chosen by default.
+                // The first distinct site is chosen by default. The setter refreshes the filter only
+                // when the site changes, so the view is refreshed here as well: a reload whose first
+                // site equals the selected one would otherwise show none of the new values.
                 this.SelectedBuildingSite = this.BuildingSites.FirstOrDefault();
+                this.ProjectValues.Refresh();
             }
 
             return true;
