@@ -166,9 +166,8 @@ namespace Geolog.ViewModels.Experiments.Chemistry.CalcsVm.Soil
                 Parent.CopyObjStateBeforeEdit();
                 exp.Salinization.SalinizationTypeResult = value;
                 Modify(PropertyNames.SelectedSalType);
-                // A change here is reported as the frozen-salinity parameter, the same key the
-                // frozen setter uses.
-                _paramChanged.ExpParamChanged(AdditionalSoilParams.ChemFrozenSalType);
+                // Lets the rest of the sample know the salinity type parameter changed.
+                _paramChanged.ExpParamChanged(AdditionalSoilParams.ChemSalType);
             }
         }
 
