@@ -75,8 +75,8 @@ namespace Geolog.AdditionalControls.Probes.AllProbesView
         {
             if (cell == null || cell.IsEditing)
                 return;
-            // Characters matching the numeric pattern return here and do not start editing from
-            // this handler.
+            // The pattern matches characters that cannot start a number; those return here and do
+            // not start editing from this handler.
             if (DoubleColumn.FloatingPointNumericRegex.IsMatch(e.Text))
                 return;
             // Backspace starts editing without seeding any text.
