@@ -157,7 +157,7 @@ namespace Geolog.ViewModels.Experiments.PhysicalExperiment.Ps
 
       exp.WhExperiment = _whExperiment;
       
-      // A new experiment starts with the AirDry method.
+      // A new experiment starts with the absolutely dry method.
       Method = PsMethodType.Dry;
 
       RaisePsChanged();
