@@ -20,11 +20,12 @@ namespace Reports.Models.CalcedReports
 		protected override void InitDataSets()
 		{
 			var lst = new List<CalcedIgeInfo>();
-			var lstPrbs = this.Ige.ProbesInside;
+			var lstPrbs = this.Ige.ProbesInside.Where(prb => _probeFilter == null || _probeFilter(prb, Ige))
+				.OrderBy(prb => prb, BaseProbeByIgeCollector.GetProbesComparer(_sortingType)).ToList();
 			var cntPrbs = lstPrbs.Count();
 
-			// With no probes inside the layer, a single blank row is registered so the report
-			// still has one row to bind to.
+			// With no probes of the layer passing the filter, a single blank row is registered so
+			// the report still has one row to bind to.
 			if (cntPrbs == 0)
 			{
 				lst.Add(new CalcedIgeInfo());

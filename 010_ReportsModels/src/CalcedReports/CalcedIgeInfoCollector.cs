@@ -8,10 +8,13 @@ namespace Reports.Models.CalcedReports
 {
     public sealed partial class CalcedIgeInfoCollector : BaseIgeCollector
     {
+        private readonly ProbeSortingTypes _sortingType;
+        private readonly Func<SoilProbe, Ige, bool> _probeFilter;
+
         /// <summary>
         /// Hands project data, report templates, project name and description, the layer and the
-        /// per-parameter rounding precision function to the base collector; the constructor body
-        /// sets nothing.
+        /// per-parameter rounding precision function to the base collector, and keeps the probe
+        /// order and the probe filter (null takes every probe of the layer) for the rows.
         /// </summary>
         public CalcedIgeInfoCollector
             (ProjectData projectData, TemplatesReports templateReports, string projectName, string projectDescription,
@@ -20,7 +23,8 @@ namespace Reports.Models.CalcedReports
             : base
             (projectData, templateReports, projectName, projectDescription, ige, getSoilProbeParamPrecision)
         {
-
+            _sortingType = sortingType;
+            _probeFilter = probeFilter;
         }
     }
 }

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using Common.Data;
+using Geolog.Tests.Model;
 using Reports;
+using Reports.Models;
+using Reports.Models.CalcedReports;
 using Reports.Models.SoilProbeReports.DefinitionLogReports;
 using Sybedor;
 using Sybedor.Experiments.Physical.W;
@@ -72,6 +77,29 @@ namespace Geolog.Tests.Reports
 
             Assert.Equal("ProjectDescription", (string)parameters.Single().Attribute("Name"));
             Assert.Equal("Описание", parameters.Single().Value);
+        }
+
+        private sealed class Captured : IReportService
+        {
+            public readonly Dictionary<string, object[]> Sets = new Dictionary<string, object[]>();
+            public void AddDataSet<T>(string datasetName, IEnumerable<T> objects) => Sets[datasetName] = objects.Cast<object>().ToArray();
+            public void AddParam(string name, string value) { }
+        }
+
+        [Fact]
+        public void CalculatedSummaryRowsKeepTheRequestedFilterAndOrder()
+        {
+            // Probes are created at depths 2.9, 2.5, 2.7 m; the filter drops the one with W 0.29.
+            var ige = IgeNormativesTests.IgeWithProbes(0.35, 0.29, 0.25, 0.27);
+            var collector = new CalcedIgeInfoCollector(ige.Model.ProjectData, TemplatesReports.CalculatedSummarySoilReport,
+                "Объект", "", ProbeSortingTypes.ByProbeByRl, ige, (p, i) => p.W < 0.28, p => 2);
+            var report = new Captured();
+            collector.SetReportService(report);
+
+            collector.Init();
+
+            var rows = report.Sets["ProbeByIgeDataSet"].Cast<CalcedIgeInfo>().ToList();
+            Assert.Equal(new[] { 25d, 27d }, rows.Select(r => Math.Round(r.W.Value, 9)));
         }
     }
 }
