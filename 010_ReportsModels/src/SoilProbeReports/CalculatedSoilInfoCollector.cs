@@ -213,12 +213,12 @@ namespace Reports.Models.SoilProbeReports
                     AddStatisticParameters("Raf", SoilProbeParams.Raf2);
                     break;
                 }
-                if (probe.FreezingSm != null)
+                if (probe.FreezingSc != null)
                 {
                     AddStatisticParameters("Raf", SoilProbeParams.Raf3);
                     break;
                 }
-                if (probe.FreezingSm != null)
+                if (probe.FreezingSs != null)
                 {
                     AddStatisticParameters("Raf", SoilProbeParams.Raf4);
                     break;

@@ -8,8 +8,11 @@ using Geolog.Tests.Model;
 using Reports;
 using Reports.Models;
 using Reports.Models.CalcedReports;
+using Reports.Models.SoilProbeReports;
 using Reports.Models.SoilProbeReports.DefinitionLogReports;
 using Sybedor;
+using Sybedor.Experiments;
+using Sybedor.Experiments.Mechanical.Freezing;
 using Sybedor.Experiments.Physical.W;
 using Sybedor.Experiments.Physical.WBase;
 using Sybedor.LabDevices.Buksa;
@@ -82,8 +85,9 @@ namespace Geolog.Tests.Reports
         private sealed class Captured : IReportService
         {
             public readonly Dictionary<string, object[]> Sets = new Dictionary<string, object[]>();
+            public readonly Dictionary<string, string> Params = new Dictionary<string, string>();
             public void AddDataSet<T>(string datasetName, IEnumerable<T> objects) => Sets[datasetName] = objects.Cast<object>().ToArray();
-            public void AddParam(string name, string value) { }
+            public void AddParam(string name, string value) => Params[name] = value;
         }
 
         [Fact]
@@ -100,6 +104,30 @@ namespace Geolog.Tests.Reports
 
             var rows = report.Sets["ProbeByIgeDataSet"].Cast<CalcedIgeInfo>().ToList();
             Assert.Equal(new[] { 25d, 27d }, rows.Select(r => Math.Round(r.W.Value, 9)));
+        }
+
+        [Fact]
+        public void CalculatedSummaryTakesTheAdhesionOfTheSoilConcreteScheme()
+        {
+            // Both probes of the layer carry only the soil-concrete adhesion test, Raf 0.1 and 0.2 MPa.
+            var ige = IgeNormativesTests.IgeWithProbes(0.35, 0.25, 0.27);
+            var raf = 0.1;
+            foreach (var probe in ige.ProbesInside)
+            {
+                probe.FreezingSc = ExperimentsCreator.CreateExperiment<FreezingExperimentSc>();
+                probe.FreezingSc.Raf.Value = raf;
+                raf += 0.1;
+            }
+            ige.Normatives.Update();
+            var collector = new CalculatedSoilInfoCollector(ige.Model.ProjectData, TemplatesReports.CalculatedFrozenSoilReport,
+                "Объект", "", ProbeSortingTypes.HoleDepthSort, ige, null, p => 2);
+            var report = new Captured();
+            collector.SetReportService(report);
+
+            collector.Init();
+
+            Assert.Equal("2", report.Params["CountRaf"]);
+            Assert.Equal(0.15, double.Parse(report.Params["NormativeValueRaf"], System.Globalization.CultureInfo.InvariantCulture), 9);
         }
     }
 }
