@@ -169,9 +169,8 @@ namespace XmlInteroperation.XmlAdapters.Holes
 					if (parseWaterLevel || parseWaterLevelDeep)
 					{
 						var layer = new WaterLayer();
-						// If only the deep level parsed, waterLevelDepth is still 0 and is stored
-						// as the exposed depth.
-						layer.UppvDepth = waterLevelDepth;
+						// If only the deep level parsed, the exposed depth is left unset.
+						layer.UppvDepth = parseWaterLevel ? waterLevelDepth : (double?)null;
 						WaterHorizon waterHorizon = null;
 						if (item.WaterLayer.WaterLayerName != null)
 						{

@@ -133,5 +133,18 @@ namespace Geolog.Tests.XmlExchange
 
             Assert.Equal(1.5, model.ProjectData.HoleCol.Single().CasingDepth);
         }
+
+        [Fact]
+        public void WaterLayerWithOnlyASteadyLevelHasNoAppearanceDepth()
+        {
+            var model = new GeoLabModel();
+            var path = Write("<Catalog><Hole><HoleName>C-1</HoleName><Depth>6</Depth>" +
+                "<WaterLayer><StabilizationWaterandData>2.8 15.05.2020</StabilizationWaterandData></WaterLayer></Hole></Catalog>");
+
+            ModelXmlInteroperation.ReadHolesReportXml(model, path, new ImportHoleDialogState(), new CollectionNamesValidator(model.ProjectData), null);
+
+            var layer = model.ProjectData.HoleCol.Single().WaterLayers.Single();
+            Assert.Equal((null, 2.8), (layer.UppvDepth, layer.UupvDepth));
+        }
     }
 }
