@@ -37,6 +37,12 @@ namespace Common.Properties {
             }
         }
 
+        internal static string AbscissasShouldAscend {
+            get {
+                return ResourceManager.GetString("AbscissasShouldAscend", resourceCulture);
+            }
+        }
+
         internal static string ArrayShouldIncludeMoreThanOneValue {
             get {
                 return ResourceManager.GetString("ArrayShouldIncludeMoreThanOneValue", resourceCulture);

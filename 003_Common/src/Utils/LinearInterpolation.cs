@@ -32,8 +32,12 @@ namespace Common.Utils
             }
 
             // The arrays are stored as given, so later changes by the caller are seen by this
-            // instance.
-            arrayX.IsStrictSorted();
+            // instance. Equal neighbours may stand; a step down would send BinarySearch to wrong
+            // neighbours.
+            if (!arrayX.IsStrictSorted((lhs, rhs) => lhs > rhs ? 1 : -1))
+            {
+                throw new ArgumentException(Resources.AbscissasShouldAscend, nameof(arrayX));
+            }
 
             _arrayX = arrayX;
         }

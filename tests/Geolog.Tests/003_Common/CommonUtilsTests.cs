@@ -31,6 +31,14 @@ namespace Geolog.Tests.Common
         }
 
         [Fact]
+        public void TableInterpolationRefusesAbscissasThatStepDown()
+        {
+            Assert.Throws<ArgumentException>(() => new LinearInterpolation(new[] {1d, 4d, 2d}, new[] {10d, 40d, 20d}));
+            // Equal neighbours, as the frozen-soil tables give at a tabulated density, still stand.
+            Assert.Equal(20d, new LinearInterpolation(new[] {1d, 2d, 2d}, new[] {10d, 20d, 20d}).Calculate(2d), 9);
+        }
+
+        [Fact]
         public void PointInterpolationTakesNearestNeighboursOfUnorderedPoints()
         {
             var points = new IPoint2D[]

@@ -6,6 +6,7 @@ using Sybedor.Experiments.Mechanical.Compression;
 using Sybedor.Experiments.Mechanical.Consolidation;
 using Sybedor.Experiments.Mechanical.Shift;
 using Sybedor.Experiments.Mechanical.TriaxCompression.Importers;
+using Sybedor.Experiments.Mechanical.TriaxCompression.LineCreator;
 using Sybedor.Experiments.Physical.Pr;
 using Sybedor.Experiments.Physical.Ps;
 using Sybedor.Experiments.Physical.W;
@@ -116,6 +117,18 @@ namespace Geolog.Tests.Model
 
             Assert.Equal((0.25, 1.5), (record.Sigma1.Value, record.DeltaH.Value));
             Assert.Equal(0.12, record.U.Value, 9);
+        }
+
+        [Fact]
+        public void TriaxTangentThroughThePeakOfReadingsThatFallBack()
+        {
+            // Stress rises to 4 and falls back after the peak; the chosen readings are at 1 and 4.
+            var line = new StraightLineCreator(new List<double> { 0, 1, 2, 3, 4, 1.5, 1.2 },
+                new List<double> { 0, 1, 2, 3, 4, 5, 6 });
+            line.CalcStraightLine(1, 4);
+
+            Assert.True(line.IsValid2Tangent);
+            Assert.Equal((0d, 0d, 4d, 4d), (line.TangStartX.Value, line.TangStartY.Value, line.TangEndX.Value, line.TangEndY.Value));
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Utils;
@@ -17,7 +18,12 @@ namespace Sybedor.Experiments.Mechanical.TriaxCompression.LineCreator {
             this.MaxCoordX = listX.Max();
             this.MinCoordY = listY.Min();
             this.MaxCoordY = listY.Max();
-            this.LinearInterpolation = new LinearInterpolation(listX.ToArray(), listY.ToArray());
+            // Readings past the peak or on unloading come back to smaller X, so the pairs are
+            // put in X order for the interpolation.
+            var arrayX = listX.ToArray();
+            var arrayY = listY.ToArray();
+            Array.Sort(arrayX, arrayY);
+            this.LinearInterpolation = new LinearInterpolation(arrayX, arrayY);
         }
 
         private double MinCoordY { get; set; }
