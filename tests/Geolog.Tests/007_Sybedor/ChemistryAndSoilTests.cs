@@ -2,6 +2,7 @@ using Sybedor.Calculates.SoilClassification;
 using Sybedor.Calculates.SoilClassification.Properties.DispersiveSoils;
 using Sybedor.Calculates.SoilClassification.Types;
 using Sybedor.Experiments.Chemistry;
+using Sybedor.Experiments.Chemistry.Calcs.Aggressiveness;
 using Sybedor.Experiments.Chemistry.Calcs.Colorimeter;
 using Sybedor.Experiments.GranAnalysis.Ga;
 using Sybedor.Experiments.Physical.Wl;
@@ -91,6 +92,15 @@ namespace Geolog.Tests.Model
             exp.Ph.Value = 2;
             exp.Cl.Result.Value.SetResultInUnit(1000, ChemistryResult.Units.MgLitr);
             Assert.Equal("Сильноагрессивная", exp.AggrBySp.LiqAggrToMetalStructs.CalcAggrResult());
+        }
+
+        [Fact]
+        public void MuchAggressiveCo2IsHighlyAggressiveToW4Concrete()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Co2Aggr.Result.Value = 150;
+            Assert.Equal("Сильноагрессивная", exp.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(ConcreteGrade.W4));
+            Assert.Equal("Среднеагрессивная", exp.AggrBySp.Co2ToConcrete.CalcByConcreteGrade(ConcreteGrade.W6));
         }
 
         [Fact]

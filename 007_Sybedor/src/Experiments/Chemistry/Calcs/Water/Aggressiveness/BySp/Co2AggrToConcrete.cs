@@ -24,9 +24,7 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Water.Aggressiveness.BySp {
                 if (MathUtils.LessEqual(co2.Value, 100 * kMul)) {
                     return Medium;
                 }
-                // Above 100 times the multiplier there is no listed level for W4, so it stays
-                // undetermined.
-                return "Не определено";
+                return High;
             case ConcreteGrade.W6:
                 if (MathUtils.LessEqual(co2.Value, 40 * kMul)) {
                     return None;
