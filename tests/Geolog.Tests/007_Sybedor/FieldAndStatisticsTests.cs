@@ -1,4 +1,6 @@
 using System;
+using CommonModel;
+using Sybedor;
 using Sybedor.Calculates;
 using Sybedor.Calculates.SoilClassification;
 using Sybedor.Common;
@@ -10,6 +12,7 @@ using Sybedor.Impeller;
 using Sybedor.LabDevices.Pycnometer;
 using Sybedor.Stamp;
 using Sybedor.StatZnd.Calculations.Helpers;
+using Sybedor.StatZnd.Measurements;
 using Xunit;
 
 namespace Geolog.Tests.Model
@@ -75,6 +78,26 @@ namespace Geolog.Tests.Model
             var coordinates = new WGS84Coordinates();
             Assert.True(coordinates.TrySetLatitudeDecimals(-0.5));
             Assert.Equal(-0.5, coordinates.LatitudeDecimals.Value, 9);
+        }
+
+        [Fact]
+        public void PileCapacityThatFailsToRecalculateKeepsNoOldResults()
+        {
+            var model = new GeoLabModel();
+            ((IModel)model).Project = model.Projects.Create();
+            var point = model.ProjectData.StatZndPointCol.Create();
+            for (var i = 1; i <= 15; i++)
+                point.MeasurementCollection.Add(StatZndMeasurement.CreateAndInitValues(0.2 * i, 5, 50));
+            var variant = model.ProjectData.CarryingCapacityColl.Create();
+            variant.PileLenght = 1;
+            variant.PileA = 30;
+            Assert.Single(variant.Results);
+
+            // A cone reading the calculation cannot take makes the next run throw.
+            point.MeasurementCollection[7].Front = double.NaN;
+            variant.RequestRecalc();
+            Assert.ThrowsAny<Exception>(() => variant.Results);
+            Assert.ThrowsAny<Exception>(() => variant.Results);
         }
 
         [Fact]

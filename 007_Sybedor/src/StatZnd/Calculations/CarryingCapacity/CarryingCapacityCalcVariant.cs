@@ -116,13 +116,13 @@ namespace Sybedor.StatZnd.Calculations.CarryingCapacity
             {
                 if (NeedRecalc)
                 {
-                    // The flag is set before calculating, so a throwing calculation leaves
-                    // _cachedResults null and NeedRecalc still true.
-                    _calculated = true;
+                    // The flag is set only once both steps are done, so a throwing calculation
+                    // leaves NeedRecalc true and earlier results are not taken as current.
                     _cachedResults = _calcAlgorithm.Calculate();
                     // Statistics are rebuilt from the same results, so Norms and Results stay
                     // consistent.
                     _norms.CalcNorms(_cachedResults);
+                    _calculated = true;
                 }
                 return _norms;
             }
@@ -134,9 +134,9 @@ namespace Sybedor.StatZnd.Calculations.CarryingCapacity
             {
                 if (NeedRecalc)
                 {
-                    _calculated = true;
                     _cachedResults = _calcAlgorithm.Calculate();
                     _norms.CalcNorms(_cachedResults);
+                    _calculated = true;
                 }
                 return _cachedResults;
             }
