@@ -741,11 +741,11 @@ namespace Sybedor.Calculates
                 }
             }
 
-            // This salinity block has no foundation-type check, so it runs for every foundation
-            // type whenever salinity, depth and temperature are present. Temperature is x (-4 to
-            // -1), salinity is y. It returns before the pile-specific salinity block below, which
-            // therefore only applies to soils this block does not match.
-            if (dSal != null && pillDepth != null && soilTemp != null)
+            // Pile salinity table by depth band; a shallow foundation goes on to its own table
+            // below. Temperature is x (-4 to -1), salinity is y. It returns before the
+            // pile-specific salinity block below, which therefore only applies to soils this
+            // block does not match.
+            if (dSal != null && pillDepth != null && soilTemp != null && foundationType == FoundationType.Pile)
             {
                 SandByGrade sandByGrade = classificationObj.GetProperty<SandByGrade>();
 
@@ -1117,8 +1117,8 @@ namespace Sybedor.Calculates
                 }
             }
 
-            // The shallow salinity tables have no depth bands. Only soils and bands not caught by
-            // the block above reach this point.
+            // The shallow salinity tables have no depth bands, so a pile depth left set on a
+            // shallow foundation plays no part.
             if (dSal != null && soilTemp != null && foundationType == FoundationType.Pillar)
             {
                 SandByGrade sandByGrade = classificationObj.GetProperty<SandByGrade>();

@@ -8,6 +8,7 @@ using Sybedor.DynZnd;
 using Sybedor.Experiments.Organical.Ir;
 using Sybedor.Experiments.Physical.Ps;
 using Sybedor.Experiments.Physical.Wh;
+using Sybedor.Iges;
 using Sybedor.Impeller;
 using Sybedor.LabDevices.Pycnometer;
 using Sybedor.Stamp;
@@ -98,6 +99,15 @@ namespace Geolog.Tests.Model
             variant.RequestRecalc();
             Assert.ThrowsAny<Exception>(() => variant.Results);
             Assert.ThrowsAny<Exception>(() => variant.Results);
+        }
+
+        [Fact]
+        public void SalineSandyLoamUnderShallowFoundationTakesTheShallowTable()
+        {
+            // A pile depth left set does not turn a shallow foundation into a pile: -3 °C and
+            // salinity 0.3 read 660 from the shallow sandy loam table (the pile table gives 750).
+            var sandyLoam = SoilClassificationObj.Create(new SoilParams { Ip = 0.05 });
+            Assert.Equal(660, Calc.CalcPressureR(sandyLoam, FoundationType.Pillar, null, -3, 0.3, null, 5).Value, 9);
         }
 
         [Fact]
