@@ -117,10 +117,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 
 				ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
 				Item.N1 = value;
-				ParentTable.RaiseTableChanged();
 				// Readings and shrinkage are alternative inputs; a new reading drops any manually
 				// entered shrinkage so it can be derived from the readings.
 				Item.ShrinkageProp = null;
+				ParentTable.RaiseTableChanged();
 				UpdateTableItem();
 			}
 		}
@@ -137,8 +137,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 
 				ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
 				Item.N2 = value;
-				ParentTable.RaiseTableChanged();
 				Item.ShrinkageProp = null;
+				ParentTable.RaiseTableChanged();
 				UpdateTableItem();
 			}
 		}
@@ -183,10 +183,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 
 				ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
 				Item.N1W = value;
-				ParentTable.RaiseTableChanged();
 				// Same rule as for the first curve: a new reading clears the shrinkage entered for
 				// the second curve.
 				Item.ShrinkageWProp = null;
+				ParentTable.RaiseTableChanged();
 				UpdateTableItem();
 			}
 		}
@@ -203,8 +203,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 
 				ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
 				Item.N2W = value;
-				ParentTable.RaiseTableChanged();
 				Item.ShrinkageWProp = null;
+				ParentTable.RaiseTableChanged();
 				UpdateTableItem();
 			}
 		}
