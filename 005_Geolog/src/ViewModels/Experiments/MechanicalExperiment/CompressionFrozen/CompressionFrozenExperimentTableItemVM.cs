@@ -96,10 +96,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                 if (MathUtils.Equals(Item.N1, value)) return;
                 ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
                 Item.N1 = value;
-                ParentTable.RaiseTableChanged();
                 // Clearing the stored strain lets it come from the readings N1 and N2 again; all
                 // bound columns are then refreshed, since average, strain, Mf and Ef change.
                 Item.ShrinkageProp = null;
+                ParentTable.RaiseTableChanged();
                 UpdateTableItem();
             }
         }
@@ -112,8 +112,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.CompressionFrozen
                 if (MathUtils.Equals(Item.N2, value)) return;
                 ParentTable.ParentExperiment.CopyObjStateBeforeEdit();
                 Item.N2 = value;
-                ParentTable.RaiseTableChanged();
                 Item.ShrinkageProp = null;
+                ParentTable.RaiseTableChanged();
                 UpdateTableItem();
             }
         }
