@@ -43,10 +43,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation {
                     return;
                 ParentTable.ParentExperiment.CopyObjStateBeforeEdit ( );
                 Item.N1 = value;
-                ParentTable.RaiseTableChanged ( );
                 // A new gauge reading clears any manually entered shrinkage so the two never
                 // disagree.
                 Item.ShrinkageProp = null;
+                ParentTable.RaiseTableChanged ( );
                 UpdateTableItem ( );
             }
         }
@@ -58,8 +58,8 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation {
                     return;
                 ParentTable.ParentExperiment.CopyObjStateBeforeEdit ( );
                 Item.N2 = value;
-                ParentTable.RaiseTableChanged ( );
                 Item.ShrinkageProp = null;
+                ParentTable.RaiseTableChanged ( );
                 UpdateTableItem ( );
             }
         }
