@@ -175,9 +175,10 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 
         /// <summary>
         /// Should be called only after CanChangeMeasures has allowed the change. In a child window
-        /// a load that matches no measure is ignored without a message.
+        /// a load that matches no measure is ignored without a message. In the main window a given
+        /// index places the added measure there, so a replaced file keeps its slot.
         /// </summary>
-        public void ChangeMeasures(bool addOrRemove, ShiftData shiftData)
+        public void ChangeMeasures(bool addOrRemove, ShiftData shiftData, int? index = null)
         {
             if (shiftData == null)
             {
@@ -188,7 +189,7 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
             {
                 if (addOrRemove)
                 {
-                    _measures.Add(new ImportAsisShearMeasure(shiftData.P, shiftData));
+                    _measures.Insert(index ?? _measures.Count, new ImportAsisShearMeasure(shiftData.P, shiftData));
                 }
                 else
                 {

@@ -162,11 +162,11 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Shift.ImportAsis
 					MsgSender.Error(error);
 
 					if (Results.IsMainWindow && _shiftData != null)
-						Results.ChangeMeasures(true, _shiftData);
+						Results.ChangeMeasures(true, _shiftData, _number);
 
 					return false;
 				}
-				Results.ChangeMeasures(true, data);
+				Results.ChangeMeasures(true, data, _number);
 				_shiftData = data;
 
 				return true;
