@@ -306,7 +306,7 @@ namespace Reports.Models.CalcedReports
                     dataInfo.IsExludedWl = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.PlasticLimit) == true)
                     dataInfo.IsExludedWp = true;
-                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.PlasticityIndex) == true)
+                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.Ip) == true)
                     dataInfo.IsExludedIp = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.Il) == true)
                     dataInfo.IsExludedIl = true;
@@ -318,9 +318,9 @@ namespace Reports.Models.CalcedReports
                     dataInfo.IsExludedPd = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.DensityParticles) == true)
                     dataInfo.IsExludedPs = true;
-                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.Porosity) == true)
+                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.E) == true)
                     dataInfo.IsExludedE = true;
-                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.CoeffPorosity) == true)
+                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.N) == true)
                     dataInfo.IsExludedN = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.CoeffSaturation) == true)
                     dataInfo.IsExludedSr = true;

@@ -194,10 +194,10 @@ namespace Reports.Models.Info
 
         public bool IsExludedIl => _soilProbe.Ige is not null &&
          (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) ||
-         _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.IL));
+         _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Il));
 
         /// <summary>
-        /// IL_LESS2 is its own parameter, separate from IL, so the two are excluded independently.
+        /// IL_LESS2 is its own parameter, separate from Il, so the two are excluded independently.
         /// </summary>
         public bool IsExludedIlLess2 => _soilProbe.Ige is not null &&
          (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) ||

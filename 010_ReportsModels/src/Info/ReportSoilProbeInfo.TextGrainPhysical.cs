@@ -114,17 +114,17 @@ namespace Reports.Models.Info
 		public string StrE => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.E)))
 			? null : RoundToStringExludedResult(E, SoilProbeParams.E);
 		/// <summary>
-		/// Ir has no key of its own here. It is checked and marked with
-		/// SoilProbeParams.IrUnitFraction, the same key StrIrUnitFraction uses, so both strings
-		/// appear or disappear together.
+		/// Ir is checked under SoilProbeParams.Ir, the key the layer statistics exclude it by, and
+		/// rounded with SoilProbeParams.IrUnitFraction. StrIrUnitFraction checks the same key, so
+		/// both strings appear or disappear together.
 		/// </summary>
-		public string StrIr => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.IrUnitFraction)))
+		public string StrIr => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Ir)))
 			? null : RoundToStringExludedResult(Ir, SoilProbeParams.IrUnitFraction);
 		/// <summary>
-		/// This uses the IrUnitFraction key, the same one that StrIr uses above. Renaming or
-		/// splitting this key affects both properties.
+		/// The same Ir value in fractions of one: checked under the Ir key as StrIr is, and rounded
+		/// with the IrUnitFraction key.
 		/// </summary>
-		public string StrIrUnitFraction => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.IrUnitFraction)))
+		public string StrIrUnitFraction => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Ir)))
 			? null : RoundToStringExludedResult(IrUnitFraction, SoilProbeParams.IrUnitFraction);
 		public string StrDsal => (_soilProbe.Ige is null || !(_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Dsal)))
 			? null : RoundToStringExludedResult(Dsal, SoilProbeParams.Dsal);
