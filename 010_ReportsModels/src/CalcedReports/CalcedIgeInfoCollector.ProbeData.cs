@@ -270,7 +270,7 @@ namespace Reports.Models.CalcedReports
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.DiameterLess0005) == true)
                     dataInfo.IsExludedDiameterLess0005 = true;
 
-                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.DiameterFrom005To001) == true)
+                if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.DiameterFrom0005To001) == true)
                     dataInfo.IsExludedDiameterFrom005To0005 = true;
                 if (Ige.ExcludedProbeParamsColl.GetParamState(soilProbe.Guid, SoilProbeParams.DiameterFrom001To005) == true)
                     dataInfo.IsExludedDiameterFrom005To0005 = true;
