@@ -543,7 +543,7 @@ namespace Reports.Models.Info
         }
 
         /// <summary>
-        /// Same gate, keyed by DeltaFrozen. StrPFrozen shares this key.
+        /// Same gate, keyed by DeltaFrozen. StrPFrozen is rounded with this key.
         /// </summary>
         public string StrDeltaFrozen
         {
@@ -559,14 +559,14 @@ namespace Reports.Models.Info
         }
 
         /// <summary>
-        /// Shown or hidden by the SoilProbeParams.DeltaFrozen flag, the same key as StrDeltaFrozen.
-        /// The two values appear and disappear together.
+        /// Shown or hidden by the SoilProbeParams.PFrozen flag, the key the layer statistics
+        /// exclude this value by.
         /// </summary>
         public string StrPFrozen
         {
             get
             {
-                if (this._soilProbe.Ige == null || (!this._soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(this._soilProbe.Guid) && !this._soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(this._soilProbe.Guid, SoilProbeParams.DeltaFrozen)))
+                if (this._soilProbe.Ige == null || (!this._soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(this._soilProbe.Guid) && !this._soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(this._soilProbe.Guid, SoilProbeParams.PFrozen)))
                 {
                     return null;
                 }
