@@ -98,15 +98,15 @@ namespace Reports.Models.Info
         public bool IsExludedEdal => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.EdAl));
         public bool IsExludedCn1 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Cn1));
         /// <summary>
-        /// The property names and their keys do not always match: Fin1 reads Fi1 and CkdDniis reads
-        /// Ckd, with Fikd, Cnn and Finn below. When adding or moving a row, go by the key passed to
+        /// The property names and their keys do not always match: CkdDniis reads Ckd, with Fikd,
+        /// Cnn and Finn below. When adding or moving a row, go by the key passed to
         /// GetParamState, not by the property name.
         /// </summary>
-        public bool IsExludedFin1 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Fi1));
+        public bool IsExludedFin1 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Fin1));
         public bool IsExludedCkdDniis => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Ckd));
         public bool IsExludedFikdDniis => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Fikd));
         public bool IsExludedCn2 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Cn2));
-        public bool IsExludedFin2 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Fi2));
+        public bool IsExludedFin2 => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Fin2));
         public bool IsExludedCnnDniis => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Cnn));
         public bool IsExludedFinnDniis => _soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) || _soilProbe.Ige.ExcludedProbeParamsColl.GetParamState(_soilProbe.Guid, SoilProbeParams.Finn));
         /// <summary>

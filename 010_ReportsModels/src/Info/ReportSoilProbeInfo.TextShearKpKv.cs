@@ -57,8 +57,8 @@ namespace Reports.Models.Info
         #region Cn2 Properties
 
         /// <summary>
-        /// The value Cn2 is keyed on SoilProbeParams.CpoB2, not on a key named after Cn2. Excluding
-        /// CpoB2 in the layer is what makes this value appear.
+        /// The value Cn2 is keyed on SoilProbeParams.CpoB2, an alias of Cn2. Excluding Cn2 in the
+        /// layer is what makes this value appear.
         /// </summary>
         public string StrCn2 =>
             (_soilProbe.Ige != null && (_soilProbe.Ige.ExcludedProbeParamsColl.GetProbeState(_soilProbe.Guid) ||
