@@ -8,6 +8,7 @@ using Geolog.Tests.Model;
 using Reports;
 using Reports.Models;
 using Reports.Models.CalcedReports;
+using Reports.Models.Info;
 using Reports.Models.SoilProbeReports;
 using Reports.Models.SoilProbeReports.DefinitionLogReports;
 using Sybedor;
@@ -128,6 +129,25 @@ namespace Geolog.Tests.Reports
 
             Assert.Equal("2", report.Params["CountRaf"]);
             Assert.Equal(0.15, double.Parse(report.Params["NormativeValueRaf"], System.Globalization.CultureInfo.InvariantCulture), 9);
+        }
+
+        [Fact]
+        public void ValueExcludedUnderTheGridsKeyIsMarkedExcludedInTheProbeReport()
+        {
+            var ige = IgeNormativesTests.IgeWithProbes(0.35, 0.25, 0.27);
+            var probe = ige.ProbesInside.Last();
+            var info = new ReportSoilProbeInfo(probe, p => 2);
+            Assert.False(info.IsExludedIp);
+
+            ige.ExcludedProbeParamsColl.ToggleExcludeParam(SoilProbeParams.ip, probe.Guid);
+            ige.ExcludedProbeParamsColl.ToggleExcludeParam(SoilProbeParams.Gw0010N, probe.Guid);
+            ige.ExcludedProbeParamsColl.ToggleExcludeParam(SoilProbeParams.ShiftMaxCKzv, probe.Guid);
+            ige.ExcludedProbeParamsColl.ToggleExcludeParam(SoilProbeParams.il, probe.Guid);
+
+            Assert.True(info.IsExludedIp);
+            Assert.True(info.IsExludedDiameterFrom001To005);
+            Assert.True(info.IsExludedShiftCKzv1);
+            Assert.True(info.IsExludedIl);
         }
     }
 }
