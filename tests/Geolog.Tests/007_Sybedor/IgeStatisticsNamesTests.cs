@@ -74,11 +74,12 @@ namespace Geolog.Tests.Model
             Assert.Equal("Нормативное значение", NormParam.Mean.GetDescription());
         }
 
-        private sealed class Captured : IReportService
+        internal sealed class Captured : IReportService
         {
             public readonly Dictionary<string, object[]> Sets = new Dictionary<string, object[]>();
+            public readonly Dictionary<string, string> Params = new Dictionary<string, string>();
             public void AddDataSet<T>(string datasetName, IEnumerable<T> objects) => Sets[datasetName] = objects.Cast<object>().ToArray();
-            public void AddParam(string name, string value) { }
+            public void AddParam(string name, string value) => Params[name] = value;
         }
 
         [Fact]

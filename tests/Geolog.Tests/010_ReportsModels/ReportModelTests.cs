@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Common.Data;
 using Geolog.Tests.Model;
 using Reports;
-using Reports.Models;
 using Reports.Models.CalcedReports;
 using Reports.Models.Info;
 using Reports.Models.SoilProbeReports;
@@ -83,14 +81,6 @@ namespace Geolog.Tests.Reports
             Assert.Equal("Описание", parameters.Single().Value);
         }
 
-        private sealed class Captured : IReportService
-        {
-            public readonly Dictionary<string, object[]> Sets = new Dictionary<string, object[]>();
-            public readonly Dictionary<string, string> Params = new Dictionary<string, string>();
-            public void AddDataSet<T>(string datasetName, IEnumerable<T> objects) => Sets[datasetName] = objects.Cast<object>().ToArray();
-            public void AddParam(string name, string value) => Params[name] = value;
-        }
-
         [Fact]
         public void CalculatedSummaryRowsKeepTheRequestedFilterAndOrder()
         {
@@ -98,7 +88,7 @@ namespace Geolog.Tests.Reports
             var ige = IgeNormativesTests.IgeWithProbes(0.35, 0.29, 0.25, 0.27);
             var collector = new CalcedIgeInfoCollector(ige.Model.ProjectData, TemplatesReports.CalculatedSummarySoilReport,
                 "Объект", "", ProbeSortingTypes.ByProbeByRl, ige, (p, i) => p.W < 0.28, p => 2);
-            var report = new Captured();
+            var report = new IgeStatisticsNamesTests.Captured();
             collector.SetReportService(report);
 
             collector.Init();
@@ -122,7 +112,7 @@ namespace Geolog.Tests.Reports
             ige.Normatives.Update();
             var collector = new CalculatedSoilInfoCollector(ige.Model.ProjectData, TemplatesReports.CalculatedFrozenSoilReport,
                 "Объект", "", ProbeSortingTypes.HoleDepthSort, ige, null, p => 2);
-            var report = new Captured();
+            var report = new IgeStatisticsNamesTests.Captured();
             collector.SetReportService(report);
 
             collector.Init();
