@@ -104,6 +104,14 @@ namespace Geolog.Tests.Model
         }
 
         [Fact]
+        public void BicarbonateFrom105IsNotAggressiveToW4Concrete()
+        {
+            var exp = new ChemistryWaterExperiment();
+            exp.Hco3Co3.Hco3Result.Value.SetResultInUnit(2, ChemistryResult.Units.MgEqvLitr);
+            Assert.Equal("Неагрессивная", exp.AggrBySp.Hco3ToConcrete.CalcByConcreteGrade(ConcreteGrade.W4));
+        }
+
+        [Fact]
         public void WaterClassNamesDominantAnionLast()
         {
             var exp = new ChemistryWaterExperiment();

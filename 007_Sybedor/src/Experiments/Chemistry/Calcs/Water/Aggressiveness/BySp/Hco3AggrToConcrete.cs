@@ -13,11 +13,11 @@ namespace Sybedor.Experiments.Chemistry.Calcs.Water.Aggressiveness.BySp {
                 return None;
             }
             // Low aggressiveness only for bicarbonate strictly between 0 and 1.05 mg-eq/l; higher
-            // values are undetermined here.
+            // values are non-aggressive, and none at all is undetermined.
             if (!MathUtils.LessEqual(hco3.Value, 0) && hco3.Value < 1.05) {
                 return Low;
             }
-            return "Не определено";
+            return hco3.Value >= 1.05 ? None : "Не определено";
         }
     }
 }
