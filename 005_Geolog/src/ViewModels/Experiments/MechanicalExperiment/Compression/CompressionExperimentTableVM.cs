@@ -47,8 +47,9 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Compression
 						}
 
 						// Rows added through the grid come from the parameterless constructor and
-						// get their parent only here.
+						// get their parent and experiment only here.
 						item.ParentTable = this;
+						item.Item.Experiment = ParentExperiment.DataObject;
 					}
 					break;
 				case NotifyCollectionChangedAction.Remove:

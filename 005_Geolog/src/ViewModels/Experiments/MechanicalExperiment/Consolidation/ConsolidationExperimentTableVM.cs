@@ -41,8 +41,9 @@ namespace Geolog.ViewModels.Experiments.MechanicalExperiment.Consolidation {
                         if ( CollectionModel != null && !CollectionModel.Contains ( vm.Item ) )
                             CollectionModel.Add ( vm.Item );
                         // Rows created with the parameterless constructor get their parent table
-                        // here.
+                        // and experiment here.
                         vm.ParentTable = this;
+                        vm.Item.Experiment = ParentExperiment.DataObject;
                     }
                     break;
                 }
