@@ -175,7 +175,7 @@ namespace Geolog.Helpers
                 panel.Children.Remove(child);
                 return;
             }
-            var contenControl = parentElement as ContentControl;
+            var contenControl = LogicalTreeHelper.GetParent(child) as ContentControl;
             if (contenControl != null)
             {
                 contenControl.Content = null;
