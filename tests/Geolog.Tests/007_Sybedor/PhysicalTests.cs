@@ -56,9 +56,9 @@ namespace Geolog.Tests.Model
             var probe = new SoilProbe { WExp = new WExperiment(), Pr = new PrExperiment() };
             probe.WExp.Result.Value = 0.275;
             probe.Pr.Result.Value = 2.04;
-            // Pd 1.6: halfway between the W 0.25 and 0.30 rows, (3.15 + 3.48) / 2.
-            Assert.Equal(3.315, probe.CalcFrozen.SnipCalc.Cth().Value, 6);
             var snip = probe.CalcFrozen.SnipCalc;
+            // Pd 1.6: halfway between the W 0.25 and 0.30 rows, (3.15 + 3.48) / 2.
+            Assert.Equal(3.315, snip.Cth().Value, 6);
             Assert.Equal(2.645, snip.GetResultFromTable(0.175, 1.6, SnipTableRow020488.GroundType.Cth).Value, 6);
             Assert.Equal(2.67, snip.GetResultFromTable(0.2, 1.8, SnipTableRow020488.GroundType.Sand, SnipTableRow020488.ParamType.LambdaTh).Value, 6);
         }
